@@ -1,0 +1,10 @@
+namespace AlvaZo 
+{
+    interface ValmetraServerPluginInterface
+    {
+        bool StartPlugin();
+        string GetMenuText();
+        System.Windows.Forms.DialogResult ShowSettingsMenu();
+        System.Drawing.Bitmap GetMenuItemImage();
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace AlvaZo
+{
+    class Range
+    {
+        internal uint location;
+        internal uint size;
+
+        internal Range(uint locationIn, uint sizeIn)
+        {
+            location = locationIn;
+            size = sizeIn;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PrideTia.Framing
+{
+    public enum FrameDirection : int
+    {
+        FromDevice = 0,
+
+        ToDevice = 1
+    }
+}
