@@ -558,7 +558,7 @@ namespace AlvaZo
 		internal static void FindButtonClicked(WiCapDevice wicapIn, Button wicapFindButton)
 		{
 			wicapIn.findReceived = false;
-			wicapIn.SendCommand((byte)Program.Protocol.CommandList.FIND, null);
+			wicapIn.SendCommand(WiCapDevice.FIND_WICAP, null);
 			wicapFindButton.BackgroundImage = Properties.Resources.find_dark_32;
 			wicapFindButton.Enabled = false;
 		}
@@ -570,7 +570,7 @@ namespace AlvaZo
 		internal static void ScreenCalibrateButtonClicked(WiCapDevice wicapIn, Button wicapScreenCalibrateButton)
 		{
 			wicapIn.forceTouchScreenCalibrateReceived = false;
-			wicapIn.SendCommand((byte)Program.Protocol.CommandList.FORCE_TOUCH_SCREEN_CALIBRATION, null);
+			wicapIn.SendCommand(WiCapDevice.FORCE_TOUCH_SCREEN_CALIBRATION, null);
 			wicapScreenCalibrateButton.BackgroundImage = Properties.Resources.wicap_calibration_dark_32;
 			wicapScreenCalibrateButton.Enabled = false;
 		}
@@ -582,7 +582,7 @@ namespace AlvaZo
 		internal static void PasswordResetButtonClicked(WiCapDevice wicapIn, Button wicapResetPasswordsButton)
 		{
 			wicapIn.resetPasswordsReceived = false;
-			wicapIn.SendCommand((byte)Program.Protocol.CommandList.RESET_PASSWORDS, null);
+			wicapIn.SendCommand(WiCapDevice.RESET_ADMIN_PASSWORD, null);
 			wicapResetPasswordsButton.BackgroundImage = Properties.Resources.reset_password_dark_32;
 			wicapResetPasswordsButton.Enabled = false;
 		}

@@ -987,9 +987,9 @@ namespace AlvaZo
                 FrameHeader header = new FrameHeaderBuilder()
                     .WithContentLength(buff.Length)
                     .WithWrapperTypeValue((int)wrapper.WrapperType)
-                    .WithDeviceTypeValue((int)DeviceType.WvsmWifi)
+                    .WithDeviceTypeValue((int)DeviceType.WVSM)
                     .WithHardwareId(hid)
-                    .WithFrameDirection(FrameDirection.Rdr)
+                    .WithFrameDirection(FrameDirection.ToDevice)
                     .Build();
 
                 Frame frame = new Frame(header, buff);

@@ -540,10 +540,10 @@ namespace AlvaZo
                         {
                             deviceRef.tcpClientConnection.lockAcquired = ack;
                             if (!ack) {
-                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_COULD_NOT_GET_LOCK_PENDING;
+                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_GET_LOCK_DELAY;
                             }
                             else {
-                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_GET_DSN_PENDING;
+                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_GET_DSN;
                             }
                             deviceRef.tcpClientConnection.historicalDataTimeStamp = DateTime.Now;
                             TCPClient.INSTANCE.SignalTcpClientThread();
@@ -576,10 +576,10 @@ namespace AlvaZo
                         {
                             deviceRef.tcpClientConnection.lockAcquired = !ack;
                             if (ack) {
-                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_COMPLETE;
+                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_IDLE;
                             }   
                             else {
-                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_COMPLETE;
+                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_IDLE;
                             }
                             deviceRef.tcpClientConnection.historicalDataTimeStamp = DateTime.Now;
                             TCPClient.INSTANCE.SignalTcpClientThread();
@@ -618,7 +618,7 @@ namespace AlvaZo
                         {
                             deviceRef.tcpClientConnection.lastUploadedDsn = dsn;
                             deviceRef.tcpClientConnection.dsnAcquired = true;
-                            deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_PROCESSING;
+                            deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_GET_DATA;
                             deviceRef.tcpClientConnection.historicalDataTimeStamp = DateTime.Now;
                             TCPClient.INSTANCE.SignalTcpClientThread();
                             break;
@@ -658,15 +658,15 @@ namespace AlvaZo
                             switch (response)
                             {
                                 case 0: //Success
-                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_COMPLETE;
+                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_IDLE;
                                     break;
                                 case 1: //Sync
                                     deviceRef.tcpClientConnection.lastUploadedDsn = dsn;
-                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_PROCESSING;
+                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_GET_DATA;
                                     break;
                                 case 2: //Fail
                                     deviceRef.tcpClientConnection.lockAcquired = false;
-                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_START;
+                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_IDLE;
                                     break;
                             }
                             deviceRef.tcpClientConnection.historicalDataTimeStamp = DateTime.Now;
@@ -707,7 +707,7 @@ namespace AlvaZo
                             switch (status)
                             {
                                 case 0: //Success
-                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_COMPLETE;
+                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_IDLE;
                                     break;
                                 case 1: //Sync
                                     deviceRef.tcpClientConnection.lastUploadedDsn = dsn;
@@ -716,25 +716,25 @@ namespace AlvaZo
                                         switch (response.DataType)
                                         {
                                             case 1:
-                                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_PROCESSING_STATUS;
+                                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_SEND_DATA;
                                                 break;
                                             case 2:
-                                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_PROCESSING_WAVEFORM;
+                                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_SEND_WAVEFORM_DATA;
                                                 break;
                                             case 3:
-                                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_PROCESSING;
+                                                deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_GET_DATA;
                                                 break;
                                         }
                                         
                                     }
                                     else
                                     {
-                                        deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_PROCESSING;
+                                        deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_GET_DATA;
                                     }
                                     break;
                                 case 2: //Fail
                                     deviceRef.tcpClientConnection.lockAcquired = false;
-                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClient.HISTORICAL_DATA_START;
+                                    deviceRef.tcpClientConnection.historicalDataStatus = TCPClientConnection.H_STATUS_IDLE;
                                     break;
                             }
                             deviceRef.tcpClientConnection.historicalDataTimeStamp = DateTime.Now;
@@ -941,10 +941,10 @@ namespace AlvaZo
                 byte deviceType = receivedData[3];
                 switch (deviceType)
                 {
-                    case WvsmDevice.DEVICE_TYPE: //Wvsm
+                    case Device.DEVICE_TYPE_WVSM: //Wvsm
                         WvsmIO.INSTANCE.ProcessWvsmLiveDataBroadcast(receivedData, receivedDataLength);
                         break;
-                    case WiCapDevice.DEVICE_TYPE: //WiCap
+                    case Device.DEVICE_TYPE_WICAP: //WiCap
                         WiCapIO.INSTANCE.ProcessWiCapLiveDataBroadcast(receivedData, receivedDataLength);
                         break;
                     case 3:
@@ -1139,10 +1139,10 @@ namespace AlvaZo
             int deviceType = receivedData[3] & 0xFF;
             switch (deviceType)
             {
-                case WvsmDevice.DEVICE_TYPE: //WVSM
+                case Device.DEVICE_TYPE_WVSM: //WVSM
                     WvsmIO.INSTANCE.ProcessWvsmDeviceCommandBroadcast(receivedData, receivedDataLength);
                     break;
-                case WiCapDevice.DEVICE_TYPE: //WiCap
+                case Device.DEVICE_TYPE_WICAP: //WiCap
                     break;
                 case 3:
                     break;
@@ -1167,7 +1167,7 @@ namespace AlvaZo
                 if (device == null) { return; }
                 switch (device.deviceType)
                 {
-                    case WvsmDevice.DEVICE_TYPE:
+                    case Device.DEVICE_TYPE_WVSM:
                         var wvsm = (WvsmDevice)device;
                         if (!wvsm.deviceInputSource.isLocal)
                         {

@@ -203,25 +203,18 @@ namespace AlvaZo
 
                     switch (nfoFile.deviceType)
                     {
-                        case (byte)DeviceType.DEVICE_TYPE_WVSM:
+                        case (byte)Device.DEVICE_TYPE_WVSM:
                             bytes = new byte[512];
                             length = 512;
                             dsnOut = GetFirstInvalidDsn(nfoFile, bytes, length, datFilePath);
                             break;
 
-                        case (byte)DeviceType.DEVICE_TYPE_WISC:
+                        case (byte)Device.DEVICE_TYPE_WICAP:
                             bytes = new byte[256];
                             length = 256;
                             dsnOut = GetFirstInvalidDsn(nfoFile, bytes, length, datFilePath);
                             break;
 
-                        case (byte)DeviceType.DEVICE_TYPE_RFID:
-                            break;
-
-                        case (byte)DeviceType.DEVICE_TYPE_RFID2:
-                            break;
-                        case (byte)DeviceType.DEVICE_TYPE_RFID3:
-                            break;
                         default:
                             dsnOut = nfoFile.lastUploadedDsn;
                             break;
@@ -811,7 +804,7 @@ namespace AlvaZo
 
                         switch (nfoFile.deviceType)
                         {
-                            case (byte)DeviceType.DEVICE_TYPE_WVSM:
+                            case (byte)Device.DEVICE_TYPE_WVSM:
                                 actualDsn = bufferIn[15];
                                 actualDsn <<= 8;
                                 actualDsn |= (uint)bufferIn[16];
@@ -819,7 +812,7 @@ namespace AlvaZo
                                 actualDsn |= (uint)bufferIn[17];
                                 dsnCheck = true;
                                 break;
-                            case (byte)DeviceType.DEVICE_TYPE_WISC:
+                            case (byte)Device.DEVICE_TYPE_WICAP:
                                 actualDsn = bufferIn[16];
                                 actualDsn <<= 8;
                                 actualDsn |= (uint)bufferIn[17];
@@ -837,10 +830,10 @@ namespace AlvaZo
                         {
                             switch (nfoFile.deviceType)
                             {
-                                case (byte)DeviceType.DEVICE_TYPE_WVSM:
+                                case (byte)Device.DEVICE_TYPE_WVSM:
                                     validationSuccess = WvsmIO.INSTANCE.ValidateData(bufferIn);
                                     break;
-                                case (byte)DeviceType.DEVICE_TYPE_WISC:
+                                case (byte)Device.DEVICE_TYPE_WICAP:
                                     validationSuccess = WiCapIO.INSTANCE.ValidateData(bufferIn);
                                     break;
                             }

@@ -901,7 +901,7 @@ namespace AlvaZo
 
             // Set the command
             item.guid = this.guid;
-            item.command = DeviceListViewItem.COMMAND_REMOVE;
+            item.command = DeviceListViewItem.REMOVE;
             DeviceContainer.INSTANCE.deviceListViewQueueLive.Enqueue(item);
             DeviceContainer.INSTANCE.deviceListViewQueueMulti.Enqueue(item);
         }
@@ -1533,7 +1533,7 @@ namespace AlvaZo
             {
                 Frame frame = new FrameBuilder(payload, wrapper)
                     .WithDeviceTypeValue((int)this.protoDeviceType)
-                    .WithFrameDirection(FrameDirection.FromHost)
+                    .WithFrameDirection(FrameDirection.ToDevice)
                     .WithPinEnabled(FramePinStatus.Disabled)
                     .WithHardwareId(this.hardwareId)
                     .Build();
@@ -1836,7 +1836,7 @@ namespace AlvaZo
 
                 Frame newFrame = new FrameBuilder(unwrappedData, wrapper)
                     .WithDeviceTypeValue((int)this.protoDeviceType)
-                    .WithFrameDirection(FrameDirection.FromHost)
+                    .WithFrameDirection(FrameDirection.ToDevice)
                     .WithPinEnabled(FramePinStatus.Disabled)
                     .WithHardwareId(this.hardwareId)
                     .Build();
@@ -2172,7 +2172,7 @@ namespace AlvaZo
                     .WithWrapperTypeValue((int)wrapper.WrapperType)
                     .WithDeviceTypeValue(0)
                     .WithHardwareId(id)
-                    .WithFrameDirection(FrameDirection.FromHost)
+                    .WithFrameDirection(FrameDirection.ToDevice)
                     .Build();
 
                 Frame frame = new Frame(frameHeader, wrappedBuffer);

@@ -240,12 +240,10 @@ namespace AlvaZo
             this.deviceType = deviceIn.deviceType;
             switch (deviceIn.deviceType)
             { 
-                case Device.DEVICE_WVSM2:
+                case Device.DEVICE_TYPE_WVSM:
                     currentWvsmDevice = (WvsmDevice)deviceIn;
                     break;
-                case Device.WVSM:
-                    break;
-                case Device.PM70:
+                case Device.DEVICE_TYPE_WVSM2:
                     break;
             }
         }
@@ -258,7 +256,7 @@ namespace AlvaZo
 
             switch (deviceType)
             {
-                case Device.DEVICE_WVSM2:
+                case Device.DEVICE_TYPE_WVSM:
                     #region Cache Spo2 parameter limits for assigning to the UpDown limit value
                     this.spo2LowYellow = currentWvsmDevice.spo2LowYellow;
                     this.spo2LowRed = currentWvsmDevice.spo2LowRed;
@@ -450,8 +448,7 @@ namespace AlvaZo
                     }
                     UpdateUIForMiniCap();
                     break;
-                case Device.WVSM:
-                case Device.PM70:
+                case Device.DEVICE_TYPE_WVSM2:
                     break;
                 default:
                     break;
@@ -529,7 +526,7 @@ namespace AlvaZo
         {
             UIHelper.UpdateTabLabels(this.wvsmTab, true);
             UIHelper.UpdateTabLabels(this.miniCapTab, false);
-            if (deviceType == Device.DEVICE_WVSM2)
+            if (deviceType == Device.DEVICE_TYPE_WVSM)
             {
                 //Set that we are dealing with values in regular mode
                 this.isEtco2Alarms = false;
@@ -555,7 +552,7 @@ namespace AlvaZo
         {
             UIHelper.UpdateTabLabels(this.wvsmTab, false);
             UIHelper.UpdateTabLabels(this.miniCapTab, true);
-            if (deviceType == Device.DEVICE_WVSM2)
+            if (deviceType == Device.DEVICE_TYPE_WVSM)
             {
             //Set that we are dealing with values in EtCO2 mode
             this.isEtco2Alarms = true;

@@ -426,7 +426,7 @@ namespace AlvaZo
                     .WithWrapperTypeValue((int)iWrapper.WrapperType)                        // 4. Insert Wrapper Type [AES128/HMAC].
                     .WithDeviceTypeValue((int)HwAsset.DeviceType.DevTypeAndroidPhone)       // 5. Insert Device Type [WiSync Tool].
                     .WithHardwareId(hardwareId)                                             // 6. Insert Hardware Id.
-                    .WithFrameDirection(FrameDirection.ToLeader)                            // 7. Insert Frame Direction [ToLeader].
+                    .WithFrameDirection(FrameDirection.ToDevice)                            // 7. Insert Frame Direction [ToLeader].
                     .Build();
 
                 Frame frame = new Frame(frameHeader, encryptedCmdPayload);

@@ -373,7 +373,7 @@ namespace AlvaZo
                 {
                     case 0:
                         float ecg = bufferIn[(int)index];
-                        ecg = WvsmUIHelper.ScaleEcgDataPoint(currentWvsmDevice.ecgWaveScale, (float)190, ecg, currentWvsmDevice.ecgBaseline, currentWvsmDevice.ecgGainControl);
+                        ecg = WvsmUIHelper.ScaleEcgDataPoint(currentWvsmDevice.ecgWaveScale, 190, ecg, currentWvsmDevice.ecgBaseline, currentWvsmDevice.ecgGainControl);
                         if(ecg > 189) { ecg = 189; }
                         ecg = 189 - ecg;
                         if(ecg < 0) { ecg = 0; }
@@ -391,7 +391,7 @@ namespace AlvaZo
                         break;
                     case 2:
                         float co2 = bufferIn[(int)index];
-                        co2 = UIHelper.ScaleSingleCO2DataPoint(currentWvsmDevice.co2WaveScale, (float)190, co2);
+                        co2 = UIHelper.ScaleSingleCO2DataPoint(currentWvsmDevice.co2WaveScale, 190, co2);
                         if (co2 > 189) { co2 = 189; }
                         co2 = 189 - co2;
                         if (co2 < 0) { co2 = 0; }

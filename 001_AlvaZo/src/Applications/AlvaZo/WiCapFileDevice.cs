@@ -34,7 +34,7 @@ namespace AlvaZo
         {
             dataFilePath = dataFilePathIn;
 
-            deviceType = (byte)DeviceType.DEVICE_TYPE_LIVE;
+            deviceType = (byte)Device.DEVICE_TYPE_WICAP;
             friendlyId = new byte[2];
             runId = new byte[8];
             hardwareIdBytes = new byte[16];
@@ -43,7 +43,7 @@ namespace AlvaZo
             additionalFileUploadListLock = new object();
             additionalFileUploadList = new List<AdditionalFileUpload>();
 
-            tcpClientConnection.deviceType = (byte)DeviceType.DEVICE_TYPE_LIVE;
+            tcpClientConnection.deviceType = (byte)Device.DEVICE_TYPE_WICAP;
             tcpClientConnection.packetlength = 256;
             tcpClientConnection.uploadDataEnabled = true;
 

@@ -253,9 +253,9 @@ namespace AlvaZo
                     FrameHeader frameHeader = new FrameHeaderBuilder()
                         .WithContentLength(encryptedBytes.Length)
                         .WithWrapperTypeValue((Int32)wrapper.WrapperType)
-                        .WithDeviceTypeValue((Int32)DeviceType.ManagementCore)
+                        .WithDeviceTypeValue((Int32)DeviceType.WiSync)
                         .WithHardwareId(id)
-                        .WithFrameDirection(FrameDirection.Inbound)
+                        .WithFrameDirection(FrameDirection.ToDevice)
                         .Build();
                     Frame frame = new Frame(frameHeader, encryptedBytes);
                     encryptedBytes = frame.ToByteArray();
@@ -329,9 +329,9 @@ namespace AlvaZo
                 FrameHeader frameHeader = new FrameHeaderBuilder()
                     .WithContentLength(encryptedBytes.Length)
                     .WithWrapperTypeValue((Int32)wrapper.WrapperType)
-                    .WithDeviceTypeValue((Int32)DeviceType.ManagementCore)
+                    .WithDeviceTypeValue((Int32)DeviceType.WiSync)
                     .WithHardwareId(id)
-                    .WithFrameDirection(FrameDirection.Inbound)
+                    .WithFrameDirection(FrameDirection.ToDevice)
                     .Build();
                 Frame frame = new Frame(frameHeader, encryptedBytes);
                 encryptedBytes = frame.ToByteArray();
@@ -407,9 +407,9 @@ namespace AlvaZo
                     FrameHeader frameHeader = new FrameHeaderBuilder()
                         .WithContentLength(encryptedBytes.Length)
                         .WithWrapperTypeValue((Int32)wrapper.WrapperType)
-                        .WithDeviceTypeValue((Int32)DeviceType.ManagementCore)
+                        .WithDeviceTypeValue((Int32)DeviceType.WiSync)
                         .WithHardwareId(id)
-                        .WithFrameDirection(FrameDirection.Inbound)
+                        .WithFrameDirection(FrameDirection.ToDevice)
                         .Build();
                     Frame frame = new Frame(frameHeader, encryptedBytes);
                     encryptedBytes = frame.ToByteArray();
@@ -482,9 +482,9 @@ namespace AlvaZo
                     FrameHeader frameHeader = new FrameHeaderBuilder()
                         .WithContentLength(encryptedBytes.Length)
                         .WithWrapperTypeValue((Int32)wrapper.WrapperType)
-                        .WithDeviceTypeValue((Int32)DeviceType.ManagementCore)
+                        .WithDeviceTypeValue((Int32)DeviceType.WiSync)
                         .WithHardwareId(id)
-                        .WithFrameDirection(FrameDirection.Inbound)
+                        .WithFrameDirection(FrameDirection.ToDevice)
                         .Build();
                     Frame frame = new Frame(frameHeader, encryptedBytes);
                     encryptedBytes = frame.ToByteArray();
@@ -534,7 +534,7 @@ namespace AlvaZo
                 return;
             }
 
-            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.ManagementCore)
+            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.WiSync)
             {
                 if (frame.Header.WrapperTypeValue == (Int32)WrapperType.Crc32)
                 {
@@ -649,7 +649,7 @@ namespace AlvaZo
                 return;
             }
 
-            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.ManagementCore)
+            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.WiSync)
             {
                 if (frame.Header.WrapperTypeValue == (Int32)WrapperType.Crc32)
                 {
@@ -775,9 +775,9 @@ namespace AlvaZo
                     FrameHeader frameHeader = new FrameHeaderBuilder()
                         .WithContentLength(encryptedBytes.Length)
                         .WithWrapperTypeValue((Int32)wrapper.WrapperType)
-                        .WithDeviceTypeValue((Int32)DeviceType.ManagementCore)
+                        .WithDeviceTypeValue((Int32)DeviceType.WiSync)
                         .WithHardwareId(id)
-                        .WithFrameDirection(FrameDirection.Inbound)
+                        .WithFrameDirection(FrameDirection.ToDevice)
                         .Build();
                     Frame frame = new Frame(frameHeader, encryptedBytes);
                     encryptedBytes = frame.ToByteArray();
@@ -827,7 +827,7 @@ namespace AlvaZo
                 return;
             }
             
-            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.ManagementCore)
+            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.WiSync)
             {
                 if (frame.Header.WrapperTypeValue == (Int32)WrapperType.Crc32)
                 {
@@ -1346,9 +1346,9 @@ namespace AlvaZo
                     FrameHeader frameHeader = new FrameHeaderBuilder()
                         .WithContentLength(encryptedBytes.Length)
                         .WithWrapperTypeValue((Int32)wrapper.WrapperType)
-                        .WithDeviceTypeValue((Int32)DeviceType.ManagementCore)
+                        .WithDeviceTypeValue((Int32)DeviceType.WiSync)
                         .WithHardwareId(id)
-                        .WithFrameDirection(FrameDirection.Inbound)
+                        .WithFrameDirection(FrameDirection.ToDevice)
                         .Build();
                     Frame frame = new Frame(frameHeader, encryptedBytes);
                     encryptedBytes = frame.ToByteArray();
@@ -1397,7 +1397,7 @@ namespace AlvaZo
                 return;
             }
 
-            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.ManagementCore)
+            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.WiSync)
             {
                 if (frame.Header.WrapperTypeValue == (Int32)WrapperType.Crc32)
                 {
@@ -1543,9 +1543,9 @@ namespace AlvaZo
                     FrameHeader frameHeader = new FrameHeaderBuilder()
                         .WithContentLength(encryptedBytes.Length)
                         .WithWrapperTypeValue((Int32)wrapper.WrapperType)
-                        .WithDeviceTypeValue((Int32)DeviceType.ManagementCore)
+                        .WithDeviceTypeValue((Int32)DeviceType.WiSync)
                         .WithHardwareId(id)
-                        .WithFrameDirection(FrameDirection.Inbound)
+                        .WithFrameDirection(FrameDirection.ToDevice)
                         .Build();
                     Frame frame = new Frame(frameHeader, encryptedBytes);
                     encryptedBytes = frame.ToByteArray();
@@ -1597,7 +1597,7 @@ namespace AlvaZo
                 return;
             }
 
-            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.ManagementCore)
+            if (frame.Header.DeviceTypeValue == (Int32)DeviceType.WiSync)
             {
                 if (frame.Header.WrapperTypeValue == (Int32)WrapperType.Crc32)
                 {

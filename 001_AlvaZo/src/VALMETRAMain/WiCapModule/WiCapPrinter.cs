@@ -191,7 +191,7 @@ namespace AlvaZo
                     if (!drawnPleth && printSettings.includePleth)
                     {
                         float[] waveformBufferOut = this.ConvertWaveform(currentWiCapDevice.plethDrawBuffer, 1);
-                        DevicePrintHelper.DrawPrintedWaveform(e, ref this.cursor, "Pleth", printWidth, "", waveformBufferOut, linePen, 1);
+                        DevicePrintHelper.DrawPrintedWaveform(e, ref this.cursor, "Pleth", printWidth, "", waveformBufferOut, linePen, 1, null);
                         cursor.Y += 200;
                         totalsWavesDrawn++;
                         wavesDrawn++;
@@ -205,7 +205,7 @@ namespace AlvaZo
                     if (!drawnCO2 && printSettings.includeCo2)
                     {
                         float[] waveformBufferOut = this.ConvertWaveform(currentWiCapDevice.co2DrawBuffer, 2);
-                        DevicePrintHelper.DrawPrintedWaveform(e, ref this.cursor, "CO2", printWidth, scale, waveformBufferOut, linePen, 4);
+                        DevicePrintHelper.DrawPrintedWaveform(e, ref this.cursor, "CO2", printWidth, scale, waveformBufferOut, linePen, 4, null);
                         cursor.Y += 200;
                         totalsWavesDrawn++;
                         wavesDrawn++;

@@ -85,6 +85,13 @@ namespace AlvaZo
         internal const byte GTX_WIFI_AD_HOC_SUPPORT = 2;
         internal const byte GTX_WIFI_DIRECT_SUPPORT = 3;
 
+        // Values of co2Units, takingBp, ecgWaveScale, ecgGainControl and ecgBaseline as the device sends them.
+        internal enum Co2Units : byte { Torr = 0, Percent = 1, KPa = 2 }
+        internal enum BloodPressureState : uint { NotTaking = 0 }
+        internal enum WaveScale : byte { Scale1 = 1, Scale2, Scale3, Scale4, Scale5, Scale6, Scale7 }
+        internal enum GainControl : byte { LowGain = 0 }
+        internal enum VoltingaBaseline : byte { Baseline1 = 0, Baseline2 = 1 }
+
 		internal float[] ecgCircleBuffer;
         internal float[] ecgDrawBuffer;
         internal float[] plethCircleBuffer;
@@ -2048,9 +2055,9 @@ namespace AlvaZo
             var header = new PrideTia.Framing.FrameHeaderBuilder()
                 .WithContentLength(encryptedPayload.Length)
                 .WithWrapperTypeValue((int)encryptor.WrapperType)
-                .WithDeviceTypeValue(PrideTia.Framing.DeviceType.BACK_END)
+                .WithDeviceTypeValue((int)PrideTia.Framing.DeviceType.Generic)
                 .WithHardwareId(hardwareId)
-                .WithFrameDirection(PrideTia.Framing.FrameDirection.FRONT_END)
+                .WithFrameDirection(PrideTia.Framing.FrameDirection.ToDevice)
                 .Build();
 
             var frame = new PrideTia.Framing.Frame(header, encryptedPayload);
@@ -2337,8 +2344,8 @@ namespace AlvaZo
                 PrideTia.Framing.Frame frame = new PrideTia.Framing.FrameBuilder(
                                                     messageToBeSent.ToByteArray(),
                                                     wrapper)
-                                                .WithDeviceTypeValue(PrideTia.Framing.DeviceType.BACK_END)
-                                                .WithFrameDirection(PrideTia.Framing.FrameDirection.FRONT_END)
+                                                .WithDeviceTypeValue((int)PrideTia.Framing.DeviceType.Generic)
+                                                .WithFrameDirection(PrideTia.Framing.FrameDirection.ToDevice)
                                                 .Build();
                 cmdData = frame.ToByteArray();
 

@@ -762,7 +762,7 @@ namespace AlvaZo
             chartArea1.AxisY.MajorTickMark.Size = 2F;
             chartArea1.AxisY.MajorTickMark.TickMarkStyle = System.Windows.Forms.DataVisualization.Charting.TickMarkStyle.InsideArea;
             chartArea1.AxisY.MinorGrid.Enabled = true;
-            chartArea1.AxisY.MinorGrid.Interval = Double.NaN;
+            chartArea1.AxisY.MinorGrid.Interval = System.Double.NaN;
             chartArea1.AxisY.MinorGrid.LineColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(50)))), ((int)(((byte)(50)))));
             chartArea1.AxisY.ScaleBreakStyle.BreakLineStyle = System.Windows.Forms.DataVisualization.Charting.BreakLineStyle.Wave;
             chartArea1.AxisY.ScaleBreakStyle.CollapsibleSpaceThreshold = 10;

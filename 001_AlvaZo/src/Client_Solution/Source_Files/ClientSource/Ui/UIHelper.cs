@@ -391,8 +391,8 @@ namespace AlvaZo
 
         internal static void UpdateNotesButton(uint uploadNoteStatus, Button notesButton)
         {
-            if ((uploadNoteStatus == TCPClient.NONE || uploadNoteStatus == TCPClient.GETTED ||
-                uploadNoteStatus == TCPClient.ERROR) && TCPClient.INSTANCE.connectedToServer)
+            if ((uploadNoteStatus == TCPClientConnection.S_NOTE_STATUS_IDLE || uploadNoteStatus == TCPClientConnection.S_NOTE_STATUS_SEND_NOTE_DATA_SUCCESS ||
+                uploadNoteStatus == TCPClientConnection.S_NOTE_STATUS_SEND_NOTE_DATA_ERROR) && TCPClient.INSTANCE.connectedToServer)
             {
                 notesButton.Enabled = true;
                 notesButton.BackgroundImage = Resources.add_note_32;
@@ -407,8 +407,8 @@ namespace AlvaZo
 
         internal static void UpdateViewImagesButton(uint uploadImageStatus, Button viewImagesButton)
         {
-            if ((uploadImageStatus == TCPClient.NONE || uploadImageStatus == TCPClient.GETTED ||
-                uploadImageStatus == TCPClient.ERROR) && TCPClient.INSTANCE.connectedToServer)
+            if ((uploadImageStatus == TCPClientConnection.S_IMAGE_STATUS_IDLE || uploadImageStatus == TCPClientConnection.S_IMAGE_STATUS_SEND_IMAGE_DATA_SUCCESS ||
+                uploadImageStatus == TCPClientConnection.S_IMAGE_STATUS_SEND_IMAGE_DATA_ERROR) && TCPClient.INSTANCE.connectedToServer)
             {
                 viewImagesButton.Enabled = true;
                 viewImagesButton.BackgroundImage = Resources.view_images_32;
