@@ -1,8 +1,8 @@
 // STAND-IN for FTD2XX_NET.dll, FTDI's .NET wrapper of the D2XX USB driver (not served by NuGet).
 // It holds only the FTDI members that VALMETRA calls (WvsmFTDI, WiSyncControlPanelDialog).
 //
-// Its "devices" are serial ports named in the environment variable FTD2XX_PORTS: entries separated by ';', each
-// PATH or PATH=DESCRIPTION (the description is "PrideTia WVSM" when left out), for example
+// Its "devices" (under Mono on Linux) are the serial ports named in the environment variable FTD2XX_PORTS, each
+// entry PATH or PATH=DESCRIPTION, separated by ";" (the description is "PrideTia WVSM" when left out), for example
 //     FTD2XX_PORTS="/tmp/wvsm=PrideTia WVSM;/tmp/wisync=PrideTia WiSync"
 // A port is listed while its path exists, with its path as serial number. Bytes move through the port as it is set
 // up: a pty pair from `socat -d -d pty,raw,echo=0,link=/tmp/wvsm pty,raw,echo=0,link=/tmp/feed` (write a device's
