@@ -71,11 +71,6 @@ namespace AlvaZo
     {
         public const uint BP_FIRST_AFTER_STARTUP = 1;
     }
-    public static partial class CRC32
-    {
-        public static void CalculateCRC32(byte[] buffer, int offset, int length, ref uint crc) { }
-        public static dynamic ValidateCRC32(params dynamic[] a) { return default(dynamic); }
-    }
     public enum ChangeImageLabelStatus
     {
         FailToGetNfoFile, FailToUpdateNfoFile, Success
@@ -274,10 +269,6 @@ namespace AlvaZo
         public dynamic ChangeBackColorToSelected(params dynamic[] a) { return default(dynamic); }
         public dynamic file { get; set; }
         public dynamic selected { get; set; }
-    }
-    public static partial class FramePinStatus
-    {
-        public static dynamic Disabled { get; set; }
     }
     public static partial class GetPatientIdStatus
     {
@@ -1050,99 +1041,6 @@ namespace Lantavan_Cam
 namespace PWDTK
 {
     internal class __NsPlaceholder_PWDTK { }
-}
-namespace PrideTia.Framing
-{
-    public partial class Aes128CbcHmacWrapper : PrideTia.Framing.IWrapper
-    {
-        public Aes128CbcHmacWrapper() { }
-        public Aes128CbcHmacWrapper(params dynamic[] a) { }
-        public byte[] Unwrap(byte[] buffer) { return null; }
-        public byte[] Wrap(byte[] buffer) { return null; }
-        public PrideTia.Framing.WrapperType WrapperType { get { return default(PrideTia.Framing.WrapperType); } }
-    }
-    public partial class Aes128CbcWrapper : PrideTia.Framing.IWrapper
-    {
-        public Aes128CbcWrapper() { }
-        public Aes128CbcWrapper(params dynamic[] a) { }
-        public byte[] Unwrap(byte[] buffer) { return null; }
-        public byte[] Wrap(byte[] buffer) { return null; }
-        public PrideTia.Framing.WrapperType WrapperType { get { return default(PrideTia.Framing.WrapperType); } }
-    }
-    public static partial class CRC32
-    {
-        public static dynamic ValidateCRC32(params dynamic[] a) { return default(dynamic); }
-    }
-    public partial class Crc32Wrapper : PrideTia.Framing.IWrapper
-    {
-        public Crc32Wrapper() { }
-        public Crc32Wrapper(params dynamic[] a) { }
-        public byte[] Unwrap(byte[] buffer) { return null; }
-        public byte[] Wrap(byte[] buffer) { return null; }
-        public PrideTia.Framing.WrapperType WrapperType { get { return default(PrideTia.Framing.WrapperType); } }
-    }
-    public partial class EmptyWrapper : PrideTia.Framing.IWrapper
-    {
-        public EmptyWrapper() { }
-        public EmptyWrapper(params dynamic[] a) { }
-        public byte[] Unwrap(byte[] buffer) { return null; }
-        public byte[] Wrap(byte[] buffer) { return null; }
-        public PrideTia.Framing.WrapperType WrapperType { get { return default(PrideTia.Framing.WrapperType); } }
-    }
-    public partial class Frame
-    {
-        public Frame() { }
-        public Frame(params dynamic[] a) { }
-        public byte[] Content { get; set; }
-        public static PrideTia.Framing.Frame FromByteArray(params dynamic[] a) { return default(PrideTia.Framing.Frame); }
-        public PrideTia.Framing.FrameHeader Header { get; set; }
-        public byte[] ToByteArray(params dynamic[] a) { return default(byte[]); }
-    }
-    public partial class FrameBuilder
-    {
-        public FrameBuilder() { }
-        public FrameBuilder(params dynamic[] a) { }
-        public PrideTia.Framing.Frame Build(params dynamic[] a) { return default(PrideTia.Framing.Frame); }
-        public PrideTia.Framing.FrameBuilder WithDeviceTypeValue(params dynamic[] a) { return default(PrideTia.Framing.FrameBuilder); }
-        public PrideTia.Framing.FrameBuilder WithFrameDirection(params dynamic[] a) { return default(PrideTia.Framing.FrameBuilder); }
-        public PrideTia.Framing.FrameBuilder WithPinEnabled(params dynamic[] a) { return default(PrideTia.Framing.FrameBuilder); }
-    }
-    public partial class FrameHeader
-    {
-        public FrameHeader() { }
-        public FrameHeader(params dynamic[] a) { }
-        public dynamic DeviceTypeValue { get; set; }
-        public dynamic FrameDirection { get; set; }
-        public PrideTia.Framing.HardwareId HardwareId { get; set; }
-        public dynamic PinEnabled { get; set; }
-        public dynamic WrapperTypeValue { get; set; }
-    }
-    public partial class FrameHeaderBuilder
-    {
-        public FrameHeaderBuilder() { }
-        public FrameHeaderBuilder(params dynamic[] a) { }
-        public PrideTia.Framing.FrameHeader Build(params dynamic[] a) { return default(PrideTia.Framing.FrameHeader); }
-        public PrideTia.Framing.FrameHeaderBuilder WithContentLength(params dynamic[] a) { return default(PrideTia.Framing.FrameHeaderBuilder); }
-        public PrideTia.Framing.FrameHeaderBuilder WithDeviceTypeValue(params dynamic[] a) { return default(PrideTia.Framing.FrameHeaderBuilder); }
-        public PrideTia.Framing.FrameHeaderBuilder WithFrameDirection(params dynamic[] a) { return default(PrideTia.Framing.FrameHeaderBuilder); }
-        public PrideTia.Framing.FrameHeaderBuilder WithHardwareId(params dynamic[] a) { return default(PrideTia.Framing.FrameHeaderBuilder); }
-        public PrideTia.Framing.FrameHeaderBuilder WithWrapperTypeValue(params dynamic[] a) { return default(PrideTia.Framing.FrameHeaderBuilder); }
-    }
-    public partial class FrameReader
-    {
-        public FrameReader() { }
-        public FrameReader(params dynamic[] a) { }
-        public System.IO.MemoryStream BaseStream { get; set; }
-        public dynamic Dispose(params dynamic[] a) { return default(dynamic); }
-        public PrideTia.Framing.Frame ReadFrame(params dynamic[] a) { return default(PrideTia.Framing.Frame); }
-    }
-    public partial class HardwareId
-    {
-        public HardwareId() { }
-        public HardwareId(params dynamic[] a) { }
-        public dynamic Hid0 { get; set; }
-        public byte[] ToByteArray(params dynamic[] a) { return default(byte[]); }
-    }
 }
 namespace PrideTia.Protobufs
 {

@@ -5,6 +5,7 @@ using System.Text;
 using System.Net.Sockets;
 using System.Net;
 using System.Threading;
+using PrideTia.Framing;
 
 namespace AlvaZo
 {

@@ -7,6 +7,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using PrideTia.Framing;
 
 namespace AlvaZo
 {

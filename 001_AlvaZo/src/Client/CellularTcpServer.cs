@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Net;
 using System.Threading;
+using PrideTia.Framing;
 
 namespace AlvaZo
 {    

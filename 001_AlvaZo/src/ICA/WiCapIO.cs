@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using PrideTia.Framing;
 
 namespace AlvaZo
 {

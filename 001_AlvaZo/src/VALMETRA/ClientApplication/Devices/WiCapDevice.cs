@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
+using PrideTia.Framing;
 
 namespace AlvaZo
 {
