@@ -1,0 +1,435 @@
+// STAND-IN for a WVSM, PrideTia's wireless vital-signs monitor, as VALMETRA meets it on the network (firmware that
+// sends legacy packets, packet version 170): the device is not to be had here.
+//
+// Once a second it sends a 512-byte live packet (layout read by WvsmIO.ValidateData and WvsmDevice.UpdateData) to
+// UDP 2001 on the host, with the vitals given on its command line and changed by lines typed on stdin:
+//     mono WvsmDevice.exe --hr 72 --spo2 98 --sys 120 --dia 80 --temp 98.6 --resp 16 --id AB --host 127.0.0.1
+//     hr 80 | spo2 95 | bp 130/85 | temp 99.1 | resp 18 | battery 50 | quit     (a vital left out is "none")
+// --run (runId, default the time as HHmm) and --hwid (hardware ID, default "00" + friendly ID) take 4 ASCII characters.
+// It listens on the same host for the 20-byte commands of WvsmDevice.SendCommand on UDP 2004, prints them, applies
+// those that set what the packet carries and acknowledges each by its number in packet bytes 474/476/478/480/482
+// (WvsmDevice.UpdateData -> Device.ClearCommand). It serves the history requests of WvsmIO.HistoricalDataThread on
+// TCP 2006: 8 bytes FF 00 dsnHi dsnMid dsnLo sum FE mode, answered with the 10 packets it sent from that DSN on
+// (5120 bytes, 512 x '?' for a DSN it did not send).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace WvsmStandIn
+{
+    internal static class WvsmStandIn
+    {
+        private const byte NONE = 255;
+        private const int ECG_SAMPLES = 230;
+        private const int PLETH_SAMPLES = 75;
+        private static readonly byte[] SYNC = { 0xFF, 0x00, 0xFE, 0x01, 0xFD, 0x02, 0xFC, 0x03, 0xFB, 0x04, 0xFA };
+        // Alarm limits as the packet carries them (497-510): HR, Sys, Dia low-yellow/low-red/high-yellow/high-red,
+        // SpO2 low-yellow/low-red; the values are the defaults WvsmDevice.UpdateData takes for repeater-trim packets.
+        private static readonly byte[] DEFAULT_LIMITS = { 60, 45, 110, 140, 90, 70, 160, 200, 50, 40, 90, 100, 90, 85 };
+
+        private static readonly object stateLock = new object();
+        private static byte hr = NONE, spo2 = NONE, sys = NONE, dia = NONE, temperature = NONE, resp = NONE;
+        private static byte battery = 100;
+        private static byte[] friendlyId = Encoding.ASCII.GetBytes("AB");
+        private static byte[] runId;
+        private static byte[] hardwareId;
+        private static byte[] limits = (byte[])DEFAULT_LIMITS.Clone();
+        // Settings of the configuration command (7) and the low-power-mode command (200)
+        private static byte ecgScale = 1, autoBp, bpMode, hrSource = 1, bpInterval, ecgGain, extendedMode;
+        private static byte[] lowPower = new byte[4];
+        private static int bpSecondsLeft;     // a BP measurement started by command 1 runs for a few seconds
+        private static bool newBpReading;
+        private static readonly List<byte> commandsToAcknowledge = new List<byte>();
+        private static readonly Dictionary<uint, byte[]> sentPackets = new Dictionary<uint, byte[]>();
+        private static uint dsn;
+        private static double ecgPhase, plethPhase = -0.25;    // the pulse reaches the finger after the R wave
+
+        private static void Main(string[] args)
+        {
+            IPAddress host = IPAddress.Loopback;
+            runId = Encoding.ASCII.GetBytes(DateTime.Now.ToString("HHmm"));
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                string value = args[i + 1];
+                switch (args[i])
+                {
+                    case "--host": host = IPAddress.Parse(value); break;
+                    case "--id": friendlyId = Ascii(value, 2); break;
+                    case "--run": runId = Ascii(value, 4); break;
+                    case "--hwid": hardwareId = Ascii(value, 4); break;
+                    default:
+                        if (!SetVital(args[i].TrimStart('-'), value))
+                        {
+                            Console.WriteLine("option {0} {1} ignored", args[i], value);
+                        }
+                        break;
+                }
+            }
+            hardwareId = hardwareId ?? Ascii("00" + Encoding.ASCII.GetString(friendlyId), 4);
+
+            UdpClient udp = new UdpClient(new IPEndPoint(host, 2004));
+            TcpListener historyListener = new TcpListener(host, 2006);
+            historyListener.Start();
+            new Thread(() => CommandThread(udp)) { IsBackground = true }.Start();
+            new Thread(() => HistoryThread(historyListener)) { IsBackground = true }.Start();
+            new Thread(() => SendThread(udp, new IPEndPoint(host, 2001))) { IsBackground = true }.Start();
+            Console.WriteLine("WVSM {0} (run {1}, hardware {2}) sending to {3}:2001, commands on UDP 2004, history on TCP 2006",
+                Encoding.ASCII.GetString(friendlyId), Encoding.ASCII.GetString(runId), Encoding.ASCII.GetString(hardwareId), host);
+
+            string line;
+            while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+            {
+                string[] parts = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (parts.Length == 2 && SetVital(parts[0], parts[1]))
+                {
+                    continue;
+                }
+                if (parts.Length > 0)
+                {
+                    Console.WriteLine("use: hr N | spo2 N | bp SYS/DIA | temp DEGF | resp N | battery N | quit  (N or 'none')");
+                }
+            }
+            if (line == null)
+            {
+                Thread.Sleep(Timeout.Infinite);     // stdin closed: keep running until stopped
+            }
+        }
+
+        private static byte[] Ascii(string value, int length)
+        {
+            return Encoding.ASCII.GetBytes(value.PadRight(length, '0').Substring(0, length));
+        }
+
+        private static bool SetVital(string name, string value)
+        {
+            bool none = value == "none";
+            double number = 0;
+            if (!none && !double.TryParse(value.Split('/')[0], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                return false;
+            }
+            lock (stateLock)
+            {
+                switch (name)
+                {
+                    case "hr": hr = none ? NONE : (byte)number; break;
+                    case "spo2": spo2 = none ? NONE : (byte)number; break;
+                    case "sys": sys = none ? NONE : (byte)number; newBpReading = true; break;
+                    case "dia": dia = none ? NONE : (byte)number; newBpReading = true; break;
+                    case "bp":
+                        string[] sysDia = value.Split('/');
+                        byte diastolic = NONE;
+                        if (!none && (sysDia.Length != 2 || !byte.TryParse(sysDia[1], out diastolic))) return false;
+                        sys = none ? NONE : (byte)number;
+                        dia = diastolic;
+                        newBpReading = true;
+                        break;
+                    // the packet carries degrees Fahrenheit as (F - 85) * 10 (Helper's conversion)
+                    case "temp": temperature = none ? NONE : (byte)Math.Round((number - 85) * 10); break;
+                    case "resp": resp = none ? NONE : (byte)number; break;
+                    case "battery": battery = (byte)number; break;
+                    default: return false;
+                }
+            }
+            return true;
+        }
+
+        #region Live packets
+        private static void SendThread(UdpClient udp, IPEndPoint destination)
+        {
+            DateTime next = DateTime.Now;
+            while (true)
+            {
+                byte[] packet;
+                lock (stateLock)
+                {
+                    dsn++;
+                    packet = BuildPacket();
+                    sentPackets[dsn] = packet;
+                }
+                try
+                {
+                    udp.Send(packet, packet.Length, destination);
+                }
+                catch (SocketException e)
+                {
+                    Console.WriteLine("send to {0} failed: {1}", destination, e.Message);
+                }
+                next = next.AddSeconds(1);
+                TimeSpan wait = next - DateTime.Now;
+                if (wait > TimeSpan.Zero)
+                {
+                    Thread.Sleep(wait);
+                }
+            }
+        }
+
+        private static byte[] BuildPacket()
+        {
+            byte[] p = new byte[512];
+            Array.Copy(friendlyId, 0, p, 1, 2);
+            Array.Copy(runId, 0, p, 3, 4);
+            for (int i = 7; i < 15; i++)
+            {
+                p[i] = (byte)'?';    // no medical ID
+            }
+            p[15] = (byte)(dsn >> 16);
+            p[16] = (byte)(dsn >> 8);
+            p[17] = (byte)dsn;
+            p[18] = battery;
+            p[19] = ecgScale;
+            p[20] = autoBp;
+            p[21] = bpMode;
+            p[23] = hrSource;
+            p[24] = 1;    // no pacemaker
+            p[25] = bpInterval;
+            p[27] = spo2;
+            p[28] = hr;
+            p[29] = (byte)(spo2 == NONE ? 0x40 : 0x02);    // sensor off, or green perfusion
+            bool bpValid = sys != NONE && dia != NONE && sys >= dia;
+            p[30] = bpValid ? (byte)(sys - dia) : NONE;
+            p[31] = bpValid ? dia : NONE;
+            p[32] = (byte)(bpValid ? 0 : 1);
+            if (bpSecondsLeft > 0 && --bpSecondsLeft == 0)
+            {
+                newBpReading = true;
+            }
+            p[33] = (byte)(newBpReading ? 1 : 0);
+            newBpReading = false;
+            p[34] = (byte)(bpSecondsLeft > 0 ? 1 : 0);
+            Array.Copy(hardwareId, 0, p, 35, 4);
+            Array.Copy(lowPower, 0, p, 39, 4);
+            p[43] = 170;    // packet version 2: legacy, no framing or encryption
+
+            double beatsPerSample = (hr == NONE ? 0 : hr) / 60.0 / ECG_SAMPLES;
+            for (int i = 0; i < ECG_SAMPLES; i += 2)
+            {
+                int s0 = EcgSample(ref ecgPhase, beatsPerSample);
+                int s1 = EcgSample(ref ecgPhase, beatsPerSample);
+                int j = 45 + i / 2 * 3;
+                p[j] = (byte)(s0 >> 4);
+                p[j + 1] = (byte)(((s0 & 0x0F) << 4) | (s1 >> 8));
+                p[j + 2] = (byte)s1;
+            }
+            beatsPerSample = (hr == NONE || spo2 == NONE ? 0 : hr) / 60.0 / PLETH_SAMPLES;
+            for (int i = 0; i < PLETH_SAMPLES; i++)
+            {
+                plethPhase += beatsPerSample;
+                double t = plethPhase - Math.Floor(plethPhase);
+                double pulse = t < 0.15 ? Math.Sin(t / 0.15 * Math.PI / 2) : Math.Exp(-(t - 0.15) * 4) + 0.1 * Gauss(t, 0.45, 0.04);
+                p[391 + i] = (byte)(beatsPerSample == 0 ? 128 : 40 + 170 * Math.Min(pulse, 1));
+            }
+
+            p[466] = p[467] = p[468] = 0;    // no GCS
+            p[470] = temperature;
+            p[471] = resp;
+            for (int i = 0; i < 5 && commandsToAcknowledge.Count > 0; i++)
+            {
+                p[474 + 2 * i] = commandsToAcknowledge[0];
+                commandsToAcknowledge.RemoveAt(0);
+            }
+            p[484] = ecgGain;
+            p[485] = extendedMode;
+            Array.Copy(SYNC, 0, p, 486, SYNC.Length);
+            Array.Copy(limits, 0, p, 497, limits.Length);
+            byte sum = 0;
+            for (int i = 0; i < 511; i++)
+            {
+                sum += p[i];
+            }
+            p[511] = sum;
+            return p;
+        }
+
+        // 12-bit ECG around mid-scale: P wave, QRS complex and T wave in each beat
+        private static int EcgSample(ref double phase, double beatsPerSample)
+        {
+            phase += beatsPerSample;
+            double t = phase - Math.Floor(phase);
+            double mv = 0.15 * Gauss(t, 0.15, 0.025) - 0.1 * Gauss(t, 0.27, 0.008) + 1.2 * Gauss(t, 0.30, 0.01)
+                        - 0.25 * Gauss(t, 0.33, 0.01) + 0.3 * Gauss(t, 0.55, 0.04);
+            return 2048 + (int)(mv * 600);
+        }
+
+        private static double Gauss(double t, double centre, double width)
+        {
+            return Math.Exp(-(t - centre) * (t - centre) / (2 * width * width));
+        }
+        #endregion
+
+        #region Commands (UDP 2004)
+        private static readonly Dictionary<byte, string> COMMAND_NAMES = new Dictionary<byte, string>
+        {
+            { 1, "take BP" }, { 2, "stop BP" }, { 6, "find" }, { 7, "edit configuration" }, { 11, "medical ID" },
+            { 13, "GCS" }, { 15, "resp" }, { 16, "temperature" }, { 19, "alarms" }, { 20, "factory default" },
+            { 21, "miniCap alarms" }, { 22, "gas compensation" }, { 23, "CO2 zero" }, { 24, "CO2 units" },
+            { 25, "CO2 pump start" }, { 26, "CO2 pump stop" }, { 200, "low-power mode" }
+        };
+
+        private static void CommandThread(UdpClient udp)
+        {
+            IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+            while (true)
+            {
+                byte[] c;
+                try
+                {
+                    c = udp.Receive(ref from);
+                }
+                catch (SocketException)
+                {
+                    continue;    // e.g. the program's port 2001 was closed when a packet arrived
+                }
+                byte sum = 0;
+                for (int i = 0; i < 18 && i < c.Length; i++)
+                {
+                    sum += c[i];
+                }
+                if (c.Length != 20 || c[0] != 0xFF || c[18] != sum)
+                {
+                    Console.WriteLine("{0} bytes from {1} ignored: not a WVSM command", c.Length, from);
+                    continue;
+                }
+                string name;
+                COMMAND_NAMES.TryGetValue(c[1], out name);
+                Console.WriteLine("command {0} ({1}) received from {2}, data {3}", c[1], name ?? "unknown", from,
+                    BitConverter.ToString(c, 2, 16));
+                lock (stateLock)
+                {
+                    ApplyCommand(c[1], c);
+                    if (!commandsToAcknowledge.Contains(c[1]))
+                    {
+                        commandsToAcknowledge.Add(c[1]);
+                    }
+                }
+            }
+        }
+
+        // The data layouts are those of WvsmDevice.CreateConfigurationCommand/CreateAlarmsCommand/CreateLPMCommand;
+        // the command's 16 data bytes start at c[2].
+        private static void ApplyCommand(byte command, byte[] c)
+        {
+            switch (command)
+            {
+                case 1:
+                    bpSecondsLeft = 5;
+                    break;
+                case 2:
+                    bpSecondsLeft = 0;
+                    break;
+                case 6:
+                    Console.WriteLine("*** FIND: WVSM {0} beeps and flashes ***", Encoding.ASCII.GetString(friendlyId));
+                    break;
+                case 7:
+                    Array.Copy(c, 2, friendlyId, 0, 2);
+                    autoBp = c[6];
+                    bpInterval = c[7];
+                    ecgScale = c[9];
+                    hrSource = (byte)(c[10] & 0x01);
+                    bpMode = c[11];
+                    ecgGain = c[12];
+                    extendedMode = c[13];
+                    break;
+                case 19:
+                    Array.Copy(c, 4, limits, 0, 12);    // HR, Sys and Dia limits
+                    limits[12] = c[2];                   // SpO2 low yellow
+                    limits[13] = c[3];                   // SpO2 low red
+                    break;
+                case 20:
+                    limits = (byte[])DEFAULT_LIMITS.Clone();
+                    break;
+                case 200:
+                    Array.Copy(c, 2, lowPower, 0, 4);
+                    break;
+            }
+        }
+        #endregion
+
+        #region History (TCP 2006)
+        private static void HistoryThread(TcpListener listener)
+        {
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                new Thread(() => ServeHistory(client)) { IsBackground = true }.Start();
+            }
+        }
+
+        // WvsmIO keeps the connection open and sends its next request on it
+        private static void ServeHistory(TcpClient client)
+        {
+            EndPoint peer = client.Client.RemoteEndPoint;
+            try
+            {
+                using (client)
+                {
+                    NetworkStream stream = client.GetStream();
+                    byte[] request = new byte[8];
+                    while (ReadFully(stream, request))
+                    {
+                        byte sum = 0;
+                        for (int i = 0; i < 5; i++)
+                        {
+                            sum += request[i];
+                        }
+                        if (request[0] != 0xFF || request[1] != 0x00 || request[5] != sum || request[6] != 0xFE)
+                        {
+                            Console.WriteLine("history request from {0} ignored: {1}", peer, BitConverter.ToString(request));
+                            continue;
+                        }
+                        uint first = (uint)(request[2] << 16 | request[3] << 8 | request[4]);
+                        byte[] reply = new byte[10 * 512];
+                        int found = 0;
+                        lock (stateLock)
+                        {
+                            for (uint i = 0; i < 10; i++)
+                            {
+                                byte[] packet;
+                                if (sentPackets.TryGetValue(first + i, out packet))
+                                {
+                                    Array.Copy(packet, 0, reply, i * 512, 512);
+                                    found++;
+                                }
+                                else
+                                {
+                                    for (int j = 0; j < 512; j++)
+                                    {
+                                        reply[i * 512 + j] = (byte)'?';
+                                    }
+                                }
+                            }
+                        }
+                        Console.WriteLine("history request from {0}: DSN {1}-{2} (mode {3}), {4} of 10 packets sent",
+                            peer, first, first + 9, request[7], found);
+                        stream.Write(reply, 0, reply.Length);
+                    }
+                }
+            }
+            catch (IOException)
+            {
+            }
+            Console.WriteLine("history connection from {0} closed", peer);
+        }
+
+        private static bool ReadFully(NetworkStream stream, byte[] buffer)
+        {
+            int total = 0;
+            while (total < buffer.Length)
+            {
+                int read = stream.Read(buffer, total, buffer.Length - total);
+                if (read == 0)
+                {
+                    return false;
+                }
+                total += read;
+            }
+            return true;
+        }
+        #endregion
+    }
+}
