@@ -30,43 +30,6 @@ namespace AlvaZo
         public AgentConsoleDialog() { }
         public AgentConsoleDialog(params dynamic[] a) { }
     }
-    public partial class AlertManager
-    {
-        public AlertManager() { }
-        public AlertManager(params dynamic[] a) { }
-        public dynamic AddAlert(params dynamic[] a) { return default(dynamic); }
-        public static dynamic ERROR { get; set; }
-        public static AlvaZo.AlertManager INSTANCE { get; set; }
-        public static dynamic NORMAL { get; set; }
-        public dynamic RemoveAlert(params dynamic[] a) { return default(dynamic); }
-        public static dynamic WARNING { get; set; }
-        public dynamic alertList { get; set; }
-        public dynamic alertShowing { get; set; }
-        public dynamic hasAlerts { get; set; }
-        public partial class Alert
-        {
-            public Alert() { }
-            public Alert(params dynamic[] a) { }
-            public dynamic backColor { get; set; }
-            public dynamic body { get; set; }
-            public dynamic tag { get; set; }
-            public dynamic title { get; set; }
-        }
-    }
-    public partial class AlertOneOptionDialog : System.Windows.Forms.Form
-    {
-        public AlertOneOptionDialog() { }
-        public AlertOneOptionDialog(params dynamic[] a) { }
-    }
-    public partial class AlertTwoOptionDialog : System.Windows.Forms.Form
-    {
-        public AlertTwoOptionDialog() { }
-        public AlertTwoOptionDialog(params dynamic[] a) { }
-    }
-    public static partial class AppRole
-    {
-        public static dynamic Client { get; set; }
-    }
     public static partial class BpStates
     {
         public const uint BP_FIRST_AFTER_STARTUP = 1;
@@ -79,9 +42,6 @@ namespace AlvaZo
     public enum ChangeImageLabelStatus
     {
         FailToGetNfoFile, FailToUpdateNfoFile, Success
-    }
-    public static partial class ClientManager
-    {
     }
     public static partial class Co2
     {
@@ -111,19 +71,6 @@ namespace AlvaZo
     {
         public ConnectionsConsole() { }
         public ConnectionsConsole(params dynamic[] a) { }
-    }
-    public static partial class Constants
-    {
-        public const int DIRECTION_FALLING = 1;
-        public const int DIRECTION_RISING = 2;
-        public const int DIRECTION_STABLE = 3;
-        public const int DRAW_SIZE = 4;
-        public static dynamic HMAPS_SAMPLE_INTERVAL { get; set; }
-        public const int MANAGED_DEVICE_TYPE_DATEX = 5;
-        public const int MANAGED_DEVICE_TYPE_WVSM = 6;
-        public const int TREND_DATA_SIZE = 7;
-        public static dynamic TREND_SAMPLE_INTERVAL { get; set; }
-        public const byte TRUE = 8;
     }
     public static partial class DataMessageConstants
     {
@@ -213,23 +160,6 @@ namespace AlvaZo
         public dynamic command { get; set; }
         public dynamic guid { get; set; }
     }
-    public partial class DevicePinContainer
-    {
-        public DevicePinContainer() { }
-        public DevicePinContainer(params dynamic[] a) { }
-        public dynamic AddNewHardwareIdPinPair(params dynamic[] a) { return default(dynamic); }
-        public dynamic FindHardwareIdPinPairByHardwareId(params dynamic[] a) { return default(dynamic); }
-        public static AlvaZo.DevicePinContainer INSTANCE { get; set; }
-        public dynamic IncrementHardwareIdPinPairErrorCount(params dynamic[] a) { return default(dynamic); }
-        public dynamic ResetHardwareIdPinPairErrorCount(params dynamic[] a) { return default(dynamic); }
-        public dynamic syncableDevices { get; set; }
-        public partial class HardwareIdPinPair
-        {
-            public HardwareIdPinPair() { }
-            public HardwareIdPinPair(params dynamic[] a) { }
-            public dynamic encryptionKeys { get; set; }
-        }
-    }
     public partial class DeviceSecurityKeysDialog : System.Windows.Forms.Form
     {
         public DeviceSecurityKeysDialog() { }
@@ -246,20 +176,6 @@ namespace AlvaZo
         public EditImageLabelDialog(params dynamic[] a) { }
         public dynamic currentPatient { get; set; }
         public dynamic imageFileName { get; set; }
-    }
-    public static partial class Encryption
-    {
-        public static dynamic AESDecrypt(params dynamic[] a) { return default(dynamic); }
-        public static dynamic AESEncrypt(params dynamic[] a) { return default(dynamic); }
-        public static dynamic CalculateHmac(params dynamic[] a) { return default(dynamic); }
-        public static dynamic Decrypt(params dynamic[] a) { return default(dynamic); }
-        public static dynamic Encrypt(params dynamic[] a) { return default(dynamic); }
-        public static dynamic EncryptAndSave(params dynamic[] a) { return default(dynamic); }
-        public static dynamic GenerateIV(params dynamic[] a) { return default(dynamic); }
-        public static dynamic GenerateIv(params dynamic[] a) { return default(dynamic); }
-        public static dynamic PassphraseToByteArray(params dynamic[] a) { return default(dynamic); }
-        public static dynamic ReadAndDecrypt(params dynamic[] a) { return default(dynamic); }
-        public static dynamic ValidateHmac(params dynamic[] a) { return default(dynamic); }
     }
     public partial class FileConsole : System.Windows.Forms.Form
     {
@@ -294,24 +210,6 @@ namespace AlvaZo
         public dynamic middleName { get; set; }
         public dynamic timeStamp { get; set; }
     }
-    public static partial class GlobalSettings
-    {
-        public static dynamic autoLogoutCounter { get; set; }
-        public static AlvaZo.GlobalSettings.Settings settings { get; set; }
-        public partial class Settings
-        {
-            public Settings() { }
-            public Settings(params dynamic[] a) { }
-            public dynamic autoDeviceRemove { get; set; }
-            public dynamic autoListSort { get; set; }
-            public dynamic autoLogoutTime { get; set; }
-            public dynamic autoOpenFullscreen { get; set; }
-            public dynamic deviceTimeoutTime { get; set; }
-            public dynamic enableBroadcastsOnStart { get; set; }
-            public dynamic metricMode { get; set; }
-            public dynamic shouldAutoRemove { get; set; }
-        }
-    }
     public partial class GlobalSettingsDialog : System.Windows.Forms.Form
     {
         public GlobalSettingsDialog() { }
@@ -321,46 +219,6 @@ namespace AlvaZo
     {
         public GroupManagementDialog() { }
         public GroupManagementDialog(params dynamic[] a) { }
-    }
-    public partial class GroupObject
-    {
-        public GroupObject() { }
-        public GroupObject(params dynamic[] a) { }
-        public static dynamic ALL_DEVICES_GROUP { get; set; }
-        public static dynamic ALL_REMOTES_GROUP { get; set; }
-        public static dynamic ALL_WICAPS_GROUP { get; set; }
-        public static dynamic ALL_WVSMS_GROUP { get; set; }
-        public dynamic AddDeviceToGroup(params dynamic[] a) { return default(dynamic); }
-        public dynamic DoesGroupContainDevice(params dynamic[] a) { return default(dynamic); }
-        public static dynamic GetCurrentGroupObject(params dynamic[] a) { return default(dynamic); }
-        public static dynamic GetGroupByName(params dynamic[] a) { return default(dynamic); }
-        public dynamic RemoveDeviceFromGroup(params dynamic[] a) { return default(dynamic); }
-        public static dynamic RemoveDeviceFromGroups(params dynamic[] a) { return default(dynamic); }
-        public static dynamic RemoveDeviceFromPatientGroups(params dynamic[] a) { return default(dynamic); }
-        public dynamic name { get; set; }
-        public dynamic source { get; set; }
-    }
-    public partial class GroupSettings
-    {
-        public GroupSettings() { }
-        public GroupSettings(params dynamic[] a) { }
-        public static AlvaZo.GroupSettings INSTANCE { get; set; }
-        public dynamic currentGroupIndex { get; set; }
-        public dynamic currentGroupList { get; set; }
-        public dynamic currentGroupString { get; set; }
-        public static AlvaZo.GroupSettings.Settings settings { get; set; }
-        public dynamic updateLiveComboBox { get; set; }
-        public dynamic updateLiveGroupSelection { get; set; }
-        public dynamic updateMultiComboBox { get; set; }
-        public dynamic updateMultiGroupSelection { get; set; }
-        public partial class Settings
-        {
-            public Settings() { }
-            public Settings(params dynamic[] a) { }
-            public dynamic allowDevicesToAutoRejoin { get; set; }
-            public dynamic autoCreatePatientIdGroups { get; set; }
-            public dynamic useRemoteOnlyGroup { get; set; }
-        }
     }
     public partial class GroupSettingsDialog : System.Windows.Forms.Form
     {
@@ -402,11 +260,6 @@ namespace AlvaZo
         public static dynamic pauseGraphThreads { get; set; }
         public dynamic state { get; set; }
         public static dynamic stopGraphThreads { get; set; }
-    }
-    public static partial class Log
-    {
-        public static dynamic WriteErrorLogEntry(params dynamic[] a) { return default(dynamic); }
-        public static dynamic WriteUserLogEntry(params dynamic[] a) { return default(dynamic); }
     }
     public enum ModuleTypes
     {
@@ -615,21 +468,6 @@ namespace AlvaZo
         public static dynamic CreateAndSendMessage(params dynamic[] a) { return default(dynamic); }
         public static dynamic ProcessTCPData(params dynamic[] a) { return default(dynamic); }
     }
-    public static partial class TCPClientSettings
-    {
-        public static AlvaZo.TCPClientSettings.Settings settings { get; set; }
-        public partial class Settings
-        {
-            public Settings() { }
-            public Settings(params dynamic[] a) { }
-            public dynamic actAsServer { get; set; }
-            public dynamic autoUploadData { get; set; }
-            public dynamic serverIPAddress { get; set; }
-            public dynamic serverPort { get; set; }
-            public dynamic tcpAuthenticationKey { get; set; }
-            public dynamic useTcpServer { get; set; }
-        }
-    }
     public enum TCPMessageFlag
     {
         GENERIC_NOTE_MESSAGE_RESPONSE
@@ -653,22 +491,6 @@ namespace AlvaZo
             DEVICE_MESSAGE, VITALS
         }
     }
-    public partial class TCPServerSettings
-    {
-        public TCPServerSettings() { }
-        public TCPServerSettings(params dynamic[] a) { }
-        public static AlvaZo.TCPServerSettings INSTANCE { get; set; }
-        public static AlvaZo.TCPServerSettings.Settings settings { get; set; }
-        public partial class Settings
-        {
-            public Settings() { }
-            public Settings(params dynamic[] a) { }
-            public dynamic authenticationPasswordList { get; set; }
-            public dynamic hmacPassword { get; set; }
-            public dynamic port { get; set; }
-            public dynamic tcpEncryptionPassword { get; set; }
-        }
-    }
     public static partial class TcpClientTrendStatus
     {
         public const uint FAILED_GETTING_DATA = 1;
@@ -680,43 +502,10 @@ namespace AlvaZo
         public TutorialDialog() { }
         public TutorialDialog(params dynamic[] a) { }
     }
-    public partial class UpdateAvailableDialog : System.Windows.Forms.Form
-    {
-        public UpdateAvailableDialog() { }
-        public UpdateAvailableDialog(params dynamic[] a) { }
-    }
-    public partial class Updater
-    {
-        public Updater() { }
-        public Updater(params dynamic[] a) { }
-        public static AlvaZo.Updater INSTANCE { get; set; }
-        public dynamic OkToShowDialog(params dynamic[] a) { return default(dynamic); }
-        public dynamic readyToUpdate { get; set; }
-        public dynamic updateDialogLastShowTime { get; set; }
-        public dynamic updateProcessStarted { get; set; }
-    }
     public partial class UserDialog : System.Windows.Forms.Form
     {
         public UserDialog() { }
         public UserDialog(params dynamic[] a) { }
-    }
-    public partial class Users
-    {
-        public Users() { }
-        public Users(params dynamic[] a) { }
-        public dynamic CheckForDefaultUser(params dynamic[] a) { return default(dynamic); }
-        public static AlvaZo.Users INSTANCE { get; set; }
-        public dynamic LogIn(params dynamic[] a) { return default(dynamic); }
-        public dynamic LogOut(params dynamic[] a) { return default(dynamic); }
-        public dynamic currentUser { get; set; }
-        public dynamic loggedIn { get; set; }
-    }
-    public static partial class VALMETRA_Operator
-    {
-        public enum PERMISSION
-        {
-            LEVEL_TWO_0001
-        }
     }
     public partial class WaitWhileDeletingDialog : System.Windows.Forms.Form
     {
@@ -749,11 +538,6 @@ namespace AlvaZo
         public dynamic totalDrawTime { get; set; }
         public dynamic totalDrawn { get; set; }
         public dynamic xStep { get; set; }
-    }
-    public partial class WelcomeDialog : System.Windows.Forms.Form
-    {
-        public WelcomeDialog() { }
-        public WelcomeDialog(params dynamic[] a) { }
     }
     public partial class WiCapDiscoveredDevice
     {
@@ -826,14 +610,6 @@ namespace AlvaZo
         public WiCapSnapshotDialog(params dynamic[] a) { }
         public dynamic wicapDevice { get; set; }
     }
-    public partial class WiSyncSettings
-    {
-        public WiSyncSettings() { }
-        public WiSyncSettings(params dynamic[] a) { }
-        public static dynamic GetKeyBytes(params dynamic[] a) { return default(dynamic); }
-        public static AlvaZo.WiSyncSettings INSTANCE { get; set; }
-        public dynamic showWiSyncSecAlerts { get; set; }
-    }
     public partial class WvsmDeviceSecuritySettingsDialog : System.Windows.Forms.Form
     {
         public WvsmDeviceSecuritySettingsDialog() { }
@@ -872,32 +648,6 @@ namespace AlvaZo
         public WvsmRespirationDialog(params dynamic[] a) { }
         public dynamic currentWvsmDevice { get; set; }
     }
-    public partial class WvsmSettings
-    {
-        public WvsmSettings() { }
-        public WvsmSettings(params dynamic[] a) { }
-        public static dynamic GetKeyBytes(params dynamic[] a) { return default(dynamic); }
-        public static AlvaZo.WvsmSettings INSTANCE { get; set; }
-        public dynamic gcsLowRed { get; set; }
-        public dynamic gcsLowYellow { get; set; }
-        public dynamic respHighRed { get; set; }
-        public dynamic respHighYellow { get; set; }
-        public dynamic respLowRed { get; set; }
-        public dynamic respLowYellow { get; set; }
-        public dynamic showWvsmSecAlerts { get; set; }
-        public dynamic tempHighRed { get; set; }
-        public dynamic tempHighYellow { get; set; }
-        public dynamic tempLowRed { get; set; }
-        public dynamic tempLowYellow { get; set; }
-        public enum DeviceType
-        {
-            PRIDETIA_CONTROL
-        }
-        public enum WvsmKeyType
-        {
-            KEY_TYPE_WVSM_INBOUND, KEY_TYPE_WVSM_OUTBOUND
-        }
-    }
     public partial class WvsmTemperatureDialog : System.Windows.Forms.Form
     {
         public WvsmTemperatureDialog() { }
@@ -925,17 +675,9 @@ namespace AlvaZo.Controls
 {
     internal class __NsPlaceholder_AlvaZo_Controls { }
 }
-namespace AlvaZo.checks
-{
-    internal class __NsPlaceholder_AlvaZo_checks { }
-}
 namespace AlvaZo.console
 {
     internal class __NsPlaceholder_AlvaZo_console { }
-}
-namespace AlvaZo.dialogs
-{
-    internal class __NsPlaceholder_AlvaZo_dialogs { }
 }
 namespace AlvaZo.dialogs.deviceconfig
 {

@@ -1,7 +1,6 @@
 using Google.Protobuf;
 using System;
 using System.Text;
-using static AlvaZo.ClientManager;
 
 namespace AlvaZo
 {
