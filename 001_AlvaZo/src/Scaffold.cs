@@ -90,13 +90,6 @@ namespace AlvaZo
             Ok
         }
     }
-    public partial class ColorText
-    {
-        public ColorText() { }
-        public ColorText(params dynamic[] a) { }
-        public dynamic color { get; set; }
-        public dynamic text { get; set; }
-    }
     public partial class CombinedServerSettingsDialog : System.Windows.Forms.Form
     {
         public CombinedServerSettingsDialog() { }
@@ -391,17 +384,6 @@ namespace AlvaZo
         public ImageViewerDialog() { }
         public ImageViewerDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
-    }
-    public partial class LiveDataPanelControl : System.Windows.Forms.UserControl
-    {
-        public LiveDataPanelControl() { }
-        public LiveDataPanelControl(params dynamic[] a) { }
-        public dynamic Pause(params dynamic[] a) { return default(dynamic); }
-        public dynamic UnPause(params dynamic[] a) { return default(dynamic); }
-        public string guid { get; set; }
-        public static dynamic pauseGraphThreads { get; set; }
-        public dynamic state { get; set; }
-        public static dynamic stopGraphThreads { get; set; }
     }
     public static partial class Log
     {
@@ -723,33 +705,6 @@ namespace AlvaZo
         public WaitWhileDeletingDialog() { }
         public WaitWhileDeletingDialog(params dynamic[] a) { }
     }
-    public partial class WaveformCoordinatesHelper
-    {
-        public WaveformCoordinatesHelper() { }
-        public WaveformCoordinatesHelper(params dynamic[] a) { }
-        public dynamic X { get; set; }
-        public dynamic Y { get; set; }
-        public dynamic firstDraw { get; set; }
-        public dynamic floatX { get; set; }
-        public dynamic lastX { get; set; }
-        public dynamic lastY { get; set; }
-        public dynamic xStep { get; set; }
-    }
-    public partial class WaveformHelper
-    {
-        public WaveformHelper() { }
-        public WaveformHelper(params dynamic[] a) { }
-        public dynamic UpdateWaveformPointsToDraw(params dynamic[] a) { return default(dynamic); }
-        public dynamic UpdateWaveformTimePercent(params dynamic[] a) { return default(dynamic); }
-        public dynamic lastDrawTime { get; set; }
-        public dynamic panelWidth { get; set; }
-        public dynamic pointsPerPanel { get; set; }
-        public dynamic pointsToDraw { get; set; }
-        public dynamic timePercent { get; set; }
-        public dynamic totalDrawTime { get; set; }
-        public dynamic totalDrawn { get; set; }
-        public dynamic xStep { get; set; }
-    }
     public partial class WelcomeDialog : System.Windows.Forms.Form
     {
         public WelcomeDialog() { }
@@ -800,7 +755,7 @@ namespace AlvaZo
         public WiCapHistoricalTrendRow() { }
         public WiCapHistoricalTrendRow(params dynamic[] a) { }
     }
-    public partial class WiCapHistoricalWavesPanel : AlvaZo.LiveDataPanelControl
+    internal partial class WiCapHistoricalWavesPanel : AlvaZo.LiveDataPanelControl
     {
         public WiCapHistoricalWavesPanel() { }
         public WiCapHistoricalWavesPanel(params dynamic[] a) { }
