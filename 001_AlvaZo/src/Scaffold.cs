@@ -7,11 +7,6 @@ using System; using System.Collections.Generic;
 #pragma warning disable 0067, 0649, 0169, 0414
 namespace AlvaZo
 {
-    // Temporary designer part: the real InitializeComponent of WvsmMultiDevicePanel belongs to the UI issue.
-    internal partial class WvsmMultiDevicePanel
-    {
-        private void InitializeComponent() { }
-    }
     public enum AES128Cert
     {
         Aes128Outbound, Aes128hmac, Aes128hmacInbound
