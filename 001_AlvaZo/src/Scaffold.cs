@@ -12,55 +12,25 @@ namespace AlvaZo
     {
         private void InitializeComponent() { }
     }
-    public enum AES128Cert
-    {
-        Aes128Outbound, Aes128hmac, Aes128hmacInbound
-    }
     public partial class AboutDialog : System.Windows.Forms.Form
     {
         public AboutDialog() { }
         public AboutDialog(params dynamic[] a) { }
-    }
-    public static partial class AdditionalFileUploadStatus
-    {
-        public const uint WAITING_TO_SEND_SNAPSHOT_LIST = 1;
     }
     public partial class AgentConsoleDialog : System.Windows.Forms.Form
     {
         public AgentConsoleDialog() { }
         public AgentConsoleDialog(params dynamic[] a) { }
     }
-    public static partial class BpStates
-    {
-        public const uint BP_FIRST_AFTER_STARTUP = 1;
-    }
     public enum ChangeImageLabelStatus
     {
         FailToGetNfoFile, FailToUpdateNfoFile, Success
-    }
-    public static partial class Co2
-    {
-        public enum Co2Status
-        {
-            Ok
-        }
-    }
-    public partial class ColorText
-    {
-        public ColorText() { }
-        public ColorText(params dynamic[] a) { }
-        public dynamic color { get; set; }
-        public dynamic text { get; set; }
     }
     public partial class CombinedServerSettingsDialog : System.Windows.Forms.Form
     {
         public CombinedServerSettingsDialog() { }
         public CombinedServerSettingsDialog(params dynamic[] a) { }
         public static dynamic passwordChanged { get; set; }
-    }
-    public static partial class CommandPacket
-    {
-        public const uint StopBp = 1;
     }
     public partial class ConnectionsConsole : System.Windows.Forms.Form
     {
@@ -76,41 +46,6 @@ namespace AlvaZo
     {
         Patient
     }
-    public static partial class DataType
-    {
-        public const int STATUS = 1;
-    }
-    public enum DataUploadStatus
-    {
-        STATE_UPLOAD_IDLE, STATE_UPLOAD_START
-    }
-    public partial class DeviceCommand
-    {
-        public DeviceCommand() { }
-        public DeviceCommand(params dynamic[] a) { }
-        public const int COMMAND_BANDWIDTH = 1;
-        public const int COMMAND_FIND = 2;
-        public const int COMMAND_FRIENDLY_ID = 3;
-        public const int COMMAND_KEYS = 4;
-        public const int COMMAND_TIME = 5;
-        public const int COMMAND_VERSION = 6;
-        public const int COMMAND_WIFI_PROFILE = 7;
-        public dynamic commandData { get; set; }
-        public dynamic commandType { get; set; }
-        public dynamic isCommon { get; set; }
-        public dynamic isRemote { get; set; }
-        public dynamic isSerial { get; set; }
-        public dynamic retries { get; set; }
-        public dynamic timeoutTime { get; set; }
-        public dynamic timer { get; set; }
-    }
-    public static partial class DeviceController
-    {
-        public enum DEVICE_FAULTS
-        {
-            FILE_MISSING, FILE_RECEIVED, FILE_REQUESTED, NORMAL, PROGRAM_ERROR
-        }
-    }
     public partial class DeviceFaultViewItem : System.Windows.Forms.UserControl
     {
         public DeviceFaultViewItem() { }
@@ -124,36 +59,6 @@ namespace AlvaZo
     {
         public DeviceGroupsDialog() { }
         public DeviceGroupsDialog(params dynamic[] a) { }
-    }
-    public static partial class DeviceIO
-    {
-        public static dynamic AssemblePayload(params dynamic[] a) { return default(dynamic); }
-        public static dynamic SendDataToDevice(params dynamic[] a) { return default(dynamic); }
-        public static dynamic SendUdpData(params dynamic[] a) { return default(dynamic); }
-        public static dynamic SplitPayload(params dynamic[] a) { return default(dynamic); }
-    }
-    public partial class DeviceInputSource
-    {
-        public DeviceInputSource() { }
-        public DeviceInputSource(params dynamic[] a) { }
-        public dynamic ftdiSerialNumber { get; set; }
-        public dynamic inputType { get; set; }
-        public System.Net.IPEndPoint ipEndPoint { get; set; }
-        public dynamic isLocal { get; set; }
-    }
-    public partial class DeviceMessageEvent
-    {
-        public DeviceMessageEvent() { }
-        public DeviceMessageEvent(params dynamic[] a) { }
-    }
-    public partial class DeviceMultiViewItem
-    {
-        public DeviceMultiViewItem() { }
-        public DeviceMultiViewItem(params dynamic[] a) { }
-        public const int COMMAND_INSERT = 1;
-        public const int COMMAND_REMOVE = 2;
-        public dynamic command { get; set; }
-        public dynamic guid { get; set; }
     }
     public partial class DeviceSecurityKeysDialog : System.Windows.Forms.Form
     {
@@ -216,25 +121,6 @@ namespace AlvaZo
         public GroupSettingsDialog() { }
         public GroupSettingsDialog(params dynamic[] a) { }
     }
-    public partial class HistoricalDataObject
-    {
-        public HistoricalDataObject() { }
-        public HistoricalDataObject(params dynamic[] a) { }
-        public dynamic dataType { get; set; }
-        public dynamic dsn { get; set; }
-        public dynamic historicalData { get; set; }
-    }
-    public enum HistoricalFileType
-    {
-        CONTINUE_FILE, SNAPSHOTS_FILE
-    }
-    public static partial class HwAsset
-    {
-        public enum DeviceType
-        {
-            DevTypeAndroidPhone
-        }
-    }
     public partial class ImageViewerDialog : System.Windows.Forms.Form
     {
         public ImageViewerDialog() { }
@@ -252,10 +138,6 @@ namespace AlvaZo
         public dynamic state { get; set; }
         public static dynamic stopGraphThreads { get; set; }
     }
-    public enum ModuleTypes
-    {
-        SATELLITE
-    }
     public partial class Name
     {
         public Name() { }
@@ -266,13 +148,6 @@ namespace AlvaZo
         public dynamic ReturnFromSave(params dynamic[] a) { return default(dynamic); }
         public System.Collections.Generic.List<string> familyNames { get; set; }
         public System.Collections.Generic.List<string> givenNames { get; set; }
-    }
-    public static partial class NewDataDownloader
-    {
-        public enum HistoricalTypes
-        {
-            Annotations, Vitals, Waveforms
-        }
     }
     public enum NfoFileLockStatus
     {
@@ -288,13 +163,6 @@ namespace AlvaZo
         public NotesViewerDialog() { }
         public NotesViewerDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
-    }
-    public static partial class Packet
-    {
-        public enum HostCommands
-        {
-            SPECIFIC_DEVICE_CONTROL
-        }
     }
     public partial class PatientArchiveDialog : System.Windows.Forms.Form
     {
@@ -397,18 +265,6 @@ namespace AlvaZo
             SATELLITE_DATAGRAMS
         }
     }
-    public static partial class Resource
-    {
-        public static dynamic Invalid { get; set; }
-    }
-    public enum ResourceEnum
-    {
-        Commit, FriendlyID, KeyList, Lookup, WifiProfileList
-    }
-    public enum ResponseStatus
-    {
-        Failure
-    }
     public partial class SetNfoTimeDialog : System.Windows.Forms.Form
     {
         public SetNfoTimeDialog() { }
@@ -431,10 +287,6 @@ namespace AlvaZo
         public const uint SEND_TO_SERVER = 4;
         public const uint STATUS_GET_FROM_SERVER = 5;
         public const uint SUCCESS = 6;
-    }
-    public enum StatusType
-    {
-        Successful
     }
     public enum TCPClientConnectionFileType
     {
@@ -478,12 +330,6 @@ namespace AlvaZo
             DEVICE_MESSAGE, VITALS
         }
     }
-    public static partial class TcpClientTrendStatus
-    {
-        public const uint FAILED_GETTING_DATA = 1;
-        public const uint GET_TREND_DATA = 2;
-        public const uint IDLE = 3;
-    }
     public partial class TutorialDialog : System.Windows.Forms.Form
     {
         public TutorialDialog() { }
@@ -525,41 +371,6 @@ namespace AlvaZo
         public dynamic totalDrawTime { get; set; }
         public dynamic totalDrawn { get; set; }
         public dynamic xStep { get; set; }
-    }
-    public partial class WiCapDiscoveredDevice
-    {
-        public WiCapDiscoveredDevice() { }
-        public WiCapDiscoveredDevice(params dynamic[] a) { }
-        public dynamic dateArray { get; set; }
-        public dynamic deleteId { get; set; }
-        public dynamic deletedIndex { get; set; }
-        public dynamic deviceId { get; set; }
-        public dynamic fileContentsStatus { get; set; }
-        public dynamic fileContentsTimeout { get; set; }
-        public dynamic fileDeleteStatus { get; set; }
-        public dynamic fileDeleteTimeout { get; set; }
-        public dynamic fileListStatus { get; set; }
-        public dynamic fileListTimeout { get; set; }
-        public dynamic fileSizeArray { get; set; }
-        public dynamic findReceived { get; set; }
-        public dynamic forceTouchScreenCalibrateReceived { get; set; }
-        public dynamic freeDiskSize { get; set; }
-        public dynamic getContinueStatus { get; set; }
-        public dynamic getContinueTimeout { get; set; }
-        public dynamic getSnapshotStatus { get; set; }
-        public dynamic getSnapshotTimeout { get; set; }
-        public dynamic idArray { get; set; }
-        public dynamic ipEndPoint { get; set; }
-        public dynamic isSerial { get; set; }
-        public dynamic lastFileGuidString { get; set; }
-        public dynamic patientCount { get; set; }
-        public dynamic resetPasswordsReceived { get; set; }
-        public dynamic selectedFileSize { get; set; }
-        public dynamic selectedPatientId { get; set; }
-        public dynamic timeArray { get; set; }
-        public dynamic timeStamp { get; set; }
-        public dynamic totalDiskSize { get; set; }
-        public dynamic uniqueDeviceId { get; set; }
     }
     public partial class WiCapFileCheckerDialog : System.Windows.Forms.Form
     {
@@ -645,17 +456,6 @@ namespace AlvaZo
     {
         public WvsmWiFiToolDialog() { }
         public WvsmWiFiToolDialog(params dynamic[] a) { }
-    }
-    public static partial class Xpod
-    {
-        public enum XpodDataValid
-        {
-            XPOD_DATA_INVALID
-        }
-        public enum XpodWarning
-        {
-            TRUE
-        }
     }
 }
 namespace AlvaZo.Controls

@@ -23,6 +23,11 @@ namespace AlvaZo
         internal DateTime timeStamp;
     }
 
+    // Held by EventIO beside dataEvent; nothing raises or handles a device message event.
+    class DeviceMessageEvent
+    {
+    }
+
     // Singleton class, thread safe
     class EventIO
     {

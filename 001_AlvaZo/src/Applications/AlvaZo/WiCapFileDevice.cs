@@ -212,7 +212,7 @@ namespace AlvaZo
 
                         AdditionalFileUpload additionalFileUpload = new AdditionalFileUpload();
                         additionalFileUpload.data = File.ReadAllBytes(snapshotFilePath);
-                        additionalFileUpload.fileType = (byte)HistoricalFileType.SNAPSHOTS_FILE;
+                        additionalFileUpload.fileType = AdditionalFileUpload.SNAPSHOT_FILE_TYPE;
 
                         lock (additionalFileUploadListLock)
                         {
@@ -229,7 +229,7 @@ namespace AlvaZo
 
                         AdditionalFileUpload additionalFileUpload = new AdditionalFileUpload();
                         additionalFileUpload.data = File.ReadAllBytes(continueFilePath);
-                        additionalFileUpload.fileType = (byte)HistoricalFileType.CONTINUE_FILE;
+                        additionalFileUpload.fileType = AdditionalFileUpload.CONTINUE_FILE_TYPE;
 
                         lock (additionalFileUploadListLock)
                         {
@@ -250,13 +250,13 @@ namespace AlvaZo
             {
                 lock (additionalFileUploadListLock)
                 {
-                    if (tcpClientConnection.additionalFileUploadStatus == (byte)DataUploadStatus.STATE_UPLOAD_IDLE)
+                    if (tcpClientConnection.additionalFileUploadStatus == TCPClientConnection.S_ADDITIONAL_FILE_UPLOAD_STATUS_IDLE)
                     {
                         if (additionalFileUploadList.Count > 0)
                         {
                             tcpClientConnection.additionalFileUpload = additionalFileUploadList.ElementAt(0);
                             additionalFileUploadList.RemoveAt(0);
-                            tcpClientConnection.additionalFileUploadStatus = (byte)DataUploadStatus.STATE_UPLOAD_START;
+                            tcpClientConnection.additionalFileUploadStatus = TCPClientConnection.S_ADDITIONAL_FILE_UPLOAD_STATUS_SEND_DATA;
                         }
                         else
                         {

@@ -41,6 +41,10 @@ namespace AlvaZo
 
             CreateDirectories();
 
+            // The device readers start their threads when first used; DeviceIO hands the frames it receives to them.
+            object[] deviceReaders = { WvsmIO.INSTANCE, WvsmFTDI.INSTANCE, WiCapIO.INSTANCE, WiSyncIO.INSTANCE };
+            DeviceIO.Start();
+
             Application.Run(new MainForm());
         }
 

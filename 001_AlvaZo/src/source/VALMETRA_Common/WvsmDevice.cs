@@ -2334,7 +2334,7 @@ namespace AlvaZo
                 {
                     Common = true,
                     Type = Header.Types.Type.WriteRequest,
-                    Resource = Resource.Invalid
+                    Resource = (long)Header.Types.Resource.Invalid
                 };
                 messageToBeSent = new DeviceMessage(newPtrRequestHeader, new byte[0]);
 
