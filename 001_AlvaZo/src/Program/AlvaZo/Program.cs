@@ -42,7 +42,8 @@ namespace AlvaZo
             CreateDirectories();
 
             // The device readers start their threads when first used; DeviceIO hands the frames it receives to them.
-            object[] deviceReaders = { WvsmIO.INSTANCE, WvsmFTDI.INSTANCE, WiCapIO.INSTANCE, WiSyncIO.INSTANCE };
+            // WiCapSettings comes first: it writes the WiCap keys that WiCapIO reads from its file.
+            object[] deviceReaders = { WiCapSettings.INSTANCE, WvsmIO.INSTANCE, WvsmFTDI.INSTANCE, WiCapIO.INSTANCE, WiSyncIO.INSTANCE };
             DeviceIO.Start();
 
             Application.Run(new MainForm());
