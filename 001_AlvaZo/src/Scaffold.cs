@@ -16,11 +16,6 @@ namespace AlvaZo
     {
         Aes128Outbound, Aes128hmac, Aes128hmacInbound
     }
-    public partial class AboutDialog : System.Windows.Forms.Form
-    {
-        public AboutDialog() { }
-        public AboutDialog(params dynamic[] a) { }
-    }
     public static partial class AdditionalFileUploadStatus
     {
         public const uint WAITING_TO_SEND_SNAPSHOT_LIST = 1;
@@ -52,20 +47,9 @@ namespace AlvaZo
         public dynamic color { get; set; }
         public dynamic text { get; set; }
     }
-    public partial class CombinedServerSettingsDialog : System.Windows.Forms.Form
-    {
-        public CombinedServerSettingsDialog() { }
-        public CombinedServerSettingsDialog(params dynamic[] a) { }
-        public static dynamic passwordChanged { get; set; }
-    }
     public static partial class CommandPacket
     {
         public const uint StopBp = 1;
-    }
-    public partial class ConnectionsConsole : System.Windows.Forms.Form
-    {
-        public ConnectionsConsole() { }
-        public ConnectionsConsole(params dynamic[] a) { }
     }
     public static partial class DataMessageConstants
     {
@@ -200,21 +184,6 @@ namespace AlvaZo
         public dynamic lastName { get; set; }
         public dynamic middleName { get; set; }
         public dynamic timeStamp { get; set; }
-    }
-    public partial class GlobalSettingsDialog : System.Windows.Forms.Form
-    {
-        public GlobalSettingsDialog() { }
-        public GlobalSettingsDialog(params dynamic[] a) { }
-    }
-    public partial class GroupManagementDialog : System.Windows.Forms.Form
-    {
-        public GroupManagementDialog() { }
-        public GroupManagementDialog(params dynamic[] a) { }
-    }
-    public partial class GroupSettingsDialog : System.Windows.Forms.Form
-    {
-        public GroupSettingsDialog() { }
-        public GroupSettingsDialog(params dynamic[] a) { }
     }
     public partial class HistoricalDataObject
     {
@@ -459,11 +428,6 @@ namespace AlvaZo
     {
         GENERIC_NOTE_MESSAGE_RESPONSE
     }
-    public partial class TCPServerOrganizationDialog : System.Windows.Forms.Form
-    {
-        public TCPServerOrganizationDialog() { }
-        public TCPServerOrganizationDialog(params dynamic[] a) { }
-    }
     public static partial class TCPServerProcessing
     {
         public static dynamic CreateAndSendBroadcastMessage(params dynamic[] a) { return default(dynamic); }
@@ -483,16 +447,6 @@ namespace AlvaZo
         public const uint FAILED_GETTING_DATA = 1;
         public const uint GET_TREND_DATA = 2;
         public const uint IDLE = 3;
-    }
-    public partial class TutorialDialog : System.Windows.Forms.Form
-    {
-        public TutorialDialog() { }
-        public TutorialDialog(params dynamic[] a) { }
-    }
-    public partial class UserDialog : System.Windows.Forms.Form
-    {
-        public UserDialog() { }
-        public UserDialog(params dynamic[] a) { }
     }
     public partial class WaitWhileDeletingDialog : System.Windows.Forms.Form
     {
@@ -662,21 +616,9 @@ namespace AlvaZo.Controls
 {
     internal class __NsPlaceholder_AlvaZo_Controls { }
 }
-namespace AlvaZo.console
-{
-    internal class __NsPlaceholder_AlvaZo_console { }
-}
 namespace AlvaZo.dialogs.deviceconfig
 {
     internal class __NsPlaceholder_AlvaZo_dialogs_deviceconfig { }
-}
-namespace AlvaZo.dialogs.groups
-{
-    internal class __NsPlaceholder_AlvaZo_dialogs_groups { }
-}
-namespace AlvaZo.globals
-{
-    internal class __NsPlaceholder_AlvaZo_globals { }
 }
 namespace AlvaZo.panels
 {

@@ -388,6 +388,7 @@ namespace AlvaZo
                         settings.organizationsList[index].tcpEncryptionPassword = temp_tcpEncryptionPassword;
                         settings.organizationsList[index].hmacPassword = temp_hmacPassword;
                     }
+                    settings.organizationsList[index].SetKeyBytes();
 
                     return ret;
                 }

@@ -30,7 +30,7 @@ namespace AlvaZo
 		private uint nextConnectionID = 0;
 
 		internal List<TCPServerConnection> tcpConnectionList = null;
-		private Object tcpConnectionListLock = null;
+		internal Object tcpConnectionListLock = null;
 		internal bool resetListener = false;
 
 		private SocketException tcpListenerSocketException = null;

@@ -17,6 +17,7 @@ namespace AlvaZo
 
         // Where a group comes from (source): built in, made by a user (1), or made for a patient ID.
         internal const int DEFAULT_GROUP = 0;
+        internal const int USER_GROUP = 1;
         internal const int PATIENT_ID_GROUP = 2;
 
         internal string name;

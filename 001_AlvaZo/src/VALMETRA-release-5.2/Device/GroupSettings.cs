@@ -80,6 +80,11 @@ namespace AlvaZo
             }
         }
 
+        internal bool WriteSettings()
+        {
+            return Encryption.EncryptAndSave(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE, groupSettings);
+        }
+
         private static Settings ReadSettings()
         {
             if (!File.Exists(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE))

@@ -469,7 +469,7 @@ namespace AlvaZo
             }
             else if(loginInt == 1)
             {
-
+                UIHelper.CreateInvalidPremissionsAlert();
             }
         }
 

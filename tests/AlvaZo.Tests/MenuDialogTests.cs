@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using AlvaZo;
+using AlvaZo.dialogs;
+using AlvaZo.dialogs.groups;
+using AlvaZo.globals;
+using Xunit;
+
+// The dialogs and GlobalsTests share the users, the log-in state and the settings files.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AlvaZo.Tests
+{
+    // Job 14, the main-menu dialogs: what a settings dialog saves is what its settings class loads, a user added in
+    // User Settings can log in at its level, and the rules the dialogs keep (an address, the last admin, group names).
+    public class MenuDialogTests
+    {
+        public MenuDialogTests()
+        {
+            Program.CreateDirectories();
+        }
+
+        private static T Find<T>(Form dialog, string name) where T : Control
+        {
+            return (T)dialog.Controls.Find(name, true)[0];
+        }
+
+        // The dialogs save into this machine's settings files; each test puts the file back as it found it.
+        private static void KeepingFile(string fileName, Action test)
+        {
+            string path = Program.COMMON_CLIENT_BIN_PATH + fileName;
+            byte[] before = File.Exists(path) ? File.ReadAllBytes(path) : null;
+            try
+            {
+                test();
+            }
+            finally
+            {
+                if (before == null) File.Delete(path); else File.WriteAllBytes(path, before);
+            }
+        }
+
+        [Fact]
+        public void GlobalSettingsDialogSavesWhatGlobalSettingsLoadsAtTheNextStart()
+        {
+            KeepingFile("globalSettings.dat", () =>
+            {
+                bool metric = GlobalSettings.settings.metricMode;
+                GlobalSettingsDialog dialog = new GlobalSettingsDialog();
+                dialog.Show();
+                Find<NumericUpDown>(dialog, "autoLogoutNumeric").Value = 123;
+                Find<CheckBox>(dialog, "metricModeCheckBox").Checked = !metric;
+                Find<Button>(dialog, "saveButton").PerformClick();
+
+                var read = (GlobalSettings.Settings)Encryption.ReadAndDecrypt(Program.COMMON_CLIENT_BIN_PATH + "globalSettings.dat");
+                Assert.Equal(123, read.autoLogoutTime);
+                Assert.Equal(!metric, read.metricMode);
+                Assert.True(dialog.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void ManagerSettingsDialogRefusesAnAddressThatIsNoIpAndFlagsNewKeysForTheDevices()
+        {
+            KeepingFile("tcpClientSettings.dat", () =>
+            {
+                string address = TCPClientSettings.settings.serverIPAddress;
+                CombinedServerSettingsDialog.passwordChanged = false;
+                CombinedServerSettingsDialog dialog = new CombinedServerSettingsDialog();
+                dialog.Show();
+                Find<CheckBox>(dialog, "actAsServerCheckBox").Checked = false;
+                Find<TextBox>(dialog, "serverAddressTextBox").Text = "manager.local";
+                Find<Button>(dialog, "saveButton").PerformClick();
+                Assert.Equal(address, TCPClientSettings.settings.serverIPAddress);
+                Assert.False(CombinedServerSettingsDialog.passwordChanged);
+
+                Find<TextBox>(dialog, "serverAddressTextBox").Text = "127.0.0.1";
+                Find<TextBox>(dialog, "encryptionTextBox").Text = "organization-key";
+                Find<TextBox>(dialog, "userPasswordTextBox").Text = "agent-key";
+                Find<Button>(dialog, "saveButton").PerformClick();
+
+                Assert.True(CombinedServerSettingsDialog.passwordChanged);
+                var read = (TCPClientSettings.Settings)Encryption.ReadAndDecrypt(Program.COMMON_CLIENT_BIN_PATH + "tcpClientSettings.dat");
+                Assert.Equal("organization-key", read.tcpEncryptionPassword);
+                Assert.Equal(Encryption.PassphraseToByteArray("agent-key", 8), read.tcpAuthenticationKey);
+            });
+        }
+
+        [Fact]
+        public void UserDialogAddsAUserWhoThenPassesLogInAtThatLevel()
+        {
+            KeepingFile("users.dat", () =>
+            {
+                Users users = Users.INSTANCE;
+                UserDialog dialog = new UserDialog(new ToolStripButton());
+                dialog.Show();
+                Find<TextBox>(dialog, "usernameTextBox").Text = "menu-admin";
+                Find<TextBox>(dialog, "passwordTextBox").Text = "menu-pass";
+                Find<TextBox>(dialog, "confirmTextBox").Text = "menu-pass";
+                Find<CheckBox>(dialog, "adminCheckBox").Checked = true;
+                Find<Button>(dialog, "saveButton").PerformClick();
+                dialog.Dispose();
+
+                users.LogOut();
+                Assert.True(users.LogInUser("menu-admin", "menu-pass"));
+                Assert.Equal(Users.LOGIN_SUCCESS, users.LogIn(Users.ADMIN_LEVEL));
+                users.LogOut();
+                var saved = (Users.Settings)Encryption.ReadAndDecrypt(Program.COMMON_CLIENT_BIN_PATH + "users.dat");
+                Assert.Contains(saved.userList, u => u.username == "menu-admin" && u.level == Users.ADMIN_LEVEL);
+                Users.settings.userList.RemoveAll(u => u.username == "menu-admin");
+            });
+        }
+
+        [Fact]
+        public void UserDialogKeepsTheLastAdmin()
+        {
+            KeepingFile("users.dat", () =>
+            {
+                Users users = Users.INSTANCE;
+                List<Users.User> before = Users.settings.userList;
+                Users.settings.userList = new List<Users.User> { new Users.User("only-admin", "pass", Users.ADMIN_LEVEL) };
+                try
+                {
+                    UserDialog dialog = new UserDialog(new ToolStripButton());
+                    dialog.Show();
+                    Find<ListBox>(dialog, "usersListBox").SelectedIndex = 0;
+                    Find<Button>(dialog, "deleteButton").PerformClick();
+                    Find<CheckBox>(dialog, "adminCheckBox").Checked = false;
+                    Find<Button>(dialog, "saveButton").PerformClick();
+                    dialog.Dispose();
+
+                    Assert.Single(Users.settings.userList);
+                    Assert.Equal(Users.ADMIN_LEVEL, Users.settings.userList[0].level);
+                }
+                finally
+                {
+                    Users.settings.userList = before;
+                }
+            });
+        }
+
+        [Fact]
+        public void GroupManagementCreatesAGroupOnceAndDeletingTheShownGroupShowsAllDevices()
+        {
+            GroupSettings groups = GroupSettings.INSTANCE;
+            GroupManagementDialog dialog = new GroupManagementDialog();
+            dialog.Show();
+            Find<TextBox>(dialog, "nameTextBox").Text = "Ward 7";
+            Find<Button>(dialog, "createButton").PerformClick();
+            Find<Button>(dialog, "createButton").PerformClick();
+            Assert.Single(groups.currentGroupList.FindAll(g => g.name == "Ward 7"));
+            Assert.True(groups.updateLiveComboBox);
+
+            groups.currentGroupIndex = groups.currentGroupList.FindIndex(g => g.name == "Ward 7");
+            Find<ListBox>(dialog, "groupsListBox").SelectedIndex = groups.currentGroupIndex;
+            Find<Button>(dialog, "deleteButton").PerformClick();
+            dialog.Dispose();
+
+            Assert.Null(GroupObject.GetGroupByName("Ward 7"));
+            Assert.Equal(GroupObject.ALL_DEVICES_GROUP, GroupObject.GetCurrentGroupObject().name);
+        }
+    }
+}
