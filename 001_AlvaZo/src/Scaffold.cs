@@ -7,11 +7,6 @@ using System; using System.Collections.Generic;
 #pragma warning disable 0067, 0649, 0169, 0414
 namespace AlvaZo
 {
-    public partial class AboutDialog : System.Windows.Forms.Form
-    {
-        public AboutDialog() { }
-        public AboutDialog(params dynamic[] a) { }
-    }
     public partial class AgentConsoleDialog : System.Windows.Forms.Form
     {
         public AgentConsoleDialog() { }
@@ -20,17 +15,6 @@ namespace AlvaZo
     public enum ChangeImageLabelStatus
     {
         FailToGetNfoFile, FailToUpdateNfoFile, Success
-    }
-    public partial class CombinedServerSettingsDialog : System.Windows.Forms.Form
-    {
-        public CombinedServerSettingsDialog() { }
-        public CombinedServerSettingsDialog(params dynamic[] a) { }
-        public static bool passwordChanged { get; set; }
-    }
-    public partial class ConnectionsConsole : System.Windows.Forms.Form
-    {
-        public ConnectionsConsole() { }
-        public ConnectionsConsole(params dynamic[] a) { }
     }
     public static partial class DataMessageConstants
     {
@@ -100,21 +84,6 @@ namespace AlvaZo
         public dynamic lastName { get; set; }
         public dynamic middleName { get; set; }
         public dynamic timeStamp { get; set; }
-    }
-    public partial class GlobalSettingsDialog : System.Windows.Forms.Form
-    {
-        public GlobalSettingsDialog() { }
-        public GlobalSettingsDialog(params dynamic[] a) { }
-    }
-    public partial class GroupManagementDialog : System.Windows.Forms.Form
-    {
-        public GroupManagementDialog() { }
-        public GroupManagementDialog(params dynamic[] a) { }
-    }
-    public partial class GroupSettingsDialog : System.Windows.Forms.Form
-    {
-        public GroupSettingsDialog() { }
-        public GroupSettingsDialog(params dynamic[] a) { }
     }
     public partial class ImageViewerDialog : System.Windows.Forms.Form
     {
@@ -295,11 +264,6 @@ namespace AlvaZo
     {
         GENERIC_NOTE_MESSAGE_RESPONSE
     }
-    public partial class TCPServerOrganizationDialog : System.Windows.Forms.Form
-    {
-        public TCPServerOrganizationDialog() { }
-        public TCPServerOrganizationDialog(params dynamic[] a) { }
-    }
     public static partial class TCPServerProcessing
     {
         public static dynamic CreateAndSendBroadcastMessage(params dynamic[] a) { return default(dynamic); }
@@ -313,16 +277,6 @@ namespace AlvaZo
         {
             DEVICE_MESSAGE, VITALS
         }
-    }
-    public partial class TutorialDialog : System.Windows.Forms.Form
-    {
-        public TutorialDialog() { }
-        public TutorialDialog(params dynamic[] a) { }
-    }
-    public partial class UserDialog : System.Windows.Forms.Form
-    {
-        public UserDialog() { }
-        public UserDialog(params dynamic[] a) { }
     }
     public partial class WaitWhileDeletingDialog : System.Windows.Forms.Form
     {
@@ -419,21 +373,9 @@ namespace AlvaZo.Controls
 {
     internal class __NsPlaceholder_AlvaZo_Controls { }
 }
-namespace AlvaZo.console
-{
-    internal class __NsPlaceholder_AlvaZo_console { }
-}
 namespace AlvaZo.dialogs.deviceconfig
 {
     internal class __NsPlaceholder_AlvaZo_dialogs_deviceconfig { }
-}
-namespace AlvaZo.dialogs.groups
-{
-    internal class __NsPlaceholder_AlvaZo_dialogs_groups { }
-}
-namespace AlvaZo.globals
-{
-    internal class __NsPlaceholder_AlvaZo_globals { }
 }
 namespace AlvaZo.panels
 {

@@ -88,12 +88,29 @@ namespace AlvaZo
                 " devices. Another program may be using it.", deviceName + " port " + port, AlertManager.ERROR);
         }
 
-        // Lets a borderless dialog be dragged by its title (UIHelper.DialogTitleMouseDown).
-        [DllImport("user32.dll")]
-        internal static extern bool ReleaseCapture();
+        // Lets a borderless dialog be dragged by its title (UIHelper.DialogTitleMouseDown). user32 is Windows' own:
+        // elsewhere (Mono) it has no such entry points, and the dialog stays where it is.
+        internal static void ReleaseCapture()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                UserReleaseCapture();
+            }
+        }
 
-        [DllImport("user32.dll")]
-        internal static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+        internal static void SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                UserSendMessage(hWnd, msg, wParam, lParam);
+            }
+        }
+
+        [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
+        private static extern bool UserReleaseCapture();
+
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        private static extern IntPtr UserSendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
 
         private static string FolderOrDefault(string chosen, string name)
         {
