@@ -21,10 +21,6 @@ namespace AlvaZo
         public AboutDialog() { }
         public AboutDialog(params dynamic[] a) { }
     }
-    public static partial class AdditionalFileUploadStatus
-    {
-        public const uint WAITING_TO_SEND_SNAPSHOT_LIST = 1;
-    }
     public partial class AgentConsoleDialog : System.Windows.Forms.Form
     {
         public AgentConsoleDialog() { }
@@ -33,10 +29,6 @@ namespace AlvaZo
     public static partial class BpStates
     {
         public const uint BP_FIRST_AFTER_STARTUP = 1;
-    }
-    public enum ChangeImageLabelStatus
-    {
-        FailToGetNfoFile, FailToUpdateNfoFile, Success
     }
     public static partial class Co2
     {
@@ -66,15 +58,6 @@ namespace AlvaZo
     {
         public ConnectionsConsole() { }
         public ConnectionsConsole(params dynamic[] a) { }
-    }
-    public static partial class DataMessageConstants
-    {
-        public static dynamic DEVICE_MESSAGE { get; set; }
-        public static dynamic PROTOBUF_MESSAGE { get; set; }
-    }
-    public enum DataMessageType
-    {
-        Patient
     }
     public static partial class DataType
     {
@@ -186,21 +169,6 @@ namespace AlvaZo
         public dynamic file { get; set; }
         public dynamic selected { get; set; }
     }
-    public static partial class GetPatientIdStatus
-    {
-        public const uint STATUS_GET_SUCCESS = 1;
-    }
-    public partial class GetPatientInfo
-    {
-        public GetPatientInfo() { }
-        public GetPatientInfo(params dynamic[] a) { }
-        public dynamic fileStatus { get; set; }
-        public dynamic firstName { get; set; }
-        public dynamic gender { get; set; }
-        public dynamic lastName { get; set; }
-        public dynamic middleName { get; set; }
-        public dynamic timeStamp { get; set; }
-    }
     public partial class GlobalSettingsDialog : System.Windows.Forms.Form
     {
         public GlobalSettingsDialog() { }
@@ -252,31 +220,12 @@ namespace AlvaZo
         public dynamic state { get; set; }
         public static dynamic stopGraphThreads { get; set; }
     }
-    public enum ModuleTypes
-    {
-        SATELLITE
-    }
-    public partial class Name
-    {
-        public Name() { }
-        public Name(params dynamic[] a) { }
-        public static dynamic AreNamesEqual(params dynamic[] a) { return default(dynamic); }
-        public dynamic CreateMiddleNameString(params dynamic[] a) { return default(dynamic); }
-        public dynamic PrepareForSave(params dynamic[] a) { return default(dynamic); }
-        public dynamic ReturnFromSave(params dynamic[] a) { return default(dynamic); }
-        public System.Collections.Generic.List<string> familyNames { get; set; }
-        public System.Collections.Generic.List<string> givenNames { get; set; }
-    }
     public static partial class NewDataDownloader
     {
         public enum HistoricalTypes
         {
             Annotations, Vitals, Waveforms
         }
-    }
-    public enum NfoFileLockStatus
-    {
-        Acquired
     }
     public partial class NoteViewerPanel : System.Windows.Forms.UserControl
     {
@@ -307,39 +256,10 @@ namespace AlvaZo
         public PatientChangeIdDialog(params dynamic[] a) { }
         public dynamic newPatientId { get; set; }
     }
-    public enum PatientCommandType
-    {
-        GetNfoTime, SetNfoTime
-    }
     public partial class PatientFilterListDialog : System.Windows.Forms.Form
     {
         public PatientFilterListDialog() { }
         public PatientFilterListDialog(params dynamic[] a) { }
-    }
-    public static partial class PatientIdErrorType
-    {
-        public const byte CouldNotSendPatientId = 1;
-        public const byte PatientIdAlreadyExists = 2;
-    }
-    public partial class PatientListFilter
-    {
-        public PatientListFilter() { }
-        public PatientListFilter(params dynamic[] a) { }
-        public dynamic archived { get; set; }
-        public dynamic firstName { get; set; }
-        public dynamic gender { get; set; }
-        public dynamic lastName { get; set; }
-        public dynamic middleName { get; set; }
-        public dynamic patientID { get; set; }
-    }
-    public partial class PatientListResponse
-    {
-        public PatientListResponse() { }
-        public PatientListResponse(params dynamic[] a) { }
-        public dynamic firstName { get; set; }
-        public dynamic lastName { get; set; }
-        public dynamic middleName { get; set; }
-        public dynamic patientID { get; set; }
     }
     public partial class PatientManagementDialog : System.Windows.Forms.Form
     {
@@ -350,10 +270,6 @@ namespace AlvaZo
     {
         public PatientMergeDialog() { }
         public PatientMergeDialog(params dynamic[] a) { }
-    }
-    public enum PatientResponseFlag
-    {
-        PatientResetFailure, PatientResetSucess
     }
     public partial class PatientRow : System.Windows.Forms.UserControl
     {
@@ -378,25 +294,6 @@ namespace AlvaZo
         public PatientViewAndEditInfoDialog(params dynamic[] a) { }
         public dynamic setPatientInfo { get; set; }
     }
-    public partial class ReceivedManagerData
-    {
-        public ReceivedManagerData() { }
-        public ReceivedManagerData(params dynamic[] a) { }
-        public dynamic data { get; set; }
-        public dynamic message { get; set; }
-        public dynamic tcpServerConnection { get; set; }
-    }
-    public static partial class RemoteModuleRelayData
-    {
-        public enum DataSourceIdentifiers
-        {
-            CELLULAR_RELAY
-        }
-        public enum RelayDataType
-        {
-            SATELLITE_DATAGRAMS
-        }
-    }
     public static partial class Resource
     {
         public static dynamic Invalid { get; set; }
@@ -414,75 +311,10 @@ namespace AlvaZo
         public SetNfoTimeDialog() { }
         public SetNfoTimeDialog(params dynamic[] a) { }
     }
-    public static partial class SetPatientIdStatus
-    {
-        public const uint ERROR = 1;
-        public const uint ID_SET_GET_PATIENT_DATA = 2;
-        public const uint OPEN_SET_ID_DIALOG = 3;
-        public const uint PENDING_SEND = 4;
-        public const uint SEND_TO_SERVER = 5;
-        public const uint STATUS_GET_DATA = 6;
-    }
-    public static partial class SetPatientInfoStatus
-    {
-        public const uint DISPLAY_INFO_ON_SCREEN = 1;
-        public const uint ERROR = 2;
-        public const uint PENDING_SEND = 3;
-        public const uint SEND_TO_SERVER = 4;
-        public const uint STATUS_GET_FROM_SERVER = 5;
-        public const uint SUCCESS = 6;
-    }
-    public enum StatusType
-    {
-        Successful
-    }
-    public enum TCPClientConnectionFileType
-    {
-        TEXT_FILE
-    }
-    public static partial class TCPClientProcessAdmin
-    {
-        public static dynamic CreateAndSendGetUserRoleMessage(params dynamic[] a) { return default(dynamic); }
-    }
-    public static partial class TCPClientProcessNote
-    {
-        public static dynamic CreateAndSendNoteUploadMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic deleteNoteStatus { get; set; }
-        public static dynamic tempFilePathToDelete { get; set; }
-    }
-    public static partial class TCPClientProcessing
-    {
-        public static dynamic CreateAndSendMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic ProcessTCPData(params dynamic[] a) { return default(dynamic); }
-    }
-    public enum TCPMessageFlag
-    {
-        GENERIC_NOTE_MESSAGE_RESPONSE
-    }
     public partial class TCPServerOrganizationDialog : System.Windows.Forms.Form
     {
         public TCPServerOrganizationDialog() { }
         public TCPServerOrganizationDialog(params dynamic[] a) { }
-    }
-    public static partial class TCPServerProcessing
-    {
-        public static dynamic CreateAndSendBroadcastMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic CreateAndSendResponseMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic ProcessTCPData(params dynamic[] a) { return default(dynamic); }
-        public enum MessageLocation
-        {
-            MESSAGE_DATA, MESSAGE_TYPE
-        }
-        public enum NetworkMessageType
-        {
-            DEVICE_MESSAGE, VITALS
-        }
-    }
-    public static partial class TcpClientTrendStatus
-    {
-        public const uint FAILED_GETTING_DATA = 1;
-        public const uint GET_TREND_DATA = 2;
-        public const uint IDLE = 3;
     }
     public partial class TutorialDialog : System.Windows.Forms.Form
     {

@@ -24,6 +24,9 @@ namespace AlvaZo
             internal string hmacPassword;
             internal byte[] tcpAuthenticationKey;
 
+            // The user's password itself: the Manager looks it up when the Agent asks for the user's role.
+            internal string tcpAuthenticationPassword;
+
             internal Settings()
             {
                 useTcpServer = false;
@@ -34,6 +37,7 @@ namespace AlvaZo
                 tcpEncryptionPassword = "password";
                 hmacPassword = "password";
                 tcpAuthenticationKey = Encryption.PassphraseToByteArray("password", 8);
+                tcpAuthenticationPassword = "password";
             }
         }
 

@@ -969,7 +969,7 @@ namespace AlvaZo
 
             // Check if the TCPClient thread can process another command.
             if (TCPClientSettings.settings.useTcpServer && TCPClient.INSTANCE.connectedToServer && 
-                (this.tcpClientConnection.trendDataFromServerStatus == TcpClientTrendStatus.IDLE))
+                (this.tcpClientConnection.trendDataFromServerStatus == TCPClientConnection.G_TREND_STATUS_IDLE))
             {
                 dsnRequestedFromServer = dsnToGet;
                 countRequested = count;
@@ -979,7 +979,7 @@ namespace AlvaZo
                     countRequested = 15;
                 }
 
-                tcpClientConnection.trendDataFromServerStatus = TcpClientTrendStatus.GET_TREND_DATA;
+                tcpClientConnection.trendDataFromServerStatus = TCPClientConnection.G_TREND_STATUS_GET_TREND_DATA;
                 TCPClient.INSTANCE.SignalTcpClientThread();
             }
             else if (deviceInputSource.isLocal && !timedOut)
@@ -998,7 +998,7 @@ namespace AlvaZo
                 SignalHistoricalDataThread();
             }
 
-            if (tcpClientConnection.trendDataFromServerStatus == TcpClientTrendStatus.FAILED_GETTING_DATA)
+            if (tcpClientConnection.trendDataFromServerStatus == TCPClientConnection.G_TREND_STATUS_GET_TREND_DATA_ERROR)
             {
                 //See if it is remote or local.
                 if(!deviceInputSource.isLocal)
@@ -1006,7 +1006,7 @@ namespace AlvaZo
                     //If remote, we have not got new data in a long time and that
                     //is expected so just set it to idle. (Sort of weird if this occurs, but can happen.)
                     //Restart the request.
-                    tcpClientConnection.trendDataFromServerStatus = TcpClientTrendStatus.IDLE;
+                    tcpClientConnection.trendDataFromServerStatus = TCPClientConnection.G_TREND_STATUS_IDLE;
                 }
                 else
                 {
@@ -1017,7 +1017,7 @@ namespace AlvaZo
 
                     if (diffSeconds > 30)
                     {
-                        tcpClientConnection.trendDataFromServerStatus = TcpClientTrendStatus.IDLE;
+                        tcpClientConnection.trendDataFromServerStatus = TCPClientConnection.G_TREND_STATUS_IDLE;
                     }
                 }
 
@@ -2491,7 +2491,7 @@ namespace AlvaZo
 
             Header header = Helper.CreateCommandHeader(true, AppRole.Client, 15, this.runIdString, Helper.GetUnixTime());
             this.additionalFileMessages.Enqueue(new DeviceMessage(header, snapshotList));
-            this.tcpClientConnection.additionalFileUploadStatus = AdditionalFileUploadStatus.WAITING_TO_SEND_SNAPSHOT_LIST;
+            this.tcpClientConnection.additionalFileUploadStatus = TCPClientConnection.S_ADDITIONAL_FILE_UPLOAD_STATUS_SEND_DATA;
         }
         #endregion End CommandResponse processing
     }

@@ -1,6 +1,6 @@
 namespace AlvaZo 
 {
-    interface ValmetraServerPluginInterface
+    public interface ValmetraServerPluginInterface
     {
         bool StartPlugin();
         string GetMenuText();

@@ -188,7 +188,7 @@ namespace AlvaZo
                         //We saw this first in the demo wireless module application - a source identifier of 1 isn't accepted currently, so using the value that Java uses.
                         storedBuffer[0] = (byte)RemoteModuleRelayData.DataSourceIdentifiers.CELLULAR_RELAY;
                         storedBuffer[1] = (byte)RemoteModuleRelayData.RelayDataType.SATELLITE_DATAGRAMS;
-                        storedBuffer[2] = (byte)ModuleTypes.SATELLITE;
+                        storedBuffer[2] = REMOTE_MODULE_TYPE_SATELLITE;
                         Array.Copy(databuffer, 0, storedBuffer, 2, databuffer.Length);
                     }
                 }

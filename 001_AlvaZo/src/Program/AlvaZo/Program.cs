@@ -41,7 +41,27 @@ namespace AlvaZo
 
             CreateDirectories();
 
+            if (TCPClientSettings.settings.actAsServer)
+            {
+                StartServer();
+            }
+
             Application.Run(new MainForm());
+        }
+
+        // A Manager serves its Agents, cellular modules and satellite messages and maintains its files; MainForm loads its plugins.
+        internal static void StartServer()
+        {
+            CreateServerDirectories();
+
+            ServerFileIOSettings serverFileIOSettings = ServerFileIOSettings.INSTANCE;
+            CellularSettings cellularSettings = CellularSettings.INSTANCE;
+            SatelliteSettings satelliteSettings = SatelliteSettings.INSTANCE;
+
+            TCPServer.INSTANCE.StartThreads();
+            FileIO.INSTANCE.StartServerThread();
+            CellularTcpServer.INSTANCE.StartThreads();
+            SatelliteHttpServer.INSTANCE.StartThreads();
         }
 
         internal static void CreateDirectories()

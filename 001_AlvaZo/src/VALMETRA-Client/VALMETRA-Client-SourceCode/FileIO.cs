@@ -62,7 +62,7 @@ namespace AlvaZo
         {
             if (serverFileThread == null || !serverFileThread.IsAlive)
             {
-                serverFileThread = new Thread(FileThread);
+                serverFileThread = new Thread(ServerFileThread);
                 serverFileThread.IsBackground = true;
                 serverFileThread.Start();
             }

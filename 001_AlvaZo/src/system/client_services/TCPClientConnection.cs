@@ -250,6 +250,16 @@ namespace AlvaZo
         internal string newPatientId;
     }
 
+    class GetPatientInfo
+    {
+        internal byte     fileStatus;
+        internal DateTime timeStamp;
+        internal string   firstName;
+        internal string   middleName;
+        internal string   lastName;
+        internal char     gender;
+    }
+
     class SetPatientInfo
     {
         internal string firstName;

@@ -204,10 +204,10 @@ namespace AlvaZo
             {
                 switch(message.Header.SubResource)
                 {
-                    case (int)PatientCommandType.GetNfoTime:
+                    case (int)VALMETRAPatientSubResources.GetNfoRunTime:
                         ProcessGetNfoFileTimeMessage(tcpServerConnectionIn, message);
                         break;
-                    case (int)PatientCommandType.SetNfoTime:
+                    case (int)VALMETRAPatientSubResources.SetNfoRunTime:
                         ProcessSetNfoFileTimeMessage(tcpServerConnectionIn, message);
                         break;
                 }
@@ -1507,7 +1507,7 @@ namespace AlvaZo
 
                 command.Time = NfoFileIO.GetStartTime(nfoFilePath);
 
-                header = Helper.CreateResponseHeader(false, (int)DataMessageType.Patient, (int)PatientCommandType.GetNfoTime, message.Header.RunId, Helper.GetUnixTime());
+                header = Helper.CreateResponseHeader(false, (int)VALMETRAResources.Patient, (int)VALMETRAPatientSubResources.GetNfoRunTime, message.Header.RunId, Helper.GetUnixTime());
                 header.Status = (int)StatusType.Successful;
 
                 DeviceMessage responseMessage = new DeviceMessage(header, command);
@@ -1547,7 +1547,7 @@ namespace AlvaZo
 
                 byte response = NfoFileIO.SetStartTime(nfoFilePath, command.Time);
 
-                header = Helper.CreateResponseHeader(false, (int)DataMessageType.Patient, (int)PatientCommandType.SetNfoTime, message.Header.RunId, Helper.GetUnixTime());
+                header = Helper.CreateResponseHeader(false, (int)VALMETRAResources.Patient, (int)VALMETRAPatientSubResources.SetNfoRunTime, message.Header.RunId, Helper.GetUnixTime());
                 header.Status = response;
 
                 DeviceMessage responseMessage = new DeviceMessage(header, command);

@@ -207,16 +207,16 @@ namespace AlvaZo
         {
             if (TCPClientSettings.settings.useTcpServer && TCPClient.INSTANCE.connectedToServer)
             {
-                if (deviceIn.tcpClientConnection.patientGetIdStatus == GetPatientIdStatus.STATUS_GET_SUCCESS)
+                if (deviceIn.tcpClientConnection.patientGetIdStatus == TCPClientConnection.G_ID_STATUS_GET_PATIENT_ID_SUCCESS)
                 {
                     switch (deviceIn.tcpClientConnection.patientSetInfoStatus)
                     {
-                        case SetPatientInfoStatus.STATUS_GET_FROM_SERVER:
+                        case TCPClientConnection.S_INFO_STATUS_NOT_READY:
                             editButton.BackgroundImage = Resources.edit_dark_32;
                             editButton.Enabled = false;
                             serverInfoLabel.Text = "Getting patient data from Manager...";
                             break;
-                        case SetPatientInfoStatus.DISPLAY_INFO_ON_SCREEN:
+                        case TCPClientConnection.S_INFO_STATUS_IDLE:
                             editButton.BackgroundImage = Resources.edit_32;
                             editButton.Enabled = true;
                             if (string.IsNullOrEmpty(deviceIn.tcpClientConnection.getPatientInfo.firstName) ||
@@ -229,18 +229,18 @@ namespace AlvaZo
                                 serverInfoLabel.Text = "";
                             }
                             break;
-                        case SetPatientInfoStatus.SEND_TO_SERVER:
-                        case SetPatientInfoStatus.PENDING_SEND:
+                        case TCPClientConnection.S_INFO_STATUS_SET_PATIENT_INFO:
+                        case TCPClientConnection.S_INFO_STATUS_SETTING_PATIENT_INFO:
                             editButton.BackgroundImage = Resources.edit_dark_32;
                             editButton.Enabled = false;
                             serverInfoLabel.Text = "Sending patient info to Manager...";
                             break;
-                        case SetPatientInfoStatus.SUCCESS:
+                        case TCPClientConnection.S_INFO_STATUS_SET_PATIENT_INFO_SUCCESS:
                             editButton.BackgroundImage = Resources.edit_32;
                             editButton.Enabled = true;
                             serverInfoLabel.Text = "";
                             break;
-                        case SetPatientInfoStatus.ERROR:
+                        case TCPClientConnection.S_INFO_STATUS_SET_PATIENT_INFO_ERROR:
                             editButton.BackgroundImage = Resources.edit_32;
                             editButton.Enabled = true;
                             serverInfoLabel.Text = "Error Sending patient data to Manager!";
@@ -254,12 +254,12 @@ namespace AlvaZo
                 {
                     switch (deviceIn.tcpClientConnection.patientSetIdStatus)
                     {
-                        case SetPatientIdStatus.STATUS_GET_DATA:
+                        case TCPClientConnection.S_ID_STATUS_NOT_READY:
                             editButton.BackgroundImage = Resources.edit_dark_32;
                             editButton.Enabled = false;
                             serverInfoLabel.Text = "Getting patient data from Manager...";
                             break;
-                        case SetPatientIdStatus.OPEN_SET_ID_DIALOG:
+                        case TCPClientConnection.S_ID_STATUS_IDLE:
                             editButton.BackgroundImage = Resources.edit_32;
                             editButton.Enabled = true;
                             serverInfoLabel.Text = "Patient ID and info not set. Press edit to set.";
@@ -272,13 +272,13 @@ namespace AlvaZo
                                 serverInfoLabel.Text = "Error sending Patient ID to Manager!";
                             }
                             break;
-                        case SetPatientIdStatus.SEND_TO_SERVER:
-                        case SetPatientIdStatus.PENDING_SEND:
+                        case TCPClientConnection.S_ID_STATUS_SET_PATIENT_ID:
+                        case TCPClientConnection.S_ID_STATUS_SETTING_PATIENT_ID:
                             editButton.BackgroundImage = Resources.edit_dark_32;
                             editButton.Enabled = false;
                             serverInfoLabel.Text = "Sending patient ID to Manager...";
                             break;
-                        case SetPatientIdStatus.ID_SET_GET_PATIENT_DATA:
+                        case TCPClientConnection.S_ID_STATUS_SET_PATIENT_ID_SUCCESS:
                             editButton.BackgroundImage = Resources.edit_dark_32;
                             editButton.Enabled = false;
                             serverInfoLabel.Text = "Getting patient data from Manager...";
@@ -506,7 +506,7 @@ namespace AlvaZo
 
         internal static void UpdateLivePatientInfo(Device deviceIn, Label patientIdLabel, Label patientNameLabel)
         {
-            if (deviceIn.tcpClientConnection.patientGetIdStatus == GetPatientIdStatus.STATUS_GET_SUCCESS)
+            if (deviceIn.tcpClientConnection.patientGetIdStatus == TCPClientConnection.G_ID_STATUS_GET_PATIENT_ID_SUCCESS)
             {
                 var patientId = Encoding.UTF8.GetString(deviceIn.patientId);
                 UpdatePatientInfo(patientId, deviceIn.tcpClientConnection.getPatientInfo.firstName,
@@ -1237,10 +1237,10 @@ namespace AlvaZo
 
         internal static void EditButtonClicked(Device deviceIn, Button editButton)
         {
-            if (deviceIn.tcpClientConnection.patientGetIdStatus == GetPatientIdStatus.STATUS_GET_SUCCESS)
+            if (deviceIn.tcpClientConnection.patientGetIdStatus == TCPClientConnection.G_ID_STATUS_GET_PATIENT_ID_SUCCESS)
             {
-                if (deviceIn.tcpClientConnection.patientSetInfoStatus == SetPatientInfoStatus.DISPLAY_INFO_ON_SCREEN ||
-                    deviceIn.tcpClientConnection.patientSetInfoStatus == SetPatientInfoStatus.SUCCESS || deviceIn.tcpClientConnection.patientSetInfoStatus == SetPatientInfoStatus.ERROR)
+                if (deviceIn.tcpClientConnection.patientSetInfoStatus == TCPClientConnection.S_INFO_STATUS_IDLE ||
+                    deviceIn.tcpClientConnection.patientSetInfoStatus == TCPClientConnection.S_INFO_STATUS_SET_PATIENT_INFO_SUCCESS || deviceIn.tcpClientConnection.patientSetInfoStatus == TCPClientConnection.S_INFO_STATUS_SET_PATIENT_INFO_ERROR)
                 {
                     PatientSetInfoDialog dialog = new PatientSetInfoDialog();
                     dialog.currentDevice = deviceIn;
@@ -1256,7 +1256,7 @@ namespace AlvaZo
             }
             else
             {
-                if (deviceIn.tcpClientConnection.patientSetIdStatus == SetPatientIdStatus.OPEN_SET_ID_DIALOG || deviceIn.tcpClientConnection.patientSetIdStatus == SetPatientIdStatus.ERROR)
+                if (deviceIn.tcpClientConnection.patientSetIdStatus == TCPClientConnection.S_ID_STATUS_IDLE || deviceIn.tcpClientConnection.patientSetIdStatus == TCPClientConnection.S_ID_STATUS_SET_PATIENT_ID_ERROR)
                 {
                     PatientSetIdDialog setIdDialog = new PatientSetIdDialog(false);
                     setIdDialog.currentDevice = deviceIn;
