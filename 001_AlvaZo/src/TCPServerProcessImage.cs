@@ -76,11 +76,11 @@ namespace AlvaZo
 
                         string masterId = System.Text.Encoding.UTF8.GetString(receivedData, 12 + jpgFileNameLength, masterIdLength);
 
-                        string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + masterId + ".nfo";
+                        string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + masterId + ".nfo";
 
                         if (File.Exists(nfoFilePath))
                         {
-                            string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + masterId + "_" + jpgFileName + ".jpg";
+                            string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + masterId + "_" + jpgFileName + ".jpg";
 
                             byte[] jpgBytes = new byte[jpgByteLength];
                             Array.Copy(receivedData, 12 + jpgFileNameLength + masterIdLength, jpgBytes, 0, jpgByteLength);
@@ -152,7 +152,7 @@ namespace AlvaZo
                     if (masterIdLength + 8 == receivedDataLength)
                     {
                         string masterId = System.Text.Encoding.UTF8.GetString(receivedData, 4, masterIdLength);
-                        string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + masterId + ".nfo";
+                        string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + masterId + ".nfo";
 
                         if (File.Exists(nfoFilePath))
                         {
@@ -205,7 +205,7 @@ namespace AlvaZo
                                             fileEntryIndex++;
                                         }
 
-                                        TCPServerProcessing.CreateAndSendResponseMessage(0x02, tcpServerConnectionIn, responseData);
+                                        TCPServerProcessing.CreateAndSendResponseMessage(0x01, tcpServerConnectionIn, responseData);
 
                                         listOfFileEntries.Clear();
                                         numberOfFilesInPacket = 0x00;
@@ -293,7 +293,7 @@ namespace AlvaZo
                 {
                     byte fileNameLength = receivedData[3];
                     string fileName = System.Text.Encoding.UTF8.GetString(receivedData, 5, fileNameLength);      // jpg file name
-                    string jpgFilePathForDelete = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + fileName;
+                    string jpgFilePathForDelete = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName;
 
                     byte masterIdLength = receivedData[4];
                     string masterId = System.Text.Encoding.UTF8.GetString(receivedData, fileNameLength + 5, masterIdLength);   // master id
@@ -376,7 +376,7 @@ namespace AlvaZo
                     string newLabel = System.Text.Encoding.UTF8.GetString(receivedData, 7, labelLength);
                     string uniqueInstanceId = System.Text.Encoding.UTF8.GetString(receivedData, 7 + labelLength, uniqueInstanceIdLength);
                     string masterId = System.Text.Encoding.UTF8.GetString(receivedData, 7 + labelLength + uniqueInstanceIdLength, masterIdLength);
-                    string jpgFilePathForUpdate = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + masterId;
+                    string jpgFilePathForUpdate = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + masterId;
 
                     byte responseCode = 0x03;
 
@@ -411,7 +411,7 @@ namespace AlvaZo
                     int labelLength = receivedData[3]; labelLength <<= 8; labelLength |= receivedData[4];
                     bool archiveOnly = (receivedData[5] == 0x00) ? false : true;
                     string jpgFilePath = System.Text.Encoding.UTF8.GetString(receivedData, 7, labelLength);
-                    string jpgFilePathForDelete = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + jpgFilePath;
+                    string jpgFilePathForDelete = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + jpgFilePath;
                     if (archiveOnly)
                     {
                         jpgFilePathForDelete = Program.COMMON_SERVER_ARCHIVED_PATH + jpgFilePath;
@@ -454,11 +454,11 @@ namespace AlvaZo
                     string imageLabel = System.Text.Encoding.UTF8.GetString(receivedData, 7, labelLength);
                     string nfoFilePart = System.Text.Encoding.UTF8.GetString(receivedData, 7 + labelLength, nfoFilenameLength);
                     string jpgFilePart = System.Text.Encoding.UTF8.GetString(receivedData, 7 + labelLength + nfoFilenameLength, jpgFilenameLength);
-                    string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + nfoFilePart + "_" + jpgFilePart + ".jpg";
+                    string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + nfoFilePart + "_" + jpgFilePart + ".jpg";
 
                     byte responseCode = 0x03;
 
-                    string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + nfoFilePart + ".nfo";
+                    string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + nfoFilePart + ".nfo";
 
                     NfoFileIO.CreateImageLabel(jpgFilePath, nfoFilePath, imageLabel, ref responseCode);
 
@@ -486,7 +486,7 @@ namespace AlvaZo
                 {
                     int labelLength = receivedData[3]; labelLength <<= 8; labelLength |= receivedData[4];
                     string jpgFilePart = System.Text.Encoding.UTF8.GetString(receivedData, 6, labelLength);
-                    string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + jpgFilePart;
+                    string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + jpgFilePart;
                     byte uniqueInstanceIdLength = receivedData[5];
                     string uniqueInstanceId = System.Text.Encoding.UTF8.GetString(receivedData, labelLength + 6, uniqueInstanceIdLength);
 
@@ -525,7 +525,7 @@ namespace AlvaZo
                     string newLabel = System.Text.Encoding.UTF8.GetString(receivedData, 7, labelLength);
                     string uniqueInstanceId = System.Text.Encoding.UTF8.GetString(receivedData, 7 + labelLength, uniqueInstanceIdLength);
                     string jpgFilenamePart = System.Text.Encoding.UTF8.GetString(receivedData, 7 + labelLength + uniqueInstanceIdLength, jpgFilenameLength);
-                    string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + jpgFilenamePart;
+                    string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + jpgFilenamePart;
                     byte responseCode = 0x03;
 
                     NfoFileIO.ChangeImageLabelWithUniqueInstanceId(tcpServerConnectionIn.organizationId, uniqueInstanceId, jpgFilePath, newLabel, ref responseCode);

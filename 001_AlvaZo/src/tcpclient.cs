@@ -285,11 +285,11 @@ namespace AlvaZo
                             byte[] buffer = null;
                             try
                             {
-                                buffer = sendList.ElementAt(i);
+                                buffer = sendList.ElementAt(0);
                             }
                             catch
                             {
-                                sendList.RemoveAt(i);
+                                sendList.RemoveAt(0);
                             }
 
                             if (buffer != null && tcpStream != null)
@@ -297,7 +297,7 @@ namespace AlvaZo
                                 try
                                 {
                                     tcpStream.Write(buffer, 0, buffer.Length);
-                                    sendList.RemoveAt(i);
+                                    sendList.RemoveAt(0);
                                 }
                                 catch
                                 {

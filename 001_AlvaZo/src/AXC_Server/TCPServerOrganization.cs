@@ -128,14 +128,14 @@ namespace AlvaZo
 
             internal void CheckFileFolder()
             {
-                if (File.Exists(Program.COMMON_SERVER_DATA_PATH + id + "\\") == false && id.Equals("default") == false)
+                if (File.Exists(Program.COMMON_SERVER_DATA_PATH + id + "/") == false && id.Equals("default") == false)
                 {
-                    Directory.CreateDirectory(Program.COMMON_SERVER_DATA_PATH + id + "\\");
+                    Directory.CreateDirectory(Program.COMMON_SERVER_DATA_PATH + id + "/");
                 }
 
-                if (File.Exists(Program.COMMON_SERVER_ARCHIVED_PATH + id + "\\") == false && id.Equals("default") == false)
+                if (File.Exists(Program.COMMON_SERVER_ARCHIVED_PATH + id + "/") == false && id.Equals("default") == false)
                 {
-                    Directory.CreateDirectory(Program.COMMON_SERVER_ARCHIVED_PATH + id + "\\");
+                    Directory.CreateDirectory(Program.COMMON_SERVER_ARCHIVED_PATH + id + "/");
                 }
             }
 

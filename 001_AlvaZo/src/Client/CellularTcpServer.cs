@@ -403,14 +403,14 @@ namespace AlvaZo
 
                     for (int i = connection.sendList.Count - 1; i >= 0; i--)
                     {
-                        byte[] data = connection.sendList.ElementAt(i); //Gets the item at the end of the queue
+                        byte[] data = connection.sendList.ElementAt(0); //Gets the item at the end of the queue
 
                         try
                         {
                             connection.networkStream.Write(data, 0, data.Length);
 
                             //Only delete after successful transmission
-                            connection.sendList.RemoveAt(i);
+                            connection.sendList.RemoveAt(0);
                         }
                         catch
                         {

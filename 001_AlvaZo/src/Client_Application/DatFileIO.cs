@@ -123,7 +123,7 @@ namespace AlvaZo
 
             lock (FileIO.INSTANCE.serverFileLock)
             {
-                string completeFilePath = Program.COMMON_SERVER_DATA_PATH + orgId + "\\" + uniqueInstanceId;
+                string completeFilePath = Program.COMMON_SERVER_DATA_PATH + orgId + "/" + uniqueInstanceId;
                 switch(historicalDataType)
                 {
                     case 1:         // Data

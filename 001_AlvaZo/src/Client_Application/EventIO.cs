@@ -13,7 +13,7 @@ namespace AlvaZo
             args.nfoFilePath = nfoFilePathIn;
             args.timeStamp = DateTime.Now;
 
-            Trigger(this, args);
+            if (Trigger != null) { Trigger(this, args); }
         }
     }
 

@@ -80,12 +80,12 @@ namespace AlvaZo
 
                         // Get path to the patient.nfo file
                         string pathToPatientNfoFile =
-                            Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + @"\" + notePatientId + ".nfo";
+                            Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + notePatientId + ".nfo";
 
 
                         //Generate file name from patient id and note title
                         string fileName = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId +
-                                      @"\" + notePatientId + "_" + noteTitle + ".txt";
+                                      "/" + notePatientId + "_" + noteTitle + ".txt";
 
                         // if it exists add the note/file
                         if (IsInOrganizationFolder(tcpServerConnectionIn, pathToPatientNfoFile) &&
@@ -185,7 +185,7 @@ namespace AlvaZo
                         string noteTitle = Encoding.UTF8.GetString(receivedData, 12, titleLength);
 
                         // Get path to the txt file
-                        string noteFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + @"\" + noteTitle;
+                        string noteFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + noteTitle;
 
                         // if it exists add the note/file
                         Array.Copy(receivedData, (12 + titleLength), noteBody, 0, bodyLength);
@@ -260,7 +260,7 @@ namespace AlvaZo
 
                         // Get path to the patient.nfo file
                         string pathToPatientNfoFile =
-                            Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + @"\" + noteTitle + ".nfo";
+                            Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + noteTitle + ".nfo";
 
 
                         // if it exists return the list of files
@@ -486,7 +486,7 @@ namespace AlvaZo
                         string noteTitle = Encoding.UTF8.GetString(receivedData, 4, titleLength);
 
                         // Get path to the patient.nfo file
-                        string pathToPatientNfoFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + @"\" + noteTitle + ".nfo";
+                        string pathToPatientNfoFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + noteTitle + ".nfo";
 
                         // if it exists return the list of files
                         if (IsInOrganizationFolder(tcpServerConnectionIn, pathToPatientNfoFile) && File.Exists(pathToPatientNfoFile))
@@ -725,7 +725,7 @@ namespace AlvaZo
         {
             try
             {
-                string folder = Path.GetFullPath(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + @"\");
+                string folder = Path.GetFullPath(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/");
                 return Path.GetFullPath(path).StartsWith(folder, StringComparison.OrdinalIgnoreCase);
             }
             catch
@@ -749,7 +749,7 @@ namespace AlvaZo
                     string noteFilePath = System.Text.Encoding.UTF8.GetString(
                         receivedData, 5, noteFilePathLength);
 
-                    string absolutePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + @"\" + noteFilePath;
+                    string absolutePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + noteFilePath;
 
                     byte maidFilePathLength = receivedData[4];
 

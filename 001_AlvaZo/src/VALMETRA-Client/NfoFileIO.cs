@@ -311,7 +311,7 @@ namespace AlvaZo
             string baseFolder = pathToUse;
             if (!string.IsNullOrWhiteSpace(organizationIdIn))
             {
-                pathToUse += (organizationIdIn + @"\");
+                pathToUse += (organizationIdIn + "/");
             }
             if (!IsInsideFolder(pathToUse, baseFolder))
                 return new List<string>();
@@ -372,7 +372,7 @@ namespace AlvaZo
             bool returnFlag = false;
             lock (FileIO.INSTANCE.serverFileLock)
             {
-                string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + @"\" + uniqueInstanceId + ".nfo";
+                string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "/" + uniqueInstanceId + ".nfo";
                 NfoFile nfoFile = IsInsideFolder(nfoFilePath, Program.COMMON_SERVER_DATA_PATH) ? GetNfoFile(nfoFilePath) : null;
                 if (nfoFile != null)
                 {
@@ -440,7 +440,7 @@ namespace AlvaZo
             string returnValue = "---";
             bool returnFlag = false;
 
-            string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + @"\" + uniqueInstanceId + ".nfo";
+            string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "/" + uniqueInstanceId + ".nfo";
             lock (FileIO.INSTANCE.serverFileLock)
             {
                 NfoFile nfoFile = IsInsideFolder(nfoFilePath, Program.COMMON_SERVER_DATA_PATH) ? GetNfoFile(nfoFilePath) : null;

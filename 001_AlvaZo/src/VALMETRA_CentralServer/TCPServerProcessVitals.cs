@@ -220,7 +220,7 @@ namespace AlvaZo
                         byte[] filename = new byte[filenameLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 2, filename, 0, filenameLength);
                         string deviceNumberOnly = System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
-                        string fileToLock = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + deviceNumberOnly + ".nfo";
+                        string fileToLock = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + deviceNumberOnly + ".nfo";
                         bool loggedOn = false;
                         int result = NfoFileIO.GetNfoFileLock(fileToLock, deviceNumber, tcpServerConnectionIn.connectionID, true, ref loggedOn );
                         if (result == 1)
@@ -258,7 +258,7 @@ namespace AlvaZo
                         byte[] filename = new byte[filenameLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 1, filename, 0, filenameLength);
                         string deviceNumberOnly = System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
-                        string fileToUnlock = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + deviceNumberOnly + ".nfo";
+                        string fileToUnlock = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + deviceNumberOnly + ".nfo";
 
                         bool result = NfoFileIO.ReleaseNfoFileLock(fileToUnlock, tcpServerConnectionIn.connectionID );
                         if (result) //ok, unlocked the file.
@@ -299,7 +299,7 @@ namespace AlvaZo
                         byte[] filename = new byte[filenameLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 1, filename, 0, filenameLength);
                         string deviceNumberOnly = System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
-                        string fileName = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + deviceNumberOnly + ".nfo";
+                        string fileName = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + deviceNumberOnly + ".nfo";
 
                         //if the read fails, a DSN of 0 is returned.
                         NfoFileIO.GetNfoFileDsn(fileName, ref DSN );
@@ -337,7 +337,7 @@ namespace AlvaZo
                     {
                         byte[] filename = new byte[filenameLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 9, filename, 0, filenameLength);
-                        string hardDiskFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
+                        string hardDiskFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
 
                         byte[] dataToSave = new byte[historicalDataLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 9 + filenameLength, dataToSave, 0, historicalDataLength);
@@ -470,7 +470,7 @@ namespace AlvaZo
                     {
                         byte[] filename = new byte[filenameLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 8, filename, 0, filenameLength);
-                        string hardDiskFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
+                        string hardDiskFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
                         DataRecordsReturned = DatFileIO.ReadData(data, dataType, hardDiskFile, requestedStartDSN, dataLength);
                         if(DataRecordsReturned > 0)
                         {
@@ -510,7 +510,7 @@ namespace AlvaZo
 
                 byte[] uiidArray = request.UniqueInstanceId.ToByteArray();
                 string filenameOnly = System.Text.Encoding.UTF8.GetString(uiidArray, 0, (int)uiidArray.Length);
-                string fileName = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + filenameOnly;
+                string fileName = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly;
 
                 uint requestedStartDsn = request.DsnRequested;
                 int requestedTotal = request.TotalRequested;
@@ -586,7 +586,7 @@ namespace AlvaZo
                             case CONTINUE_FILE_TYPE: fileType = ".cnt"; break;
                             default: fileType = ".err"; break;
                         }
-                        string hardDiskFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + trimmedFilename + fileType;
+                        string hardDiskFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + trimmedFilename + fileType;
                         byte[] fileData = new byte[(int)dataContentsLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + dataFileNameLength + 5, fileData, 0, dataContentsLength);
                         bSuccessfulSaveOperation = DatFileIO.SaveRawData(fileData, hardDiskFile);
@@ -653,7 +653,7 @@ namespace AlvaZo
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 8, filenameArray, 0, (int)filenameLength);
                         string filenameOnly = System.Text.Encoding.UTF8.GetString(filenameArray, 0, filenameLength);
 
-                        string dataFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + filenameOnly;
+                        string dataFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly;
 
                         if (!File.Exists(dataFile))
                         {
@@ -715,7 +715,7 @@ namespace AlvaZo
                 long offset = request.Offset;
                 int bytesRead = 0;
 
-                string dataFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + filenameOnly;
+                string dataFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly;
 
                 if (!File.Exists(dataFile))
                 {
@@ -788,7 +788,7 @@ namespace AlvaZo
                         byte[] filename = new byte[filenameLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + 6, filename, 0, filenameLength);
                         string filenameOnly = System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
-                        string fileName = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + filenameOnly;
+                        string fileName = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly;
                         requestOrResponse = DatFileIO.GetQuickTrendData(data, deviceType, fileName, requestedStartDSN);
                     }
                     //create response to client
@@ -894,7 +894,7 @@ namespace AlvaZo
                     return;
 
                 string snapshotFilePath = request.Archived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
-                string filename = snapshotFilePath + tcpServerConnectionIn.organizationId + "\\" + request.Uiid + ".snp";
+                string filename = snapshotFilePath + tcpServerConnectionIn.organizationId + "/" + request.Uiid + ".snp";
                 if (!File.Exists(filename))
                 {
                     status = 1;
@@ -956,7 +956,7 @@ namespace AlvaZo
                     return;
 
                 string snapshotFilePath = request.Archived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
-                string hreFile = snapshotFilePath + tcpServerConnectionIn.organizationId + "\\" + request.Uiid + ".hre";
+                string hreFile = snapshotFilePath + tcpServerConnectionIn.organizationId + "/" + request.Uiid + ".hre";
 
                 long hreSize = FileIO.GetFileSize(hreFile);
                 uint totalSlots = (uint)(hreSize / (10 * dataBlockSize));    //This is the max slots the ECG can report.

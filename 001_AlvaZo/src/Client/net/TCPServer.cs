@@ -231,11 +231,11 @@ namespace AlvaZo
 
 					for (int i = serverConnection.sendList.Count - 1; i >= 0; i--)
 					{
-						byte[] sendBuffer = serverConnection.sendList.ElementAt(i);
+						byte[] sendBuffer = serverConnection.sendList.ElementAt(0);
 						try 
 						{ 
 							serverConnection.networkStream.Write(sendBuffer, 0, sendBuffer.Length);
-							serverConnection.sendList.RemoveAt(i);
+							serverConnection.sendList.RemoveAt(0);
 						}
 						catch
 						{

@@ -140,7 +140,7 @@ namespace AlvaZo
             string directoryPath = archived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
             if (!string.IsNullOrWhiteSpace(organizationIdIn))
             {
-                directoryPath += organizationIdIn + @"\";
+                directoryPath += organizationIdIn + "/";
             }
 
             return Directory.EnumerateFiles(directoryPath, "*.pat");
@@ -189,7 +189,7 @@ namespace AlvaZo
                 else
                 {
                     //the patient ID doesn't exist so create a new one
-                    string patFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "\\" + Helper.RandomString(32) + ".pat";
+                    string patFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "/" + Helper.RandomString(32) + ".pat";
 
                     success = CreatePatFile(patFilePath, patientId);
                     if (success)
@@ -241,7 +241,7 @@ namespace AlvaZo
                 else
                 {
                     //the patient ID doesn't exist so create a new one
-                    string patFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "\\" + Helper.RandomString(32) + ".pat";
+                    string patFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "/" + Helper.RandomString(32) + ".pat";
 
                     success = CreatePatFile(patFilePath, patientId);
                     if (success)
@@ -406,7 +406,7 @@ namespace AlvaZo
             {
                 destBaseString = Program.COMMON_SERVER_DATA_PATH;
             }
-            destBaseString = destBaseString + @"\" + organizationIdIn + @"\";
+            destBaseString = destBaseString + "/" + organizationIdIn + "/";
 
             lock (FileIO.INSTANCE.serverFileLock)
             {
@@ -633,7 +633,7 @@ namespace AlvaZo
                 if (mleOld != null && mleNew == null)
                 {//master id number for the old patient exists and the new id doesn't exist, so make a new one...
                     string oldPatFilePath = MasterIdFileIO.INSTANCE.GetPathForMasterIdListEntry(organizationIdIn, oldPatientId);
-                    string newPatFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "\\" + Helper.RandomString(32) + ".pat";
+                    string newPatFilePath = Program.COMMON_SERVER_DATA_PATH + organizationIdIn + "/" + Helper.RandomString(32) + ".pat";
                     bool success = CreatePatFile(newPatFilePath, newPatientId);
 
                     success = MasterIdFileIO.INSTANCE.AddNewMasterIdListEntry(organizationIdIn, newPatientId, newPatFilePath,
@@ -646,7 +646,7 @@ namespace AlvaZo
                         string id = "";
                         if (!string.IsNullOrWhiteSpace(organizationIdIn))
                         {
-                            id = organizationIdIn + @"\";
+                            id = organizationIdIn + "/";
                         }
 
                         string fileToMove = Program.COMMON_SERVER_DATA_PATH + id + uniqueInstanceIdString + ".nfo";
@@ -719,7 +719,7 @@ namespace AlvaZo
                         string id = "";
                         if (!string.IsNullOrWhiteSpace(organizationIdIn))
                         {
-                            id = organizationIdIn + @"\";
+                            id = organizationIdIn + "/";
                         }
 
                         string fileToMove = Program.COMMON_SERVER_DATA_PATH + id + uniqueInstanceIdString + ".nfo";

@@ -426,7 +426,7 @@ namespace AlvaZo
                         string patientID = Encoding.UTF8.GetString(receivedData, 5, patientIdLength);
                         string fileName = Encoding.UTF8.GetString(receivedData, 5 + patientIdLength, fileNameLength);
 
-                        string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + fileName + ".nfo";
+                        string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName + ".nfo";
 
                         byte setIdResult = PatFileIO.SetPatientID(tcpServerConnectionIn.organizationId, path, patientID);
 
@@ -792,7 +792,7 @@ namespace AlvaZo
                     if ((fileNameLength + 8) == receivedDataLength)
                     {
                         string fileName = Encoding.UTF8.GetString(receivedData, 4, fileNameLength);
-                        string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + fileName + ".nfo";
+                        string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName + ".nfo";
                         if (File.Exists(path))
                         {
                             fileExists = true;
@@ -986,7 +986,7 @@ namespace AlvaZo
                     if ((fileNameLength + 8) == receivedDataLength)
                     {
                         string fileName = Encoding.UTF8.GetString(receivedData, 4, fileNameLength);
-                        string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "\\" + fileName;
+                        string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName;
                         if (!File.Exists(path))
                         {
                             path = Program.COMMON_SERVER_ARCHIVED_PATH + fileName;
@@ -1498,7 +1498,7 @@ namespace AlvaZo
                 }
 
                 string directory = command.IsArchived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
-                string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "\\" + dataFileName;
+                string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "/" + dataFileName;
 
                 if (string.IsNullOrWhiteSpace(nfoFilePath) || !File.Exists(nfoFilePath))
                 {
@@ -1538,7 +1538,7 @@ namespace AlvaZo
                 }
 
                 string directory = command.IsArchived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
-                string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "\\" + dataFileName;
+                string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "/" + dataFileName;
 
                 if (string.IsNullOrWhiteSpace(nfoFilePath) || !File.Exists(nfoFilePath))
                 {
