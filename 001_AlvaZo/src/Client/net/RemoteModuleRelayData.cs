@@ -1,7 +1,7 @@
 namespace AlvaZo
 {
-    // First bytes of the data that the Manager relays from remote (cellular, satellite) modules, as the
-    // cellular server builds them: 0x06 (the source the Agents accept), 0x03 for cellular datagrams.
+    // First bytes of the data the Manager relays from remote modules, as the cellular server builds them
+    // ([0x06, 0x03, ...]): the source identifier the Agents accept, then the kind of data (0x03 cellular).
     static class RemoteModuleRelayData
     {
         internal enum DataSourceIdentifiers
