@@ -7,10 +7,4 @@ namespace AlvaZo
         internal const byte DEVICE_MESSAGE = 2;
         internal const byte PROTOBUF_MESSAGE = 11;
     }
-
-    // Header status of a DeviceMessage reply
-    enum StatusType
-    {
-        Successful = 1
-    }
 }
