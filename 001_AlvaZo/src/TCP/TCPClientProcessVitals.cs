@@ -213,7 +213,7 @@ namespace AlvaZo
                     deviceIn.tcpClientConnection.validLiveDataLength = 0;
                     deviceIn.tcpClientConnection.livePacketCounter = 0;
                     deviceIn.tcpClientConnection.liveDataObjects.Clear();
-                    deviceIn.tcpClientConnection.liveDataBuffer = new byte[0];
+                    deviceIn.tcpClientConnection.liveDataBuffer = new byte[7680];
                     TCPClientProcessing.CreateAndSendMessage(0, liveDataUploadData);
                 }
             }
