@@ -12,19 +12,6 @@ namespace AlvaZo
         public AgentConsoleDialog() { }
         public AgentConsoleDialog(params dynamic[] a) { }
     }
-    public enum ChangeImageLabelStatus
-    {
-        FailToGetNfoFile, FailToUpdateNfoFile, Success
-    }
-    public static partial class DataMessageConstants
-    {
-        public static dynamic DEVICE_MESSAGE { get; set; }
-        public static dynamic PROTOBUF_MESSAGE { get; set; }
-    }
-    public enum DataMessageType
-    {
-        Patient
-    }
     public partial class DeviceFaultViewItem : System.Windows.Forms.UserControl
     {
         public DeviceFaultViewItem() { }
@@ -70,41 +57,11 @@ namespace AlvaZo
         public dynamic file { get; set; }
         public dynamic selected { get; set; }
     }
-    public static partial class GetPatientIdStatus
-    {
-        public const uint STATUS_GET_SUCCESS = 1;
-    }
-    public partial class GetPatientInfo
-    {
-        public GetPatientInfo() { }
-        public GetPatientInfo(params dynamic[] a) { }
-        public dynamic fileStatus { get; set; }
-        public dynamic firstName { get; set; }
-        public dynamic gender { get; set; }
-        public dynamic lastName { get; set; }
-        public dynamic middleName { get; set; }
-        public dynamic timeStamp { get; set; }
-    }
     public partial class ImageViewerDialog : System.Windows.Forms.Form
     {
         public ImageViewerDialog() { }
         public ImageViewerDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
-    }
-    public partial class Name
-    {
-        public Name() { }
-        public Name(params dynamic[] a) { }
-        public static dynamic AreNamesEqual(params dynamic[] a) { return default(dynamic); }
-        public dynamic CreateMiddleNameString(params dynamic[] a) { return default(dynamic); }
-        public dynamic PrepareForSave(params dynamic[] a) { return default(dynamic); }
-        public dynamic ReturnFromSave(params dynamic[] a) { return default(dynamic); }
-        public System.Collections.Generic.List<string> familyNames { get; set; }
-        public System.Collections.Generic.List<string> givenNames { get; set; }
-    }
-    public enum NfoFileLockStatus
-    {
-        Acquired
     }
     public partial class NoteViewerPanel : System.Windows.Forms.UserControl
     {
@@ -128,39 +85,10 @@ namespace AlvaZo
         public PatientChangeIdDialog(params dynamic[] a) { }
         public dynamic newPatientId { get; set; }
     }
-    public enum PatientCommandType
-    {
-        GetNfoTime, SetNfoTime
-    }
     public partial class PatientFilterListDialog : System.Windows.Forms.Form
     {
         public PatientFilterListDialog() { }
         public PatientFilterListDialog(params dynamic[] a) { }
-    }
-    public static partial class PatientIdErrorType
-    {
-        public const byte CouldNotSendPatientId = 1;
-        public const byte PatientIdAlreadyExists = 2;
-    }
-    public partial class PatientListFilter
-    {
-        public PatientListFilter() { }
-        public PatientListFilter(params dynamic[] a) { }
-        public dynamic archived { get; set; }
-        public dynamic firstName { get; set; }
-        public dynamic gender { get; set; }
-        public dynamic lastName { get; set; }
-        public dynamic middleName { get; set; }
-        public dynamic patientID { get; set; }
-    }
-    public partial class PatientListResponse
-    {
-        public PatientListResponse() { }
-        public PatientListResponse(params dynamic[] a) { }
-        public dynamic firstName { get; set; }
-        public dynamic lastName { get; set; }
-        public dynamic middleName { get; set; }
-        public dynamic patientID { get; set; }
     }
     public partial class PatientManagementDialog : System.Windows.Forms.Form
     {
@@ -171,10 +99,6 @@ namespace AlvaZo
     {
         public PatientMergeDialog() { }
         public PatientMergeDialog(params dynamic[] a) { }
-    }
-    public enum PatientResponseFlag
-    {
-        PatientResetFailure, PatientResetSucess
     }
     public partial class PatientRow : System.Windows.Forms.UserControl
     {
@@ -199,84 +123,10 @@ namespace AlvaZo
         public PatientViewAndEditInfoDialog(params dynamic[] a) { }
         public dynamic setPatientInfo { get; set; }
     }
-    public partial class ReceivedManagerData
-    {
-        public ReceivedManagerData() { }
-        public ReceivedManagerData(params dynamic[] a) { }
-        public dynamic data { get; set; }
-        public dynamic message { get; set; }
-        public dynamic tcpServerConnection { get; set; }
-    }
-    public static partial class RemoteModuleRelayData
-    {
-        public enum DataSourceIdentifiers
-        {
-            CELLULAR_RELAY
-        }
-        public enum RelayDataType
-        {
-            SATELLITE_DATAGRAMS
-        }
-    }
     public partial class SetNfoTimeDialog : System.Windows.Forms.Form
     {
         public SetNfoTimeDialog() { }
         public SetNfoTimeDialog(params dynamic[] a) { }
-    }
-    public static partial class SetPatientIdStatus
-    {
-        public const uint ERROR = 1;
-        public const uint ID_SET_GET_PATIENT_DATA = 2;
-        public const uint OPEN_SET_ID_DIALOG = 3;
-        public const uint PENDING_SEND = 4;
-        public const uint SEND_TO_SERVER = 5;
-        public const uint STATUS_GET_DATA = 6;
-    }
-    public static partial class SetPatientInfoStatus
-    {
-        public const uint DISPLAY_INFO_ON_SCREEN = 1;
-        public const uint ERROR = 2;
-        public const uint PENDING_SEND = 3;
-        public const uint SEND_TO_SERVER = 4;
-        public const uint STATUS_GET_FROM_SERVER = 5;
-        public const uint SUCCESS = 6;
-    }
-    public enum TCPClientConnectionFileType
-    {
-        TEXT_FILE
-    }
-    public static partial class TCPClientProcessAdmin
-    {
-        public static dynamic CreateAndSendGetUserRoleMessage(params dynamic[] a) { return default(dynamic); }
-    }
-    public static partial class TCPClientProcessNote
-    {
-        public static dynamic CreateAndSendNoteUploadMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic deleteNoteStatus { get; set; }
-        public static dynamic tempFilePathToDelete { get; set; }
-    }
-    public static partial class TCPClientProcessing
-    {
-        public static dynamic CreateAndSendMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic ProcessTCPData(params dynamic[] a) { return default(dynamic); }
-    }
-    public enum TCPMessageFlag
-    {
-        GENERIC_NOTE_MESSAGE_RESPONSE
-    }
-    public static partial class TCPServerProcessing
-    {
-        public static dynamic CreateAndSendBroadcastMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic CreateAndSendResponseMessage(params dynamic[] a) { return default(dynamic); }
-        public static dynamic ProcessTCPData(params dynamic[] a) { return default(dynamic); }
-        public enum MessageLocation
-        {
-            MESSAGE_DATA, MESSAGE_TYPE
-        }
-        public enum NetworkMessageType
-        {
-            DEVICE_MESSAGE, VITALS
-        }
     }
     public partial class WaitWhileDeletingDialog : System.Windows.Forms.Form
     {

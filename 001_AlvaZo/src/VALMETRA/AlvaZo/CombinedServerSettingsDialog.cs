@@ -83,6 +83,7 @@ namespace AlvaZo
             if (userPasswordTextBox.Text.Length > 0)
             {
                 client.tcpAuthenticationKey = Encryption.PassphraseToByteArray(userPasswordTextBox.Text, 8);
+                client.tcpAuthenticationPassword = userPasswordTextBox.Text;
             }
             client.autoUploadData = autoUploadCheckBox.Checked;
             client.actAsServer = actAsServerCheckBox.Checked;
