@@ -39,11 +39,6 @@ namespace AlvaZo
         public DeviceGroupsDialog() { }
         public DeviceGroupsDialog(params dynamic[] a) { }
     }
-    public partial class DeviceSecurityKeysDialog : System.Windows.Forms.Form
-    {
-        public DeviceSecurityKeysDialog() { }
-        public DeviceSecurityKeysDialog(params dynamic[] a) { }
-    }
     public partial class DownloadDstDialog : System.Windows.Forms.Form
     {
         public DownloadDstDialog() { }
@@ -55,11 +50,6 @@ namespace AlvaZo
         public EditImageLabelDialog(params dynamic[] a) { }
         public dynamic currentPatient { get; set; }
         public dynamic imageFileName { get; set; }
-    }
-    public partial class FileConsole : System.Windows.Forms.Form
-    {
-        public FileConsole() { }
-        public FileConsole(params dynamic[] a) { }
     }
     public partial class FileRow : System.Windows.Forms.UserControl
     {
@@ -283,11 +273,6 @@ namespace AlvaZo
         public WaitWhileDeletingDialog() { }
         public WaitWhileDeletingDialog(params dynamic[] a) { }
     }
-    public partial class WiCapFileCheckerDialog : System.Windows.Forms.Form
-    {
-        public WiCapFileCheckerDialog() { }
-        public WiCapFileCheckerDialog(params dynamic[] a) { }
-    }
     public partial class WiCapHistoricalTrendRow : System.Windows.Forms.UserControl
     {
         public WiCapHistoricalTrendRow() { }
@@ -297,11 +282,6 @@ namespace AlvaZo
     {
         public WiCapHistoricalWavesPanel() { }
         public WiCapHistoricalWavesPanel(params dynamic[] a) { }
-    }
-    public partial class WiCapLocalSettingsDialog : System.Windows.Forms.Form
-    {
-        public WiCapLocalSettingsDialog() { }
-        public WiCapLocalSettingsDialog(params dynamic[] a) { }
     }
     public partial class WiCapPrintDialog : System.Windows.Forms.Form
     {
@@ -319,11 +299,6 @@ namespace AlvaZo
         public WiCapSnapshotDialog(params dynamic[] a) { }
         public dynamic wicapDevice { get; set; }
     }
-    public partial class WvsmDeviceSecuritySettingsDialog : System.Windows.Forms.Form
-    {
-        public WvsmDeviceSecuritySettingsDialog() { }
-        public WvsmDeviceSecuritySettingsDialog(params dynamic[] a) { }
-    }
     public partial class WvsmGcsDialog : System.Windows.Forms.Form
     {
         public WvsmGcsDialog() { }
@@ -339,11 +314,6 @@ namespace AlvaZo
     {
         public WvsmHistoricalTrendRow() { }
         public WvsmHistoricalTrendRow(params dynamic[] a) { }
-    }
-    public partial class WvsmLocalSettingsDialog : System.Windows.Forms.Form
-    {
-        public WvsmLocalSettingsDialog() { }
-        public WvsmLocalSettingsDialog(params dynamic[] a) { }
     }
     public partial class WvsmMiniCapSettingsDialog : System.Windows.Forms.Form
     {
@@ -363,23 +333,10 @@ namespace AlvaZo
         public WvsmTemperatureDialog(params dynamic[] a) { }
         public dynamic currentWvsmDevice { get; set; }
     }
-    public partial class WvsmWiFiToolDialog : System.Windows.Forms.Form
-    {
-        public WvsmWiFiToolDialog() { }
-        public WvsmWiFiToolDialog(params dynamic[] a) { }
-    }
 }
 namespace AlvaZo.Controls
 {
     internal class __NsPlaceholder_AlvaZo_Controls { }
-}
-namespace AlvaZo.dialogs.deviceconfig
-{
-    internal class __NsPlaceholder_AlvaZo_dialogs_deviceconfig { }
-}
-namespace AlvaZo.panels
-{
-    internal class __NsPlaceholder_AlvaZo_panels { }
 }
 namespace Athena.Core
 {

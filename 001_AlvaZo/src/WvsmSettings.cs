@@ -75,7 +75,11 @@ namespace AlvaZo
                 settings = new Settings();
                 WriteSettings(settings);
             }
+            LoadSettings(settings);
+        }
 
+        private void LoadSettings(Settings settings)
+        {
             showWvsmSecAlerts = settings.showWvsmSecAlerts;
             tempLowRed = settings.tempLowRed;
             tempLowYellow = settings.tempLowYellow;
@@ -115,12 +119,18 @@ namespace AlvaZo
             return (byte[])key.Clone();
         }
 
+        // Saves the settings and, once they are loaded, uses them from now on (keys and manual-entry limits).
         internal static bool WriteSettings(Settings settings)
         {
-            return Encryption.EncryptAndSave(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE, settings);
+            bool saved = Encryption.EncryptAndSave(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE, settings);
+            if (saved && instance != null)
+            {
+                instance.LoadSettings(settings);
+            }
+            return saved;
         }
 
-        private static Settings ReadSettings()
+        internal static Settings ReadSettings()
         {
             if (!File.Exists(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE))
             {

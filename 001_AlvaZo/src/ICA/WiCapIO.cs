@@ -112,6 +112,7 @@ namespace AlvaZo
             liveDataThread.Start();
             historicalDataThread.Start();
             saveDataThread.Start();
+            openSerialPortThread.Start();
         }
 
         internal static WiCapIO INSTANCE

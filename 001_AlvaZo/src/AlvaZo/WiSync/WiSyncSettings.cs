@@ -40,9 +40,13 @@ namespace AlvaZo
             if (settings == null)
             {
                 settings = new Settings();
-                Encryption.EncryptAndSave(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE, settings);
+                WriteSettings(settings);
             }
+            LoadSettings(settings);
+        }
 
+        private void LoadSettings(Settings settings)
+        {
             showWiSyncSecAlerts = settings.showWiSyncSecAlerts;
 
             // As WiCapSettings: the first 16 bytes are the outbound key, the last 16 the inbound key.
@@ -72,7 +76,18 @@ namespace AlvaZo
             return (byte[])INSTANCE.keyBytes[keyChoice].Clone();
         }
 
-        private static Settings ReadSettings()
+        // Saves the settings and, once they are loaded, uses them from now on.
+        internal static bool WriteSettings(Settings settings)
+        {
+            bool saved = Encryption.EncryptAndSave(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE, settings);
+            if (saved && instance != null)
+            {
+                instance.LoadSettings(settings);
+            }
+            return saved;
+        }
+
+        internal static Settings ReadSettings()
         {
             if (!File.Exists(Program.COMMON_CLIENT_BIN_PATH + SETTINGS_FILE))
             {

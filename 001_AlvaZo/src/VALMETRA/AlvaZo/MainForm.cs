@@ -6,7 +6,6 @@ using AlvaZo.console;
 using AlvaZo.dialogs;
 using AlvaZo.dialogs.deviceconfig;
 using AlvaZo.globals;
-using AlvaZo.panels;
 using PrideTia.Protobufs;
 using AlvaZo.dialogs.groups;
 

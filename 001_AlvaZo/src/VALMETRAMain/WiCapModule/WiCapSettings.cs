@@ -59,8 +59,6 @@ namespace AlvaZo
 
             hmacKeyBytes = new byte[8];
             LoadKeyBytes();
-            ProtectedMemory.Protect(inboundKeyBytes, MemoryProtectionScope.SameProcess);
-            ProtectedMemory.Protect(outboundKeyBytes, MemoryProtectionScope.SameProcess);
         }
 
         #endregion
@@ -212,6 +210,8 @@ namespace AlvaZo
                 }
                 catch { }
             }
+            ProtectedMemory.Protect(inboundKeyBytes, MemoryProtectionScope.SameProcess);
+            ProtectedMemory.Protect(outboundKeyBytes, MemoryProtectionScope.SameProcess);
         }
 
         internal byte[] GetEncryptionPasswordBytes()
