@@ -3,9 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using AlvaZo;
+using AlvaZo.checks;
 using AlvaZo.dialogs;
+using AlvaZo.dialogs.deviceconfig;
 using AlvaZo.dialogs.groups;
 using AlvaZo.globals;
+using PrideTia.Framing;
+using PrideTia.Protobufs;
 using Xunit;
 
 // The dialogs and GlobalsTests share the users, the log-in state and the settings files.
@@ -160,6 +164,144 @@ namespace AlvaZo.Tests
 
             Assert.Null(GroupObject.GetGroupByName("Ward 7"));
             Assert.Equal(GroupObject.ALL_DEVICES_GROUP, GroupObject.GetCurrentGroupObject().name);
+        }
+
+        // A framed WVSM frame (DeviceIO -> WvsmIO) of an empty common message, wrapped with the key of a passphrase.
+        private static Frame WvsmFrame(string passphrase)
+        {
+            byte[] inbound = new byte[16];
+            Array.Copy(Encryption.PassphraseToByteArray(passphrase, 32), 16, inbound, 0, 16);
+            byte[] payload = new DeviceMessage(new Header { Common = true }, new byte[0]).ToByteArray();
+            return new FrameBuilder(payload, new Aes128CbcWrapper(inbound))
+                .WithDeviceTypeValue((int)PrideTia.Framing.DeviceType.WVSM)
+                .WithFrameDirection(FrameDirection.FromDevice)
+                .WithHardwareId(new HardwareId(0x57))
+                .Build();
+        }
+
+        [Fact]
+        public void WvsmSecurityKeyOpensTheWvsmDataAsSoonAsItIsSavedAndTheOldKeyNoLonger()
+        {
+            WvsmSettings.Settings before = WvsmSettings.ReadSettings() ?? new WvsmSettings.Settings();
+            DeviceInputSource wvsm = new DeviceInputSource(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 59500));
+            KeepingFile("wvsmSettings.dat", () =>
+            {
+                try
+                {
+                    DeviceSecurityKeysDialog dialog = new DeviceSecurityKeysDialog(Device.DEVICE_TYPE_WVSM);
+                    dialog.Show();
+                    Find<TextBox>(dialog, "encryptionTextBox").Text = "ward-7-key";
+                    Find<CheckBox>(dialog, "showAlertsCheckBox").Checked = false;
+                    Find<Button>(dialog, "saveButton").PerformClick();
+                    Assert.Equal("ward-7-key", WvsmSettings.ReadSettings().encryptionPassword);
+
+                    WvsmIO.INSTANCE.invalidSecurityKey = false;
+                    WvsmIO.INSTANCE.ProcessWvsmUdpData(WvsmFrame("ward-7-key"), wvsm);
+                    Assert.False(WvsmIO.INSTANCE.invalidSecurityKey);
+                    WvsmIO.INSTANCE.ProcessWvsmUdpData(WvsmFrame(before.encryptionPassword), wvsm);
+                    Assert.True(WvsmIO.INSTANCE.invalidSecurityKey);
+                }
+                finally
+                {
+                    WvsmSettings.WriteSettings(before);
+                    WvsmIO.INSTANCE.invalidSecurityKey = false;
+                }
+            });
+        }
+
+        [Fact]
+        public void ManualEntryAlarmShownInCelsiusIsSavedInTheWvsmUnitAndUsedAtOnce()
+        {
+            WvsmSettings.Settings before = WvsmSettings.ReadSettings() ?? new WvsmSettings.Settings();
+            bool metric = GlobalSettings.settings.metricMode;
+            KeepingFile("wvsmSettings.dat", () =>
+            {
+                try
+                {
+                    GlobalSettings.settings.metricMode = true;
+                    WvsmSettings.WriteSettings(new WvsmSettings.Settings());
+                    WvsmLocalSettingsDialog dialog = new WvsmLocalSettingsDialog();
+                    dialog.Show();
+                    Assert.Equal(39.0M, Find<NumericUpDown>(dialog, "tempHighRedUpDown").Value);    // 102.2 F
+                    Find<NumericUpDown>(dialog, "tempHighRedUpDown").Value = 40.0M;
+                    Find<Button>(dialog, "saveButton").PerformClick();
+
+                    Assert.Equal(190, WvsmSettings.INSTANCE.tempHighRed);                          // (104 F - 85) x 10
+                    Assert.Equal(190, WvsmSettings.ReadSettings().tempHighRed);
+                }
+                finally
+                {
+                    GlobalSettings.settings.metricMode = metric;
+                    WvsmSettings.WriteSettings(before);
+                }
+            });
+        }
+
+        [Fact]
+        public void WiCapSettingsKeyIsTheKeyWiCapIOUsesOnceSaved()
+        {
+            KeepingFile("wicapSettings.dat", () =>
+            {
+                WiCapLocalSettingsDialog dialog = new WiCapLocalSettingsDialog();
+                dialog.Show();
+                Find<TextBox>(dialog, "encryptionTextBox").Text = "wicap-ward-key";
+                Find<ComboBox>(dialog, "comPortComboBox").Text = "";
+                Find<Button>(dialog, "saveButton").PerformClick();
+
+                byte[] inbound = new byte[16];
+                Array.Copy(Encryption.PassphraseToByteArray("wicap-ward-key", 32), 16, inbound, 0, 16);
+                Assert.Equal(inbound, WiCapSettings.GetKeyBytes(0));
+                Assert.Equal("wicap-ward-key", WiCapSettings.GetKeyString(0));
+            });
+            WiCapSettings.INSTANCE.LoadKeyBytes();
+        }
+
+        // A WiCap record of a DSN, its CRC-32 in the last 4 bytes (as WiCapIO.ValidateData checks it).
+        private static byte[] WiCapRecord(uint dsn)
+        {
+            byte[] record = new byte[256];
+            record[0] = 0x01;
+            record[16] = (byte)(dsn >> 24);
+            record[17] = (byte)(dsn >> 16);
+            record[18] = (byte)(dsn >> 8);
+            record[19] = (byte)dsn;
+            uint crc = 0;
+            CRC32.CalculateCRC32(record, 0, 252, ref crc);
+            record[252] = (byte)(crc >> 24);
+            record[253] = (byte)(crc >> 16);
+            record[254] = (byte)(crc >> 8);
+            record[255] = (byte)crc;
+            return record;
+        }
+
+        [Fact]
+        public void WiCapFileCheckerCountsValidEmptyBadCrcAndMisplacedRecords()
+        {
+            byte[] badCrc = WiCapRecord(3);
+            badCrc[40] = 1;
+            string path = Path.GetTempFileName();
+            try
+            {
+                using (FileStream file = File.Create(path))
+                {
+                    foreach (byte[] record in new[] { WiCapRecord(0), new byte[256], WiCapRecord(7), badCrc })
+                    {
+                        file.Write(record, 0, 256);
+                    }
+                }
+                WiCapFileCheckerDialog dialog = new WiCapFileCheckerDialog();
+                dialog.Show();
+                Find<TextBox>(dialog, "fileTextBox").Text = path;
+                Find<Button>(dialog, "checkButton").PerformClick();
+
+                Assert.StartsWith("4 records: 1 valid, 1 empty, 1 bad CRC, 1 wrong DSN.", Find<Label>(dialog, "summaryLabel").Text);
+                Assert.Equal(2, Find<ListView>(dialog, "recordsListView").Items.Count);
+                dialog.Dispose();
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
     }
 }
