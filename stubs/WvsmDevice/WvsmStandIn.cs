@@ -11,14 +11,26 @@
 // (WvsmDevice.UpdateData -> Device.ClearCommand). It serves the history requests of WvsmIO.HistoricalDataThread on
 // TCP 2006: 8 bytes FF 00 dsnHi dsnMid dsnLo sum FE mode, answered with the 10 packets it sent from that DSN on
 // (5120 bytes, 512 x '?' for a DSN it did not send).
+// --framed makes it a WVSM with the packet library (packet version 173): each packet goes in a PrideTia.Framing frame
+// (device type WVSM, from the device, hardware ID from --hwid) to UDP 59500 (DeviceIO -> WvsmIO), wrapped by
+// Aes128CbcWrapper with the program's inbound WVSM key of the passphrase --key (default "password"; WvsmSettings: the
+// last 16 bytes of its SHA-256). --serial PATH sends the frames into PATH instead, the other end of a pty that the
+// FTD2XX stand-in opens as a USB WVSM (WvsmFTDI), wrapped with the key WvsmFTDI reads USB frames with, the program's
+// outbound one (the first 16 bytes). History requests in frames (wrapped with the program's outbound key) are answered
+// in five frames of two packets each. From PATH it takes the program's Crc32Wrapper frames: a KeyList (resource 3) gives
+// it the keys it sends with from then on, and reads and writes of its WifiProfile (resource 7) are answered.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using Google.Protobuf;
+using PrideTia.Framing;
+using PrideTia.Protobufs;
 
 namespace WvsmStandIn
 {
@@ -48,17 +60,32 @@ namespace WvsmStandIn
         private static readonly Dictionary<uint, byte[]> sentPackets = new Dictionary<uint, byte[]>();
         private static uint dsn;
         private static double ecgPhase, plethPhase = -0.25;    // the pulse reaches the finger after the R wave
+        private static bool framed;
+        // keyToProgram wraps what it sends on the network, keyFromProgram what it takes from there and what it sends by USB
+        private static byte[] keyToProgram = new byte[16], keyFromProgram = new byte[16];
+        private static Stream serialOut;
+        private static WifiProfile wifiProfile = new WifiProfile
+        {
+            Ssid = "WARD-WIFI", SecurityType = WifiProfile.Types.SecurityType.Wpa2, SecurityKey = "wifi-pass",
+            IpAssign = WifiProfile.Types.IPAssign.Dhcp, DstIp = 0x7F000001, SrcPort = 59500, DstPort = 59500
+        };
 
         private static void Main(string[] args)
         {
             IPAddress host = IPAddress.Loopback;
             runId = Encoding.ASCII.GetBytes(DateTime.Now.ToString("HHmm"));
+            string passphrase = "password", serialPath = null;
+            List<string> options = new List<string>(args);
+            framed = options.Remove("--framed");
+            args = options.ToArray();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 string value = args[i + 1];
                 switch (args[i])
                 {
                     case "--host": host = IPAddress.Parse(value); break;
+                    case "--key": passphrase = value; break;
+                    case "--serial": serialPath = value; framed = true; break;
                     case "--id": friendlyId = Ascii(value, 2); break;
                     case "--run": runId = Ascii(value, 4); break;
                     case "--hwid": hardwareId = Ascii(value, 4); break;
@@ -71,15 +98,28 @@ namespace WvsmStandIn
                 }
             }
             hardwareId = hardwareId ?? Ascii("00" + Encoding.ASCII.GetString(friendlyId), 4);
+            using (SHA256 sha = SHA256.Create())
+            {
+                byte[] keys = sha.ComputeHash(Encoding.UTF8.GetBytes(passphrase));
+                Array.Copy(keys, 0, keyFromProgram, 0, 16);
+                Array.Copy(keys, 16, keyToProgram, 0, 16);
+            }
+            if (serialPath != null)
+            {
+                serialOut = new FileStream(serialPath, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
+                Stream serialIn = new FileStream(serialPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                new Thread(() => SerialThread(serialIn)) { IsBackground = true }.Start();
+            }
 
             UdpClient udp = new UdpClient(new IPEndPoint(host, 2004));
             TcpListener historyListener = new TcpListener(host, 2006);
             historyListener.Start();
             new Thread(() => CommandThread(udp)) { IsBackground = true }.Start();
             new Thread(() => HistoryThread(historyListener)) { IsBackground = true }.Start();
-            new Thread(() => SendThread(udp, new IPEndPoint(host, 2001))) { IsBackground = true }.Start();
-            Console.WriteLine("WVSM {0} (run {1}, hardware {2}) sending to {3}:2001, commands on UDP 2004, history on TCP 2006",
-                Encoding.ASCII.GetString(friendlyId), Encoding.ASCII.GetString(runId), Encoding.ASCII.GetString(hardwareId), host);
+            new Thread(() => SendThread(udp, new IPEndPoint(host, framed ? 59500 : 2001))) { IsBackground = true }.Start();
+            Console.WriteLine("WVSM {0} (run {1}, hardware {2}) sending {3}to {4}, commands on UDP 2004, history on TCP 2006",
+                Encoding.ASCII.GetString(friendlyId), Encoding.ASCII.GetString(runId), Encoding.ASCII.GetString(hardwareId),
+                framed ? "frames with the key of \"" + passphrase + "\" " : "", serialPath ?? host + (framed ? ":59500" : ":2001"));
 
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
@@ -151,12 +191,23 @@ namespace WvsmStandIn
                     dsn++;
                     packet = BuildPacket();
                     sentPackets[dsn] = packet;
+                    if (framed)
+                    {
+                        packet = FrameBytes(packet, new Aes128CbcWrapper(serialOut != null ? keyFromProgram : keyToProgram));
+                    }
                 }
                 try
                 {
-                    udp.Send(packet, packet.Length, destination);
+                    if (serialOut != null)
+                    {
+                        WriteSerial(packet);
+                    }
+                    else
+                    {
+                        udp.Send(packet, packet.Length, destination);
+                    }
                 }
-                catch (SocketException e)
+                catch (Exception e) when (e is SocketException || e is IOException)
                 {
                     Console.WriteLine("send to {0} failed: {1}", destination, e.Message);
                 }
@@ -204,7 +255,7 @@ namespace WvsmStandIn
             p[34] = (byte)(bpSecondsLeft > 0 ? 1 : 0);
             Array.Copy(hardwareId, 0, p, 35, 4);
             Array.Copy(lowPower, 0, p, 39, 4);
-            p[43] = 170;    // packet version 2: legacy, no framing or encryption
+            p[43] = (byte)(framed ? 173 : 170);    // 170: legacy, no framing or encryption; 173: packet library
 
             double beatsPerSample = (hr == NONE ? 0 : hr) / 60.0 / ECG_SAMPLES;
             for (int i = 0; i < ECG_SAMPLES; i += 2)
@@ -350,6 +401,99 @@ namespace WvsmStandIn
         }
         #endregion
 
+        #region Frames (--framed, --serial)
+        private static byte[] FrameBytes(byte[] payload, IWrapper wrapper)
+        {
+            uint hid = (uint)(hardwareId[0] << 24 | hardwareId[1] << 16 | hardwareId[2] << 8 | hardwareId[3]);
+            return new FrameBuilder(payload, wrapper).WithDeviceTypeValue((int)DeviceType.WVSM)
+                .WithFrameDirection(FrameDirection.FromDevice).WithHardwareId(new HardwareId(hid)).Build().ToByteArray();
+        }
+
+        private static void WriteSerial(byte[] data)
+        {
+            lock (serialOut)
+            {
+                serialOut.Write(data, 0, data.Length);
+                serialOut.Flush();
+            }
+        }
+
+        private static void SerialThread(Stream input)
+        {
+            MemoryStream pending = new MemoryStream();
+            FrameReader reader = new FrameReader(pending);
+            byte[] buffer = new byte[1024];
+            int read;
+            while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+            {
+                pending.Seek(0, SeekOrigin.End);
+                pending.Write(buffer, 0, read);
+                pending.Position = 0;
+                Frame frame;
+                while ((frame = reader.ReadFrame()) != null)
+                {
+                    HandleSerialFrame(frame);
+                }
+                byte[] rest = new byte[pending.Length - pending.Position];
+                pending.Read(rest, 0, rest.Length);
+                pending.SetLength(0);
+                pending.Write(rest, 0, rest.Length);
+            }
+            Console.WriteLine("serial port closed");
+        }
+
+        private static void HandleSerialFrame(Frame frame)
+        {
+            DeviceMessage message = null;
+            try
+            {
+                if (frame.Header.WrapperTypeValue == (int)WrapperType.Crc32)
+                {
+                    message = DeviceMessage.FromByteArray(new Crc32Wrapper().Unwrap(frame.Content), 0);
+                }
+            }
+            catch (WrapperException)
+            {
+            }
+            if (message == null || !message.Header.Common)
+            {
+                Console.WriteLine("frame (wrapper {0}, {1} bytes) from the program not handled", frame.Header.WrapperTypeValue, frame.Content.Length);
+                return;
+            }
+            Header.Types.Type type = message.Header.Type;
+            if (message.Header.Resource == (long)CommonResources.Key && type == Header.Types.Type.WriteRequest)
+            {
+                lock (stateLock)
+                {
+                    foreach (Key key in KeyList.Parser.ParseFrom(message.Body).Keys)
+                    {
+                        if (key.Type == Key.Types.Type.Aes128Inbound) keyToProgram = key.Data.ToByteArray();
+                        if (key.Type == Key.Types.Type.Aes128Outbound) keyFromProgram = key.Data.ToByteArray();
+                    }
+                }
+                Console.WriteLine("keys set by the program: frames are now wrapped with the key it sent");
+            }
+            else if (message.Header.Resource == (long)CommonResources.WifiProfile)
+            {
+                if (type == Header.Types.Type.WriteRequest)
+                {
+                    wifiProfile = WifiProfile.Parser.ParseFrom(message.Body);
+                }
+                Console.WriteLine("Wi-Fi profile {0}: {1}", type == Header.Types.Type.WriteRequest ? "written" : "read", wifiProfile);
+                Header header = new Header
+                {
+                    Common = true, Resource = message.Header.Resource, Status = 1,
+                    Type = type == Header.Types.Type.WriteRequest ? Header.Types.Type.WriteResponse : Header.Types.Type.ReadResponse
+                };
+                WriteSerial(FrameBytes(new DeviceMessage(header, wifiProfile).ToByteArray(), new Crc32Wrapper()));
+            }
+            else
+            {
+                Console.WriteLine("common message {0} ({1}) from the program not handled", message.Header.Resource, type);
+            }
+        }
+        #endregion
+
         #region History (TCP 2006)
         private static void HistoryThread(TcpListener listener)
         {
@@ -370,8 +514,22 @@ namespace WvsmStandIn
                 {
                     NetworkStream stream = client.GetStream();
                     byte[] request = new byte[8];
-                    while (ReadFully(stream, request))
+                    while (ReadFully(stream, request, 0))
                     {
+                        bool framedRequest = request[0] == 0xA5 && request[1] == 0x5A;
+                        if (framedRequest)     // (packet library) the request in a frame: 28-byte header, content, CRC
+                        {
+                            byte[] frame = new byte[32 + (request[2] << 24 | request[3] << 16 | request[4] << 8 | request[5])];
+                            Array.Copy(request, frame, 8);
+                            Frame requestFrame = ReadFully(stream, frame, 8) ? Frame.FromByteArray(frame) : null;
+                            try
+                            {
+                                request = requestFrame == null ? request : new Aes128CbcWrapper(keyFromProgram).Unwrap(requestFrame.Content);
+                            }
+                            catch (WrapperException)
+                            {
+                            }
+                        }
                         byte sum = 0;
                         for (int i = 0; i < 5; i++)
                         {
@@ -406,7 +564,17 @@ namespace WvsmStandIn
                         }
                         Console.WriteLine("history request from {0}: DSN {1}-{2} (mode {3}), {4} of 10 packets sent",
                             peer, first, first + 9, request[7], found);
-                        stream.Write(reply, 0, reply.Length);
+                        for (int i = 0; framedRequest && i < 5; i++)   // in five frames of two packets each
+                        {
+                            byte[] block = new byte[1024];
+                            Array.Copy(reply, i * 1024, block, 0, 1024);
+                            byte[] frame = FrameBytes(block, new Aes128CbcWrapper(keyToProgram));
+                            stream.Write(frame, 0, frame.Length);
+                        }
+                        if (!framedRequest)
+                        {
+                            stream.Write(reply, 0, reply.Length);
+                        }
                     }
                 }
             }
@@ -416,9 +584,8 @@ namespace WvsmStandIn
             Console.WriteLine("history connection from {0} closed", peer);
         }
 
-        private static bool ReadFully(NetworkStream stream, byte[] buffer)
+        private static bool ReadFully(NetworkStream stream, byte[] buffer, int total)
         {
-            int total = 0;
             while (total < buffer.Length)
             {
                 int read = stream.Read(buffer, total, buffer.Length - total);

@@ -183,6 +183,7 @@ namespace AlvaZo.Tests
         public void WvsmSecurityKeyOpensTheWvsmDataAsSoonAsItIsSavedAndTheOldKeyNoLonger()
         {
             WvsmSettings.Settings before = WvsmSettings.ReadSettings() ?? new WvsmSettings.Settings();
+            string newKey = before.encryptionPassword + "-ward-7";
             DeviceInputSource wvsm = new DeviceInputSource(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, 59500));
             KeepingFile("wvsmSettings.dat", () =>
             {
@@ -190,13 +191,13 @@ namespace AlvaZo.Tests
                 {
                     DeviceSecurityKeysDialog dialog = new DeviceSecurityKeysDialog(Device.DEVICE_TYPE_WVSM);
                     dialog.Show();
-                    Find<TextBox>(dialog, "encryptionTextBox").Text = "ward-7-key";
+                    Find<TextBox>(dialog, "encryptionTextBox").Text = newKey;
                     Find<CheckBox>(dialog, "showAlertsCheckBox").Checked = false;
                     Find<Button>(dialog, "saveButton").PerformClick();
-                    Assert.Equal("ward-7-key", WvsmSettings.ReadSettings().encryptionPassword);
+                    Assert.Equal(newKey, WvsmSettings.ReadSettings().encryptionPassword);
 
                     WvsmIO.INSTANCE.invalidSecurityKey = false;
-                    WvsmIO.INSTANCE.ProcessWvsmUdpData(WvsmFrame("ward-7-key"), wvsm);
+                    WvsmIO.INSTANCE.ProcessWvsmUdpData(WvsmFrame(newKey), wvsm);
                     Assert.False(WvsmIO.INSTANCE.invalidSecurityKey);
                     WvsmIO.INSTANCE.ProcessWvsmUdpData(WvsmFrame(before.encryptionPassword), wvsm);
                     Assert.True(WvsmIO.INSTANCE.invalidSecurityKey);

@@ -42,18 +42,18 @@ namespace AlvaZo.console
             }
             else
             {
-                long totalKb = 0;
+                long totalBytes = 0;
                 // Sub-folders (e.g. a Manager's per-patient folders) are listed with their path in the folder.
                 string[] files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories);
                 Array.Sort(files, StringComparer.OrdinalIgnoreCase);
                 foreach (string file in files)
                 {
-                    int sizeKb = FileIO.GetFileSizeInKB(file);
-                    totalKb += sizeKb;
-                    filesListView.Items.Add(new ListViewItem(new[] { file.Substring(folder.Length).TrimStart(Path.DirectorySeparatorChar), sizeKb.ToString(),
+                    long size = FileIO.GetFileSize(file);
+                    totalBytes += size;
+                    filesListView.Items.Add(new ListViewItem(new[] { file.Substring(folder.Length).TrimStart(Path.DirectorySeparatorChar), size.ToString(),
                         File.GetLastWriteTime(file).ToString("yyyy-MM-dd HH:mm:ss") }));
                 }
-                totalLabel.Text = string.Format("{0} files, {1} KB", files.Length, totalKb);
+                totalLabel.Text = string.Format("{0} files, {1} bytes", files.Length, totalBytes);
             }
             filesListView.EndUpdate();
         }
@@ -152,8 +152,8 @@ namespace AlvaZo.console
             //
             filesListView.BackColor = Color.Black;
             filesListView.BorderStyle = BorderStyle.None;
-            filesListView.Columns.Add("File", 450);
-            filesListView.Columns.Add("Size (KB)", 90);
+            filesListView.Columns.Add("File", 440);
+            filesListView.Columns.Add("Size (bytes)", 100);
             filesListView.Columns.Add("Last Written", 170);
             filesListView.ForeColor = Color.White;
             filesListView.FullRowSelect = true;
