@@ -34,11 +34,6 @@ namespace AlvaZo
         public dynamic UpdateFaultItemLabeling(params dynamic[] a) { return default(dynamic); }
         public dynamic commandFault { get; set; }
     }
-    public partial class DeviceGroupsDialog : System.Windows.Forms.Form
-    {
-        public DeviceGroupsDialog() { }
-        public DeviceGroupsDialog(params dynamic[] a) { }
-    }
     public partial class DeviceSecurityKeysDialog : System.Windows.Forms.Form
     {
         public DeviceSecurityKeysDialog() { }
@@ -303,32 +298,15 @@ namespace AlvaZo
         public WiCapLocalSettingsDialog() { }
         public WiCapLocalSettingsDialog(params dynamic[] a) { }
     }
-    public partial class WiCapPrintDialog : System.Windows.Forms.Form
-    {
-        public WiCapPrintDialog() { }
-        public WiCapPrintDialog(params dynamic[] a) { }
-    }
     public partial class WiCapServerSyncDialog : System.Windows.Forms.Form
     {
         public WiCapServerSyncDialog() { }
         public WiCapServerSyncDialog(params dynamic[] a) { }
     }
-    public partial class WiCapSnapshotDialog : System.Windows.Forms.Form
-    {
-        public WiCapSnapshotDialog() { }
-        public WiCapSnapshotDialog(params dynamic[] a) { }
-        public dynamic wicapDevice { get; set; }
-    }
     public partial class WvsmDeviceSecuritySettingsDialog : System.Windows.Forms.Form
     {
         public WvsmDeviceSecuritySettingsDialog() { }
         public WvsmDeviceSecuritySettingsDialog(params dynamic[] a) { }
-    }
-    public partial class WvsmGcsDialog : System.Windows.Forms.Form
-    {
-        public WvsmGcsDialog() { }
-        public WvsmGcsDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
     }
     public partial class WvsmHistoricalDataPanel : System.Windows.Forms.UserControl
     {
@@ -344,24 +322,6 @@ namespace AlvaZo
     {
         public WvsmLocalSettingsDialog() { }
         public WvsmLocalSettingsDialog(params dynamic[] a) { }
-    }
-    public partial class WvsmMiniCapSettingsDialog : System.Windows.Forms.Form
-    {
-        public WvsmMiniCapSettingsDialog() { }
-        public WvsmMiniCapSettingsDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
-    }
-    public partial class WvsmRespirationDialog : System.Windows.Forms.Form
-    {
-        public WvsmRespirationDialog() { }
-        public WvsmRespirationDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
-    }
-    public partial class WvsmTemperatureDialog : System.Windows.Forms.Form
-    {
-        public WvsmTemperatureDialog() { }
-        public WvsmTemperatureDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
     }
     public partial class WvsmWiFiToolDialog : System.Windows.Forms.Form
     {

@@ -7,7 +7,8 @@
 //     hr 80 | spo2 95 | bp 130/85 | temp 99.1 | resp 18 | battery 50 | quit     (a vital left out is "none")
 // --run (runId, default the time as HHmm) and --hwid (hardware ID, default "00" + friendly ID) take 4 ASCII characters.
 // It listens on the same host for the 20-byte commands of WvsmDevice.SendCommand on UDP 2004, prints them, applies
-// those that set what the packet carries and acknowledges each by its number in packet bytes 474/476/478/480/482
+// those that set what the packet carries (configuration, alarm limits, low-power mode, BP, manual GCS, respiration and
+// temperature) and acknowledges each by its number in packet bytes 474/476/478/480/482
 // (WvsmDevice.UpdateData -> Device.ClearCommand). It serves the history requests of WvsmIO.HistoricalDataThread on
 // TCP 2006: 8 bytes FF 00 dsnHi dsnMid dsnLo sum FE mode, answered with the 10 packets it sent from that DSN on
 // (5120 bytes, 512 x '?' for a DSN it did not send).
@@ -42,6 +43,7 @@ namespace WvsmStandIn
         // Settings of the configuration command (7) and the low-power-mode command (200)
         private static byte ecgScale = 1, autoBp, bpMode, hrSource = 1, bpInterval, ecgGain, extendedMode;
         private static byte[] lowPower = new byte[4];
+        private static byte[] gcs = new byte[3];    // manual GCS E, V, M (command 13); 0 = none
         private static int bpSecondsLeft;     // a BP measurement started by command 1 runs for a few seconds
         private static bool newBpReading;
         private static readonly List<byte> commandsToAcknowledge = new List<byte>();
@@ -225,7 +227,7 @@ namespace WvsmStandIn
                 p[391 + i] = (byte)(beatsPerSample == 0 ? 128 : 40 + 170 * Math.Min(pulse, 1));
             }
 
-            p[466] = p[467] = p[468] = 0;    // no GCS
+            Array.Copy(gcs, 0, p, 466, 3);
             p[470] = temperature;
             p[471] = resp;
             for (int i = 0; i < 5 && commandsToAcknowledge.Count > 0; i++)
@@ -310,7 +312,8 @@ namespace WvsmStandIn
             }
         }
 
-        // The data layouts are those of WvsmDevice.CreateConfigurationCommand/CreateAlarmsCommand/CreateLPMCommand;
+        // The data layouts are those of WvsmDevice.CreateConfigurationCommand/CreateAlarmsCommand/CreateLPMCommand
+        // and CreateGcsCommand/CreateRespirationCommand/CreateTemperatureCommand;
         // the command's 16 data bytes start at c[2].
         private static void ApplyCommand(byte command, byte[] c)
         {
@@ -342,6 +345,15 @@ namespace WvsmStandIn
                     break;
                 case 20:
                     limits = (byte[])DEFAULT_LIMITS.Clone();
+                    break;
+                case 13:
+                    Array.Copy(c, 2, gcs, 0, 3);
+                    break;
+                case 15:
+                    resp = c[2];
+                    break;
+                case 16:
+                    temperature = c[2];
                     break;
                 case 200:
                     Array.Copy(c, 2, lowPower, 0, 4);
