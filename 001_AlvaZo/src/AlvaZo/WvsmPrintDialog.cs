@@ -151,6 +151,7 @@ namespace AlvaZo
             printSettings.pageCount = printPreviewControl.Rows;
             wpc.Refresh(currentWvsmDevice);
             printPreviewControl.Document = wpc;
+            printPreviewControl.InvalidatePreview(); // Mono keeps the old preview when the same document is set again
         }
 
         private void clearAllButton_Click(object sender, EventArgs e)
@@ -199,6 +200,7 @@ namespace AlvaZo
                 wpc.Refresh(currentWvsmDevice);
 
                 wpc.PrinterSettings = printDialog.PrinterSettings;
+                wpc.PrintController = new StandardPrintController(); // Mono's preview leaves its own controller on the document
                 wpc.Print();
             }
         }
@@ -333,7 +335,7 @@ namespace AlvaZo
 
             if (live)
             {
-                printSettings.startTime = currentWvsmDevice.startTime;
+                printSettings.startTime = Helper.GetUnixTime() - currentWvsmDevice.dsn; // the live record began dsn seconds ago (Device.startTime is never set)
             }
             else
             {

@@ -75,7 +75,6 @@ namespace AlvaZo
                 patientLabel.Text += "\n\nNo WiCap records in " + dataFilePath;
                 previewButton.Enabled = false;
                 printButton.Enabled = false;
-                waveEndTrackBar.Enabled = false;
                 return;
             }
             patientLabel.Text += "\nDevice: " + currentWiCapDevice.GetDeviceName() + currentWiCapDevice.friendlyIdString;
@@ -85,6 +84,7 @@ namespace AlvaZo
                 waveEndTrackBar.Maximum = (int)currentWiCapDevice.dsn; // only want to scroll to the most recent data on file
             }
             waveEndTrackBar.Value = waveEndTrackBar.Maximum;
+            waveEndTrackBar.ValueChanged += new EventHandler(waveEndTrackBar_ValueChanged); // only with a record to time
             waveEndTrackBar_ValueChanged(this, EventArgs.Empty);
             trendFrequency.SelectedIndex = 2;
 
@@ -156,6 +156,7 @@ namespace AlvaZo
             {
                 Reload();
                 wpc.PrinterSettings = printDialog.PrinterSettings;
+                wpc.PrintController = new StandardPrintController(); // Mono's preview leaves its own controller on the document
                 wpc.Print();
             }
             printDialog.Dispose();
@@ -228,13 +229,13 @@ namespace AlvaZo
             return Math.Max(totalPages, 1); // first page always contains device/patient info and title
         }
 
-        private static CheckBox CreateCheckBox(string name, string text, int x, int y, bool isChecked)
+        private static CheckBox CreateCheckBox(string name, string text, int x, int y, int width, bool isChecked)
         {
             CheckBox checkBox = new CheckBox();
             checkBox.Checked = isChecked;
             checkBox.Location = new Point(x, y);
             checkBox.Name = name;
-            checkBox.Size = new Size(300 - x, 22);
+            checkBox.Size = new Size(width, 22);
             checkBox.Text = text;
             return checkBox;
         }
@@ -258,15 +259,15 @@ namespace AlvaZo
         {
             titleLabel = new Label();
             patientLabel = new Label();
-            vitalsCheckBox = CreateCheckBox("vitalsCheckBox", "Vitals, every:", 15, 150, true);
+            vitalsCheckBox = CreateCheckBox("vitalsCheckBox", "Vitals, every:", 15, 150, 140, true);
             trendFrequency = new ComboBox();
-            waveformsCheckBox = CreateCheckBox("waveformsCheckBox", "Waveforms (10 seconds)", 15, 190, true);
-            plethCheckBox = CreateCheckBox("plethCheckBox", "Pleth", 35, 215, true);
-            co2CheckBox = CreateCheckBox("co2CheckBox", "CO2", 35, 240, true);
+            waveformsCheckBox = CreateCheckBox("waveformsCheckBox", "Waveforms (10 seconds)", 15, 190, 285, true);
+            plethCheckBox = CreateCheckBox("plethCheckBox", "Pleth", 35, 215, 265, true);
+            co2CheckBox = CreateCheckBox("co2CheckBox", "CO2", 35, 240, 265, true);
             waveEndTitle = new Label();
             waveEndTrackBar = new TrackBar();
             waveEndValue = new Label();
-            noteCheckBox = CreateCheckBox("noteCheckBox", "Note", 15, 360, false);
+            noteCheckBox = CreateCheckBox("noteCheckBox", "Note", 15, 380, 285, false);
             printNoteTextBox = new TextBox();
             previewButton = CreateButton("previewButton", "Preview", 15, 585, Color.DodgerBlue);
             printButton = CreateButton("printButton", "Print", 114, 585, Color.DodgerBlue);
@@ -317,13 +318,12 @@ namespace AlvaZo
             waveEndTrackBar.Maximum = 10;
             waveEndTrackBar.Minimum = 10;
             waveEndTrackBar.Name = "waveEndTrackBar";
-            waveEndTrackBar.Size = new Size(285, 30);
+            waveEndTrackBar.Size = new Size(285, 45);
             waveEndTrackBar.TickStyle = TickStyle.None;
-            waveEndTrackBar.ValueChanged += new EventHandler(waveEndTrackBar_ValueChanged);
             //
             // waveEndValue
             //
-            waveEndValue.Location = new Point(15, 330);
+            waveEndValue.Location = new Point(15, 345);
             waveEndValue.Name = "waveEndValue";
             waveEndValue.Size = new Size(285, 22);
             //
@@ -331,10 +331,10 @@ namespace AlvaZo
             //
             printNoteTextBox.BackColor = Color.Black;
             printNoteTextBox.ForeColor = Color.White;
-            printNoteTextBox.Location = new Point(15, 385);
+            printNoteTextBox.Location = new Point(15, 405);
             printNoteTextBox.Multiline = true;
             printNoteTextBox.Name = "printNoteTextBox";
-            printNoteTextBox.Size = new Size(285, 185);
+            printNoteTextBox.Size = new Size(285, 165);
             previewButton.Click += new EventHandler(previewButton_Click);
             printButton.Click += new EventHandler(printButton_Click);
             exitButton.DialogResult = DialogResult.Cancel;

@@ -78,7 +78,7 @@ namespace AlvaZo
             Label label = new Label();
             label.Location = new Point(15, y);
             label.Name = name;
-            label.Size = new Size(230, 22);
+            label.Size = new Size(310, 22);
             label.Text = text;
             label.TextAlign = ContentAlignment.MiddleLeft;
             return label;
@@ -91,7 +91,7 @@ namespace AlvaZo
             comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox.ForeColor = Color.White;
             comboBox.Items.AddRange(items);
-            comboBox.Location = new Point(255, y);
+            comboBox.Location = new Point(345, y);
             comboBox.Name = name;
             comboBox.Size = new Size(120, 22);
             comboBox.TabIndex = tabIndex;
@@ -103,7 +103,7 @@ namespace AlvaZo
             NumericUpDown numeric = new NumericUpDown();
             numeric.BackColor = Color.Black;
             numeric.ForeColor = Color.White;
-            numeric.Location = new Point(255, y);
+            numeric.Location = new Point(345, y);
             numeric.Maximum = maximum;
             numeric.Name = name;
             numeric.Size = new Size(120, 22);
@@ -132,15 +132,15 @@ namespace AlvaZo
             co2UnitsLabel = CreateLabel("co2UnitsLabel", "CO2 Units:", 50);
             co2UnitsComboBox = CreateComboBox("co2UnitsComboBox", 50, 0, "mmHg", "%", "kPa");
             saveAsDefaultCheckBox = new CheckBox();
-            setUnitsButton = CreateButton("setUnitsButton", "Set Units", 255, 110, Color.DodgerBlue);
+            setUnitsButton = CreateButton("setUnitsButton", "Set Units", 345, 110, Color.DodgerBlue);
             balanceGasLabel = CreateLabel("balanceGasLabel", "Balance Gas:", 170);
             balanceGasComboBox = CreateComboBox("balanceGasComboBox", 170, 3, "Room Air", "N2O", "Helium");
             o2Label = CreateLabel("o2Label", "O2 Compensation (%):", 205);
             o2Numeric = CreatePercentNumeric("o2Numeric", 205, 100, 4);
             anestheticLabel = CreateLabel("anestheticLabel", "Anesthetic Agent (%):", 240);
             anestheticNumeric = CreatePercentNumeric("anestheticNumeric", 240, 20, 5);
-            setGasButton = CreateButton("setGasButton", "Set Gas", 255, 280, Color.DodgerBlue);
-            exitButton = CreateButton("exitButton", "Exit", 255, 335, Color.Firebrick);
+            setGasButton = CreateButton("setGasButton", "Set Gas", 345, 280, Color.DodgerBlue);
+            exitButton = CreateButton("exitButton", "Exit", 345, 335, Color.Firebrick);
             SuspendLayout();
             //
             // titleLabel
@@ -150,7 +150,7 @@ namespace AlvaZo
             titleLabel.Location = new Point(0, 0);
             titleLabel.Name = "titleLabel";
             titleLabel.Padding = new Padding(7, 0, 0, 0);
-            titleLabel.Size = new Size(390, 35);
+            titleLabel.Size = new Size(480, 35);
             titleLabel.Text = "VALMETRA - miniCap Settings";
             titleLabel.TextAlign = ContentAlignment.MiddleLeft;
             titleLabel.MouseDown += new MouseEventHandler(dialogTitleHandler);
@@ -159,7 +159,7 @@ namespace AlvaZo
             //
             saveAsDefaultCheckBox.Location = new Point(15, 80);
             saveAsDefaultCheckBox.Name = "saveAsDefaultCheckBox";
-            saveAsDefaultCheckBox.Size = new Size(360, 22);
+            saveAsDefaultCheckBox.Size = new Size(450, 22);
             saveAsDefaultCheckBox.TabIndex = 1;
             saveAsDefaultCheckBox.Text = "Save as Startup Default";
             setUnitsButton.TabIndex = 2;
@@ -173,7 +173,7 @@ namespace AlvaZo
             //
             BackColor = Color.FromArgb(50, 50, 50);
             CancelButton = exitButton;
-            ClientSize = new Size(390, 385);
+            ClientSize = new Size(480, 385);
             ControlBox = false;
             Controls.AddRange(new Control[] { titleLabel, co2UnitsLabel, co2UnitsComboBox, saveAsDefaultCheckBox, setUnitsButton,
                 balanceGasLabel, balanceGasComboBox, o2Label, o2Numeric, anestheticLabel, anestheticNumeric, setGasButton, exitButton });

@@ -72,7 +72,7 @@ namespace AlvaZo
             titleLabel.Location = new Point(0, 0);
             titleLabel.Name = "titleLabel";
             titleLabel.Padding = new Padding(7, 0, 0, 0);
-            titleLabel.Size = new Size(370, 35);
+            titleLabel.Size = new Size(430, 35);
             titleLabel.Text = "VALMETRA - Respiration";
             titleLabel.TextAlign = ContentAlignment.MiddleLeft;
             titleLabel.MouseDown += new MouseEventHandler(dialogTitleHandler);
@@ -81,7 +81,7 @@ namespace AlvaZo
             //
             respirationLabel.Location = new Point(15, 55);
             respirationLabel.Name = "respirationLabel";
-            respirationLabel.Size = new Size(220, 22);
+            respirationLabel.Size = new Size(290, 22);
             respirationLabel.Text = "Respiration (breaths/min):";
             respirationLabel.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -89,7 +89,7 @@ namespace AlvaZo
             //
             respirationNumeric.BackColor = Color.Black;
             respirationNumeric.ForeColor = Color.White;
-            respirationNumeric.Location = new Point(255, 55);
+            respirationNumeric.Location = new Point(315, 55);
             respirationNumeric.Maximum = 254;
             respirationNumeric.Minimum = 0;
             respirationNumeric.Name = "respirationNumeric";
@@ -103,7 +103,7 @@ namespace AlvaZo
             saveButton.FlatAppearance.BorderSize = 0;
             saveButton.FlatStyle = FlatStyle.Flat;
             saveButton.Font = new Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            saveButton.Location = new Point(268, 100);
+            saveButton.Location = new Point(328, 100);
             saveButton.Name = "saveButton";
             saveButton.Size = new Size(87, 35);
             saveButton.TabIndex = 1;
@@ -118,7 +118,7 @@ namespace AlvaZo
             exitButton.FlatAppearance.BorderSize = 0;
             exitButton.FlatStyle = FlatStyle.Flat;
             exitButton.Font = new Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            exitButton.Location = new Point(169, 100);
+            exitButton.Location = new Point(229, 100);
             exitButton.Name = "exitButton";
             exitButton.Size = new Size(87, 35);
             exitButton.TabIndex = 2;
@@ -130,7 +130,7 @@ namespace AlvaZo
             AcceptButton = saveButton;
             BackColor = Color.FromArgb(50, 50, 50);
             CancelButton = exitButton;
-            ClientSize = new Size(370, 150);
+            ClientSize = new Size(430, 150);
             ControlBox = false;
             Controls.AddRange(new Control[] { titleLabel, respirationLabel, respirationNumeric, saveButton, exitButton });
             Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);

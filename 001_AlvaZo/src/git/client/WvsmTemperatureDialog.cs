@@ -79,7 +79,7 @@ namespace AlvaZo
             titleLabel.Location = new Point(0, 0);
             titleLabel.Name = "titleLabel";
             titleLabel.Padding = new Padding(7, 0, 0, 0);
-            titleLabel.Size = new Size(370, 35);
+            titleLabel.Size = new Size(430, 35);
             titleLabel.Text = "VALMETRA - Temperature";
             titleLabel.TextAlign = ContentAlignment.MiddleLeft;
             titleLabel.MouseDown += new MouseEventHandler(dialogTitleHandler);
@@ -88,7 +88,7 @@ namespace AlvaZo
             //
             temperatureLabel.Location = new Point(15, 55);
             temperatureLabel.Name = "temperatureLabel";
-            temperatureLabel.Size = new Size(220, 22);
+            temperatureLabel.Size = new Size(290, 22);
             temperatureLabel.Text = "Temperature:";
             temperatureLabel.TextAlign = ContentAlignment.MiddleLeft;
             //
@@ -96,7 +96,7 @@ namespace AlvaZo
             //
             temperatureNumeric.BackColor = Color.Black;
             temperatureNumeric.ForeColor = Color.White;
-            temperatureNumeric.Location = new Point(255, 55);
+            temperatureNumeric.Location = new Point(315, 55);
             temperatureNumeric.DecimalPlaces = 1;
             temperatureNumeric.Increment = 0.1M;
             temperatureNumeric.Name = "temperatureNumeric";
@@ -109,7 +109,7 @@ namespace AlvaZo
             saveButton.FlatAppearance.BorderSize = 0;
             saveButton.FlatStyle = FlatStyle.Flat;
             saveButton.Font = new Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            saveButton.Location = new Point(268, 100);
+            saveButton.Location = new Point(328, 100);
             saveButton.Name = "saveButton";
             saveButton.Size = new Size(87, 35);
             saveButton.TabIndex = 1;
@@ -124,7 +124,7 @@ namespace AlvaZo
             exitButton.FlatAppearance.BorderSize = 0;
             exitButton.FlatStyle = FlatStyle.Flat;
             exitButton.Font = new Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            exitButton.Location = new Point(169, 100);
+            exitButton.Location = new Point(229, 100);
             exitButton.Name = "exitButton";
             exitButton.Size = new Size(87, 35);
             exitButton.TabIndex = 2;
@@ -136,7 +136,7 @@ namespace AlvaZo
             AcceptButton = saveButton;
             BackColor = Color.FromArgb(50, 50, 50);
             CancelButton = exitButton;
-            ClientSize = new Size(370, 150);
+            ClientSize = new Size(430, 150);
             ControlBox = false;
             Controls.AddRange(new Control[] { titleLabel, temperatureLabel, temperatureNumeric, saveButton, exitButton });
             Font = new Font("Verdana", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
