@@ -21,11 +21,6 @@ namespace AlvaZo
         public dynamic UpdateFaultItemLabeling(params dynamic[] a) { return default(dynamic); }
         public dynamic commandFault { get; set; }
     }
-    public partial class DeviceGroupsDialog : System.Windows.Forms.Form
-    {
-        public DeviceGroupsDialog() { }
-        public DeviceGroupsDialog(params dynamic[] a) { }
-    }
     public partial class DownloadDstDialog : System.Windows.Forms.Form
     {
         public DownloadDstDialog() { }
@@ -133,27 +128,10 @@ namespace AlvaZo
         public WiCapHistoricalWavesPanel() { }
         public WiCapHistoricalWavesPanel(params dynamic[] a) { }
     }
-    public partial class WiCapPrintDialog : System.Windows.Forms.Form
-    {
-        public WiCapPrintDialog() { }
-        public WiCapPrintDialog(params dynamic[] a) { }
-    }
     public partial class WiCapServerSyncDialog : System.Windows.Forms.Form
     {
         public WiCapServerSyncDialog() { }
         public WiCapServerSyncDialog(params dynamic[] a) { }
-    }
-    public partial class WiCapSnapshotDialog : System.Windows.Forms.Form
-    {
-        public WiCapSnapshotDialog() { }
-        public WiCapSnapshotDialog(params dynamic[] a) { }
-        public dynamic wicapDevice { get; set; }
-    }
-    public partial class WvsmGcsDialog : System.Windows.Forms.Form
-    {
-        public WvsmGcsDialog() { }
-        public WvsmGcsDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
     }
     public partial class WvsmHistoricalDataPanel : System.Windows.Forms.UserControl
     {
@@ -164,24 +142,6 @@ namespace AlvaZo
     {
         public WvsmHistoricalTrendRow() { }
         public WvsmHistoricalTrendRow(params dynamic[] a) { }
-    }
-    public partial class WvsmMiniCapSettingsDialog : System.Windows.Forms.Form
-    {
-        public WvsmMiniCapSettingsDialog() { }
-        public WvsmMiniCapSettingsDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
-    }
-    public partial class WvsmRespirationDialog : System.Windows.Forms.Form
-    {
-        public WvsmRespirationDialog() { }
-        public WvsmRespirationDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
-    }
-    public partial class WvsmTemperatureDialog : System.Windows.Forms.Form
-    {
-        public WvsmTemperatureDialog() { }
-        public WvsmTemperatureDialog(params dynamic[] a) { }
-        public dynamic currentWvsmDevice { get; set; }
     }
 }
 namespace AlvaZo.Controls
