@@ -246,14 +246,14 @@ namespace WvsmStandIn
             return p;
         }
 
-        // 12-bit ECG around mid-scale: P wave, QRS complex and T wave in each beat
+        // 12-bit ECG on the amplifier's 1.25 V baseline (1551 of 4096 at 3.3 V): P wave, QRS complex and T wave in each beat
         private static int EcgSample(ref double phase, double beatsPerSample)
         {
             phase += beatsPerSample;
             double t = phase - Math.Floor(phase);
             double mv = 0.15 * Gauss(t, 0.15, 0.025) - 0.1 * Gauss(t, 0.27, 0.008) + 1.2 * Gauss(t, 0.30, 0.01)
                         - 0.25 * Gauss(t, 0.33, 0.01) + 0.3 * Gauss(t, 0.55, 0.04);
-            return 2048 + (int)(mv * 600);
+            return 1551 + (int)(mv * 600);
         }
 
         private static double Gauss(double t, double centre, double width)

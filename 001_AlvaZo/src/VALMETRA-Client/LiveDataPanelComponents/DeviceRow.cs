@@ -302,7 +302,7 @@ namespace AlvaZo
             this.deviceIdLabel.Location = new Point(12, 3);
             this.deviceIdLabel.Margin = new Padding(0);
             this.deviceIdLabel.Name = "deviceIdLabel";
-            this.deviceIdLabel.Size = new Size(44, 18);
+            this.deviceIdLabel.Size = new Size(44, 20);
             this.deviceIdLabel.TabIndex = 3;
             this.deviceIdLabel.Text = "DM";
             this.deviceIdLabel.Click += new EventHandler(this.triggerClick);

@@ -47,7 +47,7 @@ namespace AlvaZo {
 
             Color textColor;
 
-            if((((wvsmIn.spo2HrStatus & 64) == 64) || ((wvsmIn.spo2HrStatus & 16) == 16)) && (wvsmIn.spo2 <= 100)) {
+            if(!(((wvsmIn.spo2HrStatus & 64) == 64) || ((wvsmIn.spo2HrStatus & 16) == 16)) && (wvsmIn.spo2 <= 100)) {
 
                 //SET TEXT COLOR BASED ON LEVEL
                 textColor = Color.Lime;

@@ -16,8 +16,8 @@ namespace AlvaZo
         internal const int TREND_SAMPLE_INTERVAL = 30;
         internal const int HMAPS_SAMPLE_INTERVAL = 30;
 
-        // Height of a waveform drawing buffer: 0..255, the range of a pleth sample.
-        internal const int DRAW_SIZE = 256;
+        // Height of a waveform drawing buffer: its points run 0..DRAW_SIZE - 1, the 0..100 Y axis of the waveform charts.
+        internal const int DRAW_SIZE = 101;
 
         // Device types of the drawing code (Device.DEVICE_TYPE_WVSM; 2 is the one number no device class uses).
         internal const int MANAGED_DEVICE_TYPE_WVSM = Device.DEVICE_TYPE_WVSM;

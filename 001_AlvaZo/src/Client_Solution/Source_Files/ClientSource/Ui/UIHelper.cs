@@ -506,7 +506,7 @@ namespace AlvaZo
 
         internal static void UpdateLivePatientInfo(Device deviceIn, Label patientIdLabel, Label patientNameLabel)
         {
-            if (deviceIn.tcpClientConnection.patientGetIdStatus == GetPatientIdStatus.STATUS_GET_SUCCESS)
+            if (deviceIn.tcpClientConnection.patientGetIdStatus == TCPClientConnection.G_ID_STATUS_GET_PATIENT_ID_SUCCESS)
             {
                 var patientId = Encoding.UTF8.GetString(deviceIn.patientId);
                 UpdatePatientInfo(patientId, deviceIn.tcpClientConnection.getPatientInfo.firstName,
