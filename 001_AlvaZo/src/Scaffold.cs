@@ -41,15 +41,6 @@ namespace AlvaZo
     {
         Patient
     }
-    public partial class DeviceFaultViewItem : System.Windows.Forms.UserControl
-    {
-        public DeviceFaultViewItem() { }
-        public DeviceFaultViewItem(params dynamic[] a) { }
-        public dynamic StartBlinking(params dynamic[] a) { return default(dynamic); }
-        public dynamic StopBlinking(params dynamic[] a) { return default(dynamic); }
-        public dynamic UpdateFaultItemLabeling(params dynamic[] a) { return default(dynamic); }
-        public dynamic commandFault { get; set; }
-    }
     public partial class DeviceGroupsDialog : System.Windows.Forms.Form
     {
         public DeviceGroupsDialog() { }
@@ -76,15 +67,6 @@ namespace AlvaZo
     {
         public FileConsole() { }
         public FileConsole(params dynamic[] a) { }
-    }
-    public partial class FileRow : System.Windows.Forms.UserControl
-    {
-        public FileRow() { }
-        public FileRow(params dynamic[] a) { }
-        public dynamic ChangeBackColorToBlack(params dynamic[] a) { return default(dynamic); }
-        public dynamic ChangeBackColorToSelected(params dynamic[] a) { return default(dynamic); }
-        public dynamic file { get; set; }
-        public dynamic selected { get; set; }
     }
     public static partial class GetPatientIdStatus
     {
@@ -136,11 +118,6 @@ namespace AlvaZo
     public enum NfoFileLockStatus
     {
         Acquired
-    }
-    public partial class NoteViewerPanel : System.Windows.Forms.UserControl
-    {
-        public NoteViewerPanel() { }
-        public NoteViewerPanel(params dynamic[] a) { }
     }
     public partial class NotesViewerDialog : System.Windows.Forms.Form
     {
@@ -206,11 +183,6 @@ namespace AlvaZo
     public enum PatientResponseFlag
     {
         PatientResetFailure, PatientResetSucess
-    }
-    public partial class PatientRow : System.Windows.Forms.UserControl
-    {
-        public PatientRow() { }
-        public PatientRow(params dynamic[] a) { }
     }
     public partial class PatientSetIdDialog : System.Windows.Forms.Form
     {
@@ -334,16 +306,6 @@ namespace AlvaZo
         public WiCapFileCheckerDialog() { }
         public WiCapFileCheckerDialog(params dynamic[] a) { }
     }
-    public partial class WiCapHistoricalTrendRow : System.Windows.Forms.UserControl
-    {
-        public WiCapHistoricalTrendRow() { }
-        public WiCapHistoricalTrendRow(params dynamic[] a) { }
-    }
-    internal partial class WiCapHistoricalWavesPanel : AlvaZo.LiveDataPanelControl
-    {
-        public WiCapHistoricalWavesPanel() { }
-        public WiCapHistoricalWavesPanel(params dynamic[] a) { }
-    }
     public partial class WiCapLocalSettingsDialog : System.Windows.Forms.Form
     {
         public WiCapLocalSettingsDialog() { }
@@ -375,16 +337,6 @@ namespace AlvaZo
         public WvsmGcsDialog() { }
         public WvsmGcsDialog(params dynamic[] a) { }
         public dynamic currentWvsmDevice { get; set; }
-    }
-    public partial class WvsmHistoricalDataPanel : System.Windows.Forms.UserControl
-    {
-        public WvsmHistoricalDataPanel() { }
-        public WvsmHistoricalDataPanel(params dynamic[] a) { }
-    }
-    public partial class WvsmHistoricalTrendRow : System.Windows.Forms.UserControl
-    {
-        public WvsmHistoricalTrendRow() { }
-        public WvsmHistoricalTrendRow(params dynamic[] a) { }
     }
     public partial class WvsmLocalSettingsDialog : System.Windows.Forms.Form
     {

@@ -3,15 +3,16 @@ namespace AlvaZo
     internal static class DeviceController
     {
         /// <summary>
-        ///     What a fault item (DeviceFaultViewItem) shows about a file fetched from the Manager.
+        ///     What a fault item (DeviceFaultViewItem) shows about a file fetched from the Manager; the codes
+        ///     are those the historical data panels give it for the same steps (255: nothing to show).
         /// </summary>
         internal enum DEVICE_FAULTS
         {
-            NORMAL = 0,
+            NORMAL = 255,
             FILE_REQUESTED = 1,
-            FILE_RECEIVED = 2,
-            FILE_MISSING = 3,
-            PROGRAM_ERROR = 4
+            FILE_RECEIVED = 8,
+            FILE_MISSING = 9,
+            PROGRAM_ERROR = 10
         }
     }
 }
