@@ -123,7 +123,7 @@ namespace AlvaZo
             this.Dock = DockStyle.Fill;
             this.Margin = new Padding(3, 0, 3, 0);
             this.Name = "DeviceFaultViewItem";
-            this.Size = new Size(300, 29);
+            this.Size = new Size(420, 29);
             this.ResumeLayout(false);
         }
 

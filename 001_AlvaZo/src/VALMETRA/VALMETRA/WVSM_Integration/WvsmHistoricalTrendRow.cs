@@ -82,8 +82,8 @@ namespace AlvaZo
             // WvsmHistoricalTrendRow
             // 
             this.BackColor = Color.Black;
+            this.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.Controls.Add(this.rowLayout);
-            this.Dock = DockStyle.Fill;
             this.Font = new Font("Verdana", 8.25F);
             this.ForeColor = Color.White;
             this.Margin = new Padding(0, 0, 0, 1);
