@@ -12,15 +12,6 @@ namespace AlvaZo
         public AgentConsoleDialog() { }
         public AgentConsoleDialog(params dynamic[] a) { }
     }
-    public partial class DeviceFaultViewItem : System.Windows.Forms.UserControl
-    {
-        public DeviceFaultViewItem() { }
-        public DeviceFaultViewItem(params dynamic[] a) { }
-        public dynamic StartBlinking(params dynamic[] a) { return default(dynamic); }
-        public dynamic StopBlinking(params dynamic[] a) { return default(dynamic); }
-        public dynamic UpdateFaultItemLabeling(params dynamic[] a) { return default(dynamic); }
-        public dynamic commandFault { get; set; }
-    }
     public partial class DownloadDstDialog : System.Windows.Forms.Form
     {
         public DownloadDstDialog() { }
@@ -33,25 +24,11 @@ namespace AlvaZo
         public dynamic currentPatient { get; set; }
         public dynamic imageFileName { get; set; }
     }
-    public partial class FileRow : System.Windows.Forms.UserControl
-    {
-        public FileRow() { }
-        public FileRow(params dynamic[] a) { }
-        public dynamic ChangeBackColorToBlack(params dynamic[] a) { return default(dynamic); }
-        public dynamic ChangeBackColorToSelected(params dynamic[] a) { return default(dynamic); }
-        public dynamic file { get; set; }
-        public dynamic selected { get; set; }
-    }
     public partial class ImageViewerDialog : System.Windows.Forms.Form
     {
         public ImageViewerDialog() { }
         public ImageViewerDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
-    }
-    public partial class NoteViewerPanel : System.Windows.Forms.UserControl
-    {
-        public NoteViewerPanel() { }
-        public NoteViewerPanel(params dynamic[] a) { }
     }
     public partial class NotesViewerDialog : System.Windows.Forms.Form
     {
@@ -85,11 +62,6 @@ namespace AlvaZo
         public PatientMergeDialog() { }
         public PatientMergeDialog(params dynamic[] a) { }
     }
-    public partial class PatientRow : System.Windows.Forms.UserControl
-    {
-        public PatientRow() { }
-        public PatientRow(params dynamic[] a) { }
-    }
     public partial class PatientSetIdDialog : System.Windows.Forms.Form
     {
         public PatientSetIdDialog() { }
@@ -118,30 +90,10 @@ namespace AlvaZo
         public WaitWhileDeletingDialog() { }
         public WaitWhileDeletingDialog(params dynamic[] a) { }
     }
-    public partial class WiCapHistoricalTrendRow : System.Windows.Forms.UserControl
-    {
-        public WiCapHistoricalTrendRow() { }
-        public WiCapHistoricalTrendRow(params dynamic[] a) { }
-    }
-    internal partial class WiCapHistoricalWavesPanel : AlvaZo.LiveDataPanelControl
-    {
-        public WiCapHistoricalWavesPanel() { }
-        public WiCapHistoricalWavesPanel(params dynamic[] a) { }
-    }
     public partial class WiCapServerSyncDialog : System.Windows.Forms.Form
     {
         public WiCapServerSyncDialog() { }
         public WiCapServerSyncDialog(params dynamic[] a) { }
-    }
-    public partial class WvsmHistoricalDataPanel : System.Windows.Forms.UserControl
-    {
-        public WvsmHistoricalDataPanel() { }
-        public WvsmHistoricalDataPanel(params dynamic[] a) { }
-    }
-    public partial class WvsmHistoricalTrendRow : System.Windows.Forms.UserControl
-    {
-        public WvsmHistoricalTrendRow() { }
-        public WvsmHistoricalTrendRow(params dynamic[] a) { }
     }
 }
 namespace AlvaZo.Controls
