@@ -7,11 +7,6 @@ using System; using System.Collections.Generic;
 #pragma warning disable 0067, 0649, 0169, 0414
 namespace AlvaZo
 {
-    public partial class AgentConsoleDialog : System.Windows.Forms.Form
-    {
-        public AgentConsoleDialog() { }
-        public AgentConsoleDialog(params dynamic[] a) { }
-    }
     public partial class DeviceFaultViewItem : System.Windows.Forms.UserControl
     {
         public DeviceFaultViewItem() { }
@@ -79,11 +74,6 @@ namespace AlvaZo
     {
         public PatientFilterListDialog() { }
         public PatientFilterListDialog(params dynamic[] a) { }
-    }
-    public partial class PatientManagementDialog : System.Windows.Forms.Form
-    {
-        public PatientManagementDialog() { }
-        public PatientManagementDialog(params dynamic[] a) { }
     }
     public partial class PatientMergeDialog : System.Windows.Forms.Form
     {

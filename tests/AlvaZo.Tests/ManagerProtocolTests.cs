@@ -91,25 +91,26 @@ namespace AlvaZo.Tests
             }
         }
 
-        // The Manager's folders in a temporary folder and a free port, which the Agent's settings point at
-        private static void StartManager()
+        // The Manager's folders in a temporary folder and a free port, which the Agent's settings point at (again at
+        // each call: the settings dialogs' tests change them)
+        internal static void StartManager()
         {
             lock (startLock)
             {
-                if (port != 0)
+                if (port == 0)
                 {
-                    return;
+                    Program.COMMON_SERVER_APP_FOLDER = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+                    Program.CreateServerDirectories();
+
+                    TcpListener freePort = new TcpListener(IPAddress.Loopback, 0);
+                    freePort.Start();
+                    port = ((IPEndPoint)freePort.LocalEndpoint).Port;
+                    freePort.Stop();
+
+                    TCPServerSettings.settings.port = port;
+                    TCPServer.INSTANCE.StartThreads();
                 }
 
-                Program.COMMON_SERVER_APP_FOLDER = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
-                Program.CreateServerDirectories();
-
-                TcpListener freePort = new TcpListener(IPAddress.Loopback, 0);
-                freePort.Start();
-                port = ((IPEndPoint)freePort.LocalEndpoint).Port;
-                freePort.Stop();
-
-                TCPServerSettings.settings.port = port;
                 TCPClientSettings.Settings agent = TCPClientSettings.settings;
                 agent.serverIPAddress = "127.0.0.1";
                 agent.serverPort = port;
@@ -117,8 +118,6 @@ namespace AlvaZo.Tests
                 agent.hmacPassword = "password";
                 agent.tcpAuthenticationKey = Encryption.PassphraseToByteArray("password", 8);
                 CombinedServerSettingsDialog.passwordChanged = false;
-
-                TCPServer.INSTANCE.StartThreads();
             }
         }
 
@@ -148,7 +147,7 @@ namespace AlvaZo.Tests
             return buffer;
         }
 
-        private static bool WaitFor(Func<bool> condition)
+        internal static bool WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 150 && !condition(); i++)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AlvaZo;
 using AlvaZo.checks;
@@ -303,6 +304,63 @@ namespace AlvaZo.Tests
             {
                 File.Delete(path);
             }
+        }
+
+        // The Agent of this process on a new connection (the Manager settings test makes it reconnect), authenticated
+        // as the default organization's admin at the Manager of this process
+        private static void ConnectToManager()
+        {
+            ManagerProtocolTests.StartManager();
+            TCPClientSettings.settings.useTcpServer = false;
+            Assert.True(ManagerProtocolTests.WaitFor(() => !TCPClient.INSTANCE.connectedToServer));
+            TCPClientSettings.settings.useTcpServer = true;
+            Assert.True(ManagerProtocolTests.WaitFor(() => TCPClient.INSTANCE.isAuthenticated));
+        }
+
+        // Waits with the dialogs' timers running
+        private static bool PumpUntil(Func<bool> condition)
+        {
+            return ManagerProtocolTests.WaitFor(() => { Application.DoEvents(); return condition(); });
+        }
+
+        [Fact]
+        public void PatientsDialogStoresTheAddedPatientWithItsNameAtTheManagerAndTellsWhenItExists()
+        {
+            ConnectToManager();
+            PatientManagementDialog dialog = new PatientManagementDialog();
+            dialog.Show();
+            Find<TextBox>(dialog, "patientIdTextBox").Text = "PAT-MENU";
+            Find<TextBox>(dialog, "lastNameTextBox").Text = "Doe";
+            Find<ComboBox>(dialog, "genderComboBox").SelectedItem = "Female";
+            Find<Button>(dialog, "addButton").PerformClick();
+
+            ListView patients = Find<ListView>(dialog, "patientsListView");
+            Assert.True(PumpUntil(() => patients.Items.Cast<ListViewItem>().Any(p => p.Text == "PAT-MENU" && p.SubItems[1].Text == "Doe")));
+            PatFile patFile = PatFileIO.GetPatFile(MasterIdFileIO.INSTANCE.GetPathForMasterIdListEntry("", "PAT-MENU"));
+            Assert.Equal("F", patFile.gender);
+
+            Find<TextBox>(dialog, "patientIdTextBox").Text = "PAT-MENU";
+            Find<Button>(dialog, "addButton").PerformClick();
+            Assert.True(PumpUntil(() => Find<Label>(dialog, "statusLabel").Text == "Patient PAT-MENU already exists at the Manager."));
+            dialog.Dispose();
+        }
+
+        [Fact]
+        public void AgentConsoleAddsAUserToTheOrganizationAtTheManagerAndListsIt()
+        {
+            ConnectToManager();
+            AgentConsoleDialog dialog = new AgentConsoleDialog();
+            dialog.Show();
+            Button addUserButton = Find<Button>(dialog, "addUserButton");
+            Assert.True(PumpUntil(() => addUserButton.Enabled));
+            Find<TextBox>(dialog, "userPasswordTextBox").Text = "agent-ward-7";
+            addUserButton.PerformClick();
+
+            ListBox users = Find<ListBox>(dialog, "usersListBox");
+            Assert.True(PumpUntil(() => users.Items.Contains("User: agent-ward-7")));
+            Assert.Contains(TCPServerOrganization.INSTANCE.GetUsersForOrganization(""),
+                u => u.authenticationPassword == "agent-ward-7" && u.role == TCPServerOrganization.Role.User);
+            dialog.Dispose();
         }
     }
 }
