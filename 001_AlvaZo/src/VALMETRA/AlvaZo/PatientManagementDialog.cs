@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace AlvaZo.dialogs
@@ -62,7 +63,7 @@ namespace AlvaZo.dialogs
                 PatientListResponse response;
                 while (TCPClientGlobals.INSTANCE.patientListResponseQueue.TryDequeue(out response))
                 {
-                    string name = string.Join(" ", new[] { response.firstName, response.middleName, response.lastName }).Trim();
+                    string name = string.Join(" ", new[] { response.firstName, response.middleName, response.lastName }.Where(n => n.Length > 0));
                     patientsListView.Items.Add(new ListViewItem(new[] { response.patientID, name }));
                 }
                 patientsListView.EndUpdate();
