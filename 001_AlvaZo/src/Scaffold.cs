@@ -26,11 +26,6 @@ namespace AlvaZo
         public DeviceGroupsDialog() { }
         public DeviceGroupsDialog(params dynamic[] a) { }
     }
-    public partial class DownloadDstDialog : System.Windows.Forms.Form
-    {
-        public DownloadDstDialog() { }
-        public DownloadDstDialog(params dynamic[] a) { }
-    }
     public partial class EditImageLabelDialog : System.Windows.Forms.Form
     {
         public EditImageLabelDialog() { }
@@ -64,31 +59,10 @@ namespace AlvaZo
         public NotesViewerDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
     }
-    public partial class PatientArchiveDialog : System.Windows.Forms.Form
-    {
-        public PatientArchiveDialog() { }
-        public PatientArchiveDialog(params dynamic[] a) { }
-    }
-    public partial class PatientChangeIdDialog : System.Windows.Forms.Form
-    {
-        public PatientChangeIdDialog() { }
-        public PatientChangeIdDialog(params dynamic[] a) { }
-        public dynamic newPatientId { get; set; }
-    }
-    public partial class PatientFilterListDialog : System.Windows.Forms.Form
-    {
-        public PatientFilterListDialog() { }
-        public PatientFilterListDialog(params dynamic[] a) { }
-    }
     public partial class PatientManagementDialog : System.Windows.Forms.Form
     {
         public PatientManagementDialog() { }
         public PatientManagementDialog(params dynamic[] a) { }
-    }
-    public partial class PatientMergeDialog : System.Windows.Forms.Form
-    {
-        public PatientMergeDialog() { }
-        public PatientMergeDialog(params dynamic[] a) { }
     }
     public partial class PatientRow : System.Windows.Forms.UserControl
     {
@@ -106,17 +80,6 @@ namespace AlvaZo
         public PatientSetInfoDialog() { }
         public PatientSetInfoDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
-    }
-    public partial class PatientViewAndEditInfoDialog : System.Windows.Forms.Form
-    {
-        public PatientViewAndEditInfoDialog() { }
-        public PatientViewAndEditInfoDialog(params dynamic[] a) { }
-        public dynamic setPatientInfo { get; set; }
-    }
-    public partial class SetNfoTimeDialog : System.Windows.Forms.Form
-    {
-        public SetNfoTimeDialog() { }
-        public SetNfoTimeDialog(params dynamic[] a) { }
     }
     public partial class WaitWhileDeletingDialog : System.Windows.Forms.Form
     {

@@ -12,7 +12,9 @@ using Xunit;
 namespace AlvaZo.Tests
 {
     // Jobs 9 and 10: an Agent (TCPClient) and a Manager (TCPServer) in this process on loopback, with the Manager's
-    // default organization (passwords "password") and folders in a temporary folder.
+    // default organization (passwords "password") and folders in a temporary folder. The tests that use it run as one
+    // collection, which MenuDialogTests (changing the Agent's settings and connection) cannot come between.
+    [Collection("Manager")]
     public class ManagerProtocolTests
     {
         private static readonly object startLock = new object();
@@ -92,7 +94,7 @@ namespace AlvaZo.Tests
         }
 
         // The Manager's folders in a temporary folder and a free port, which the Agent's settings point at
-        private static void StartManager()
+        internal static void StartManager()
         {
             lock (startLock)
             {
@@ -148,7 +150,7 @@ namespace AlvaZo.Tests
             return buffer;
         }
 
-        private static bool WaitFor(Func<bool> condition)
+        internal static bool WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 150 && !condition(); i++)
             {
