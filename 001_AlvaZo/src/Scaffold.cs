@@ -7,11 +7,6 @@ using System; using System.Collections.Generic;
 #pragma warning disable 0067, 0649, 0169, 0414
 namespace AlvaZo
 {
-    public partial class DownloadDstDialog : System.Windows.Forms.Form
-    {
-        public DownloadDstDialog() { }
-        public DownloadDstDialog(params dynamic[] a) { }
-    }
     public partial class EditImageLabelDialog : System.Windows.Forms.Form
     {
         public EditImageLabelDialog() { }
@@ -31,27 +26,6 @@ namespace AlvaZo
         public NotesViewerDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
     }
-    public partial class PatientArchiveDialog : System.Windows.Forms.Form
-    {
-        public PatientArchiveDialog() { }
-        public PatientArchiveDialog(params dynamic[] a) { }
-    }
-    public partial class PatientChangeIdDialog : System.Windows.Forms.Form
-    {
-        public PatientChangeIdDialog() { }
-        public PatientChangeIdDialog(params dynamic[] a) { }
-        public dynamic newPatientId { get; set; }
-    }
-    public partial class PatientFilterListDialog : System.Windows.Forms.Form
-    {
-        public PatientFilterListDialog() { }
-        public PatientFilterListDialog(params dynamic[] a) { }
-    }
-    public partial class PatientMergeDialog : System.Windows.Forms.Form
-    {
-        public PatientMergeDialog() { }
-        public PatientMergeDialog(params dynamic[] a) { }
-    }
     public partial class PatientSetIdDialog : System.Windows.Forms.Form
     {
         public PatientSetIdDialog() { }
@@ -63,17 +37,6 @@ namespace AlvaZo
         public PatientSetInfoDialog() { }
         public PatientSetInfoDialog(params dynamic[] a) { }
         public dynamic currentDevice { get; set; }
-    }
-    public partial class PatientViewAndEditInfoDialog : System.Windows.Forms.Form
-    {
-        public PatientViewAndEditInfoDialog() { }
-        public PatientViewAndEditInfoDialog(params dynamic[] a) { }
-        public dynamic setPatientInfo { get; set; }
-    }
-    public partial class SetNfoTimeDialog : System.Windows.Forms.Form
-    {
-        public SetNfoTimeDialog() { }
-        public SetNfoTimeDialog(params dynamic[] a) { }
     }
     public partial class WaitWhileDeletingDialog : System.Windows.Forms.Form
     {
