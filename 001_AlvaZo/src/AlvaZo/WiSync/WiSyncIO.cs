@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 using Google.Protobuf.WellKnownTypes;
-using UdcUtility;
 
 namespace AlvaZo
 {

@@ -5,9 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using Athena.Core;
-using Athena.Framing;
-using Athena.Framing.ScannerCommands;
 
 namespace AlvaZo
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
-using PWDTK;
 using System.Threading;
 using System.ComponentModel;
 using System.IO.Compression;

@@ -1,4 +1,3 @@
-using AlvaZo.Controls;
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PrideTiaHandler;
 using System.Drawing;
 using System.Timers;
 using System.Drawing.Drawing2D;

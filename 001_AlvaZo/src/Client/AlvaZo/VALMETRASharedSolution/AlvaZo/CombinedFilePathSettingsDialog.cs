@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using Functional_Programs;
 
 namespace AlvaZo
 {

@@ -12,8 +12,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using AlvaZo.Properties;
 using Microsoft.Win32;
-using Lantavan_Cam;
-using WvsmLibrary;
 
 #endregion
 
