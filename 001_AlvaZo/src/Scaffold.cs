@@ -31,13 +31,6 @@ namespace AlvaZo
         public DownloadDstDialog() { }
         public DownloadDstDialog(params dynamic[] a) { }
     }
-    public partial class EditImageLabelDialog : System.Windows.Forms.Form
-    {
-        public EditImageLabelDialog() { }
-        public EditImageLabelDialog(params dynamic[] a) { }
-        public dynamic currentPatient { get; set; }
-        public dynamic imageFileName { get; set; }
-    }
     public partial class FileRow : System.Windows.Forms.UserControl
     {
         public FileRow() { }
@@ -47,22 +40,10 @@ namespace AlvaZo
         public dynamic file { get; set; }
         public dynamic selected { get; set; }
     }
-    public partial class ImageViewerDialog : System.Windows.Forms.Form
-    {
-        public ImageViewerDialog() { }
-        public ImageViewerDialog(params dynamic[] a) { }
-        public dynamic currentDevice { get; set; }
-    }
     public partial class NoteViewerPanel : System.Windows.Forms.UserControl
     {
         public NoteViewerPanel() { }
         public NoteViewerPanel(params dynamic[] a) { }
-    }
-    public partial class NotesViewerDialog : System.Windows.Forms.Form
-    {
-        public NotesViewerDialog() { }
-        public NotesViewerDialog(params dynamic[] a) { }
-        public dynamic currentDevice { get; set; }
     }
     public partial class PatientArchiveDialog : System.Windows.Forms.Form
     {
@@ -95,18 +76,6 @@ namespace AlvaZo
         public PatientRow() { }
         public PatientRow(params dynamic[] a) { }
     }
-    public partial class PatientSetIdDialog : System.Windows.Forms.Form
-    {
-        public PatientSetIdDialog() { }
-        public PatientSetIdDialog(params dynamic[] a) { }
-        public dynamic currentDevice { get; set; }
-    }
-    public partial class PatientSetInfoDialog : System.Windows.Forms.Form
-    {
-        public PatientSetInfoDialog() { }
-        public PatientSetInfoDialog(params dynamic[] a) { }
-        public dynamic currentDevice { get; set; }
-    }
     public partial class PatientViewAndEditInfoDialog : System.Windows.Forms.Form
     {
         public PatientViewAndEditInfoDialog() { }
@@ -117,11 +86,6 @@ namespace AlvaZo
     {
         public SetNfoTimeDialog() { }
         public SetNfoTimeDialog(params dynamic[] a) { }
-    }
-    public partial class WaitWhileDeletingDialog : System.Windows.Forms.Form
-    {
-        public WaitWhileDeletingDialog() { }
-        public WaitWhileDeletingDialog(params dynamic[] a) { }
     }
     public partial class WiCapHistoricalTrendRow : System.Windows.Forms.UserControl
     {
@@ -137,11 +101,6 @@ namespace AlvaZo
     {
         public WiCapPrintDialog() { }
         public WiCapPrintDialog(params dynamic[] a) { }
-    }
-    public partial class WiCapServerSyncDialog : System.Windows.Forms.Form
-    {
-        public WiCapServerSyncDialog() { }
-        public WiCapServerSyncDialog(params dynamic[] a) { }
     }
     public partial class WiCapSnapshotDialog : System.Windows.Forms.Form
     {
