@@ -164,7 +164,7 @@ namespace AlvaZo.Tests
             {
                 uniqueInstanceId = Encoding.UTF8.GetBytes(uniqueInstanceIdIn);
                 hardwareIdBytes = new byte[16];
-                deviceInputSource.isLocal = false;
+                deviceInputSource.inputType = 5;
                 tcpClientConnection.patientGetIdStatus = 0;
             }
 

@@ -908,9 +908,10 @@ namespace AlvaZo
                 }
 
                 int itemCount = syncListView.Items.Count;
+                ListViewItem[] items = syncListView.Items.Cast<ListViewItem>().ToArray();
                 for (int i = 0; i < itemCount; i++)
                 {
-                    ListViewItem item = syncListView.Items[0];
+                    ListViewItem item = items[i];
                     WiCapFileDevice tempDevice = (WiCapFileDevice)item.Tag;
 
                     WiCapServerSyncDialog dialog = new WiCapServerSyncDialog(tempDevice, item.Text);

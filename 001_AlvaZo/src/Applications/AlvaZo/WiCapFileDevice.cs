@@ -173,7 +173,7 @@ namespace AlvaZo
             return null;
         }
 
-        internal Color DeviceUpdate()
+        internal override Color DeviceUpdate()
         {
             CheckForAdditionalFiles();
             SendAdditionalFilesToServer();

@@ -10,7 +10,7 @@ namespace AlvaZo
     internal class DeviceInputSource
     {
         internal int inputType;
-        internal bool isLocal;
+        internal bool isLocal { get { return inputType != 5; } }
         internal IPEndPoint ipEndPoint;
         internal string ftdiSerialNumber;
 
@@ -31,7 +31,6 @@ namespace AlvaZo
         {
             inputType = inputTypeIn;
             ftdiSerialNumber = serialNumberIn;
-            isLocal = inputTypeIn != 5;
         }
     }
 }

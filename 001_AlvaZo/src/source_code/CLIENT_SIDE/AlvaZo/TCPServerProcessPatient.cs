@@ -1011,7 +1011,7 @@ namespace AlvaZo
 
                                     if (fileInfo.Extension.Equals(".txt"))
                                     {
-                                        returnedData = Encryption.Decrypt(buffer);
+                                        returnedData = Encryption.Decrypt(buffer.Take(returnedDataLength).ToArray());
                                         returnedDataLength = returnedData.Length;
                                     }
                                     else
