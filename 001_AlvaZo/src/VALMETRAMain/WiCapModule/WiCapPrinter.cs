@@ -79,6 +79,14 @@ namespace AlvaZo
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             base.OnPrintPage(e);
+            if (PrintController is StandardPrintController && Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono's PostScript printing places text at its coordinates read as points (lines as hundredths of an
+                // inch): draw in points, scaled to hundredths, so that text and lines meet as in the preview.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ResetTransform();    // the same Graphics draws every page
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
             int printerResolutionX = e.PageSettings.PrinterResolution.X;
             int printerResolutionY = e.PageSettings.PrinterResolution.Y;
             int printerPaperWidht = e.PageSettings.PaperSize.Width;
