@@ -84,7 +84,7 @@ namespace AlvaZo
             this.Name = "WiCapHistoricalTrendRow";
             this.Size = new Size(1311, 20);
             this.rowLayout.ResumeLayout(false);
-            this.ResumeLayout(false);
+            this.ResumeLayout(true);
         }
     }
 }

@@ -90,7 +90,7 @@ namespace AlvaZo
             this.Name = "WvsmHistoricalTrendRow";
             this.Size = new Size(1311, 20);
             this.rowLayout.ResumeLayout(false);
-            this.ResumeLayout(false);
+            this.ResumeLayout(true);
         }
     }
 }
