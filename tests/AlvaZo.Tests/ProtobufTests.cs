@@ -28,10 +28,12 @@ namespace AlvaZo.Tests
             byte[] packet = new byte[2 + message.Length];
             message.CopyTo(packet, 2);
             TCPClientGlobals.INSTANCE.fileContentsReceived = false;
+            TCPClientGlobals.INSTANCE.chunkOffsetRequestedFromServer = 0;
 
             TCPClientProcessVitals.ProcessVitalsProtoMessage(DeviceMessage.FromByteArray(packet, 2));
 
             Assert.True(TCPClientGlobals.INSTANCE.fileContentsReceived);
+            Assert.Equal(0u, TCPClientGlobals.INSTANCE.chunkOffsetRequestedFromServer); // the last chunk asks for no next one
             string saved = Program.COMMON_CLIENT_TEMP_PATH + fileName;
             Assert.Equal("vitals", File.ReadAllText(saved));
             File.Delete(saved);

@@ -37,8 +37,8 @@ namespace PrideTia.Protobufs {
             "QVJBTVMQCRIWChJRVUlDS19UUkVORF9WSVRBTFMQChITCg9TQ1JFRU5TSE9U",
             "X0xJU1QQDBIVChFISVNUT1JJQ0FMX1ZJVEFMUxANEgoKBlJFUE9SVBAOEhIK",
             "DlNOQVBTSE9UU19MSVNUEA8SGwoXSElHSF9SRVNfRV9DX0dfV0FVX0xJU1QQ",
-            "ECJACg5QYXRjaFJlc3BvbnNlcxIGCgJPSxAAEgkKBUVSUk9SEAESDAoIRklO",
-            "SVNIRUQQAxINCglOT1RfRk9VTkQQBCJuCgNLZXkSFwoEdHlwZRgBIAEoDjIJ",
+            "ECJACg5QYXRjaFJlc3BvbnNlcxIGCgJPSxAAEgwKCEZJTklTSEVEEAESCQoF",
+            "RVJST1IQAhINCglOT1RfRk9VTkQQBCJuCgNLZXkSFwoEdHlwZRgBIAEoDjIJ",
             "LktleS5UeXBlEgwKBGRhdGEYAiABKAwiQAoEVHlwZRISCg5BRVMxMjhfSU5C",
             "T1VORBAAEhMKD0FFUzEyOF9PVVRCT1VORBABEg8KC0hNQUNfU0hBMjU2EAIi",
             "KwoJQmFuZHdpZHRoEh4KBWxldmVsGAEgASgOMg8uQmFuZHdpZHRoTGV2ZWwi",
@@ -628,12 +628,12 @@ namespace PrideTia.Protobufs {
       }
 
       /// <summary>
-      /// Status of a file chunk sent to an agent: 1 and 3 end the transfer, 2 means wait, others continue
+      /// Status of a file chunk sent to an agent: 1 ends the transfer, 2 makes it give up (its "wait"), others continue
       /// </summary>
       public enum PatchResponses {
         [pbr::OriginalName("OK")] Ok = 0,
-        [pbr::OriginalName("ERROR")] Error = 1,
-        [pbr::OriginalName("FINISHED")] Finished = 3,
+        [pbr::OriginalName("FINISHED")] Finished = 1,
+        [pbr::OriginalName("ERROR")] Error = 2,
         [pbr::OriginalName("NOT_FOUND")] NotFound = 4,
       }
 
