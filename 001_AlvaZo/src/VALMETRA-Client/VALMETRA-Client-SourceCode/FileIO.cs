@@ -581,9 +581,9 @@ namespace AlvaZo
                 return false;
             }
 
-            if (path[path.Length - 1] != '\\')
+            if (path[path.Length - 1] != '/')
             {
-                path += "\\";
+                path += "/";
             }
 
             switch (pathType)
@@ -868,7 +868,7 @@ namespace AlvaZo
             DirectoryInfo backupFolder;
             lock (serverFileLock)
             {
-                backupFolder = System.IO.Directory.CreateDirectory(Program.COMMON_BACKUP_FOLDER + "\\VALMETRA_Manager_Backup_" + date);
+                backupFolder = System.IO.Directory.CreateDirectory(Program.COMMON_BACKUP_FOLDER + "/VALMETRA_Manager_Backup_" + date);
             }
 
             if (backupFolder == null)
@@ -883,23 +883,23 @@ namespace AlvaZo
                 {
                     worker.ReportProgress(0, "Backing up archived patients...");
                     //make sure there isn't an existing zip
-                    if (File.Exists(backupFolder.FullName + "\\archived.zip")) FileIO.SafeDelete(backupFolder.FullName + "\\archived.zip");
-                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_ARCHIVED_PATH, backupFolder.FullName + "\\archived.zip");
+                    if (File.Exists(backupFolder.FullName + "/archived.zip")) FileIO.SafeDelete(backupFolder.FullName + "/archived.zip");
+                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_ARCHIVED_PATH, backupFolder.FullName + "/archived.zip");
 
                     worker.ReportProgress(1, "Backing up Manager settings...");
                     //make sure there isn't an existing zip
-                    if (File.Exists(backupFolder.FullName + "\\bin.zip")) FileIO.SafeDelete(backupFolder.FullName + "\\bin.zip");
-                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_BIN_PATH, backupFolder.FullName + "\\bin.zip");
+                    if (File.Exists(backupFolder.FullName + "/bin.zip")) FileIO.SafeDelete(backupFolder.FullName + "/bin.zip");
+                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_BIN_PATH, backupFolder.FullName + "/bin.zip");
 
                     worker.ReportProgress(2, "Backing up patient data...");
                     //make sure there isn't an existing zip
-                    if (File.Exists(backupFolder.FullName + "\\data.zip")) FileIO.SafeDelete(backupFolder.FullName + "\\data.zip");
-                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_DATA_PATH, backupFolder.FullName + "\\data.zip");
+                    if (File.Exists(backupFolder.FullName + "/data.zip")) FileIO.SafeDelete(backupFolder.FullName + "/data.zip");
+                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_DATA_PATH, backupFolder.FullName + "/data.zip");
 
                     worker.ReportProgress(3, "Backing up Manager plugins...");
                     //make sure there isn't an existing zip
-                    if (File.Exists(backupFolder.FullName + "\\plugins.zip")) FileIO.SafeDelete(backupFolder.FullName + "\\plugins.zip");
-                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_PLUGINS_PATH, backupFolder.FullName + "\\plugins.zip");
+                    if (File.Exists(backupFolder.FullName + "/plugins.zip")) FileIO.SafeDelete(backupFolder.FullName + "/plugins.zip");
+                    System.IO.Compression.ZipFile.CreateFromDirectory(Program.COMMON_SERVER_PLUGINS_PATH, backupFolder.FullName + "/plugins.zip");
 
                     //make a zip of the zips
                     //make sure there isn't an existing zip
@@ -927,7 +927,7 @@ namespace AlvaZo
         {
             BackgroundWorker worker = sender as BackgroundWorker;
 
-            string sourceDirectory = Program.COMMON_BACKUP_FOLDER + "InProgress\\";
+            string sourceDirectory = Program.COMMON_BACKUP_FOLDER + "InProgress/";
             //move the current folder and files to Backups folder
             try
             {

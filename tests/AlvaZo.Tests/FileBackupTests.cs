@@ -1,0 +1,47 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace AlvaZo.Tests
+{
+    // Job 12: File Settings' Create Backup zips the Manager's folders into the backup folder, and Restore puts their
+    // files back in place.
+    public class FileBackupTests
+    {
+        [Fact]
+        public void ABackupIsRestoredWithTheManagersFilesBackInPlace()
+        {
+            string managerFolder = Program.COMMON_SERVER_APP_FOLDER, backupFolder = Program.COMMON_BACKUP_FOLDER;
+            try
+            {
+                Program.COMMON_SERVER_APP_FOLDER = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+                Program.COMMON_BACKUP_FOLDER = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+                Program.CreateServerDirectories();
+                Program.CreateBackupDirectory();
+                ServerFileIOSettings serverFileIOSettings = ServerFileIOSettings.INSTANCE;
+                string dataFile = Program.COMMON_SERVER_DATA_PATH + "1946_00AB.dat", archivedFile = Program.COMMON_SERVER_ARCHIVED_PATH + "P-1.pat";
+                File.WriteAllText(dataFile, "vitals");
+                File.WriteAllText(archivedFile, "archived patient");
+
+                FileIO.INSTANCE.CreateBackupInBackground(false);
+                string backup = null;
+                Assert.True(ManagerProtocolTests.WaitFor(() => Directory.GetDirectories(Program.COMMON_BACKUP_FOLDER).Length == 0 &&
+                    (backup = Directory.GetFiles(Program.COMMON_BACKUP_FOLDER).SingleOrDefault()) != null));
+                Assert.StartsWith("VALMETRA_Manager_Backup_", Path.GetFileName(backup));
+                File.WriteAllText(dataFile, "changed");
+                File.Delete(archivedFile);
+
+                FileIO.INSTANCE.RestoreFromBackupInBackground(backup);
+                Assert.True(ManagerProtocolTests.WaitFor(() => File.Exists(archivedFile) && !Directory.Exists(Program.COMMON_BACKUP_FOLDER + "InProgress")));
+                Assert.Equal("vitals", File.ReadAllText(dataFile));
+                Assert.Equal("archived patient", File.ReadAllText(archivedFile));
+                Assert.Equal(new[] { "archived", "bin", "data", "plugins" }, Directory.GetDirectories(Program.COMMON_SERVER_APP_FOLDER).Select(Path.GetFileName).OrderBy(n => n));
+            }
+            finally
+            {
+                Program.COMMON_SERVER_APP_FOLDER = managerFolder;
+                Program.COMMON_BACKUP_FOLDER = backupFolder;
+            }
+        }
+    }
+}
