@@ -114,6 +114,8 @@ namespace AlvaZo
         private bool SaveManagerSettings()
         {
             Program.CreateServerDirectories();
+            // File Settings shows the Manager's file settings from now on, before a restart starts the Manager.
+            ServerFileIOSettings serverFileIOSettings = ServerFileIOSettings.INSTANCE;
 
             TCPServerSettings.Settings server = TCPServerSettings.settings;
             bool portChanged = server.port != (int)managerPortNumeric.Value;
