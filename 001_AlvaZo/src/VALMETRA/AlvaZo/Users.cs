@@ -107,6 +107,14 @@ namespace AlvaZo
                         return LOGIN_CANCELLED;
                     }
                 }
+
+                // The auto-logout time runs from the log-in. A user without the level asked for stays logged in
+                // (MainForm shows them), and is recorded here: the toolbar records only those let in (LOGIN_SUCCESS).
+                GlobalSettings.autoLogoutCounter = DateTime.Now;
+                if (currentUser.level < level)
+                {
+                    Log.WriteUserLogEntry(currentUser.username, "Logged in.");
+                }
             }
 
             return (currentUser.level >= level) ? LOGIN_SUCCESS : LOGIN_NO_PERMISSION;
@@ -128,9 +136,9 @@ namespace AlvaZo
             return true;
         }
 
+        // The user logged out stays currentUser: a view they opened (Historical Data View) still names them in the user log.
         internal void LogOut()
         {
-            currentUser = null;
             loggedIn = false;
         }
 
