@@ -58,12 +58,16 @@ namespace AlvaZo
             this.rowLayout.SuspendLayout();
             this.SuspendLayout();
             // 
-            // rowLayout: the time column, then one column per value as in the table's headers
+            // rowLayout: the time column, then one column per value, with the column styles of the table's headers
+            // (all ten of them also where the MiniCap's three columns are left out, as the headers keep them)
             // 
             this.rowLayout.ColumnCount = values.Length;
-            for (int i = 0; i < values.Length; i++)
+            for (int i = 0; i < 10; i++)
             {
                 this.rowLayout.ColumnStyles.Add(i == 0 ? new ColumnStyle(SizeType.Absolute, 80F) : new ColumnStyle(SizeType.Percent, 11.11111F));
+            }
+            for (int i = 0; i < values.Length; i++)
+            {
                 Label valueLabel = new Label();
                 valueLabel.Dock = DockStyle.Fill;
                 valueLabel.Margin = new Padding(0);

@@ -701,7 +701,7 @@ namespace AlvaZo
             this.trendRowTable.AutoScroll = true;
             this.trendRowTable.ColumnCount = 1;
             this.trendRowTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.trendRowTable.Dock = System.Windows.Forms.DockStyle.Left;
+            this.trendRowTable.Dock = System.Windows.Forms.DockStyle.Fill;
             this.trendRowTable.Location = new System.Drawing.Point(0, 0);
             this.trendRowTable.Margin = new System.Windows.Forms.Padding(0);
             this.trendRowTable.Name = "trendRowTable";
