@@ -134,8 +134,6 @@ namespace AlvaZo
 
         internal void ProcessWiSyncUdpData(Frame frame, IPEndPoint remoteIpEndPoint)
         {
-            masterIpEndPoint = remoteIpEndPoint;
-
             // Validate frame with personal key (1)
             IWrapper iWrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes(0), WiSyncSettings.GetKeyBytes(2));
             byte[] decryptedPayload;
@@ -156,6 +154,8 @@ namespace AlvaZo
 
                 return;
             }
+
+            masterIpEndPoint = remoteIpEndPoint;
 
             IList<byte[]> list = DeviceIO.SplitPayload(decryptedPayload, 0, decryptedPayload.Length);
 
