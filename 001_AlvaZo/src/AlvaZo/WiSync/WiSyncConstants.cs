@@ -3,14 +3,14 @@ using PrideTia.Protobufs;
 namespace AlvaZo
 {
     /// <summary>
-    ///     WiSyncSettings.GetKeyBytes choices named as the WiSync uses them: it encrypts what it sends with its
-    ///     outbound key, which the program decrypts with (0), and decrypts what it receives with its inbound key,
-    ///     which the program encrypts with (1); both sign with the HMAC key (2).
+    ///     WiSyncSettings.GetKeyBytes choices named as the program uses them, as Key.Types.Type does (WvsmFTDI): the
+    ///     inbound key of what the WiSync sends, which WiSyncIO decrypts with (0), the outbound key of what is sent
+    ///     to it (1); both sign with the HMAC key (2).
     /// </summary>
     internal enum AES128Cert
     {
-        Aes128Outbound = 0,
-        Aes128hmacInbound = 1,
+        Aes128hmacInbound = 0,
+        Aes128Outbound = 1,
         Aes128hmac = 2
     }
 
