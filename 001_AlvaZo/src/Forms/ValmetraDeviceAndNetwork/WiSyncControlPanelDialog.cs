@@ -246,7 +246,7 @@ namespace AlvaZo
                 byte[] encryptedBytes;
                 try
                 {
-                    Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmacInbound), WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
+                    Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128Outbound), WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
                     encryptedBytes = wrapper.Wrap(wifiHeaderBytes);
                     HardwareId id = new HardwareId(0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF);
 
@@ -322,7 +322,7 @@ namespace AlvaZo
             byte[] encryptedBytes;
             try
             {
-                Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmacInbound), WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
+                Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128Outbound), WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
                 encryptedBytes = wrapper.Wrap(wifiHeaderBytes);
                 HardwareId id = new HardwareId(0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF);
 
