@@ -20,6 +20,18 @@
 // outbound one (the first 16 bytes). History requests in frames (wrapped with the program's outbound key) are answered
 // in five frames of two packets each. From PATH it takes the program's Crc32Wrapper frames: a KeyList (resource 3) gives
 // it the keys it sends with from then on, and reads and writes of its WifiProfile (resource 7) are answered.
+// Framed, the program sends its commands in frames wrapped with its outbound key (WvsmDevice.CreatePacketLibCommand):
+// into PATH, or on the network to UDP 59500 of the device's own address, where --framed takes them (and history
+// requests on TCP 2006 of its own address); as the program holds UDP 59500 on its host, the framed stand-in runs on
+// another host (see the README). They are applied and acknowledged as those on UDP 2004.
+// --minicap makes it a framed WVSM with a MiniCap, a Masimo CO2 module (packet version 174, byte 23 bit 3, vendor 2 in
+// byte 44): EtCO2 and FiCO2 (given in mmHg, sent in 0.1 % at 1013 hPa) in 469/472, the CO2 respiration rate in 473,
+// the CO2 wave (in mmHg) in 486-495, status bytes 7 (co2Status), 12 (co2Data1) and 13 (co2Data2: units in bits 0-1,
+// side stream bit 5, zeroing bit 3), pressure in 8-9, O2 compensation in 10, module ready and pump in 14; every other
+// packet carries its CO2 alarm limits (497 = 255). It applies the MiniCap commands: alarms (21), gas compensation (22),
+// zero (23), units (24) and pump start/stop (25/26):
+//     mono WvsmDevice.exe --minicap --etco2 38 --fico2 0 --rr 14 --co2data1 0 --co2data2 0x20 --co2status 0 --host 10.0.0.1
+//     etco2 40 | fico2 2 | rr 16 | co2data1 0x80 | co2data2 0x60 | co2status 0x02     (status bytes decimal or 0x..)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -62,7 +74,15 @@ namespace WvsmStandIn
         private static readonly Dictionary<uint, byte[]> sentPackets = new Dictionary<uint, byte[]>();
         private static uint dsn;
         private static double ecgPhase, plethPhase = -0.25;    // the pulse reaches the finger after the R wave
-        private static bool framed;
+        private static bool framed, miniCap;
+        // MiniCap (--minicap): EtCO2 and FiCO2 in mmHg, its respiration rate, status bytes, O2 compensation (command 22),
+        // pump (25/26), a zero (23) running for a few seconds, and its CO2 alarm limits (command 21, packet 498-507)
+        private const int CO2_PRESSURE = 1013;     // hPa
+        private static byte etco2 = NONE, fico2 = NONE, co2Resp = NONE, co2Status, co2Data1, co2Data2 = 0x20, o2Compensation;
+        private static bool pumpOff;
+        private static int co2ZeroSecondsLeft;
+        private static double co2Phase;
+        private static byte[] co2Limits = { 20, 30, 60, 70, 5, 8, 30, 40, 5, 10 };
         // keyToProgram wraps what it sends on the network, keyFromProgram what it takes from there and what it sends by USB
         private static byte[] keyToProgram = new byte[16], keyFromProgram = new byte[16];
         private static Stream serialOut;
@@ -78,7 +98,8 @@ namespace WvsmStandIn
             runId = Encoding.ASCII.GetBytes(DateTime.Now.ToString("HHmm"));
             string passphrase = "password", serialPath = null;
             List<string> options = new List<string>(args);
-            framed = options.Remove("--framed");
+            miniCap = options.Remove("--minicap");
+            framed = options.Remove("--framed") | miniCap;
             args = options.ToArray();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
@@ -113,15 +134,29 @@ namespace WvsmStandIn
                 new Thread(() => SerialThread(serialIn)) { IsBackground = true }.Start();
             }
 
-            UdpClient udp = new UdpClient(new IPEndPoint(host, 2004));
-            TcpListener historyListener = new TcpListener(host, 2006);
+            // a framed WVSM on the network takes commands on UDP 59500 of its own address, a legacy one on UDP 2004
+            bool framedOnNetwork = framed && serialPath == null;
+            // not shared: Mono would let it share the port with the program's socket and take the frames sent to the program
+            UdpClient udp = new UdpClient(AddressFamily.InterNetwork) { ExclusiveAddressUse = true };
+            try
+            {
+                udp.Client.Bind(framedOnNetwork ? new IPEndPoint(IPAddress.Any, 59500) : new IPEndPoint(host, 2004));
+            }
+            catch (SocketException e)
+            {
+                Console.WriteLine("UDP {0} not to be had here ({1}){2}", framedOnNetwork ? 59500 : 2004, e.Message, framedOnNetwork
+                    ? ": the program holds it on its host, run the framed stand-in on another host (README)" : "");
+                return;
+            }
+            TcpListener historyListener = new TcpListener(framedOnNetwork ? IPAddress.Any : host, 2006);
             historyListener.Start();
             new Thread(() => CommandThread(udp)) { IsBackground = true }.Start();
             new Thread(() => HistoryThread(historyListener)) { IsBackground = true }.Start();
             new Thread(() => SendThread(udp, new IPEndPoint(host, framed ? 59500 : 2001))) { IsBackground = true }.Start();
-            Console.WriteLine("WVSM {0} (run {1}, hardware {2}) sending {3}to {4}, commands on UDP 2004, history on TCP 2006",
+            Console.WriteLine("WVSM {0} (run {1}, hardware {2}) sending {3}to {4}, commands {5}, history on TCP 2006",
                 Encoding.ASCII.GetString(friendlyId), Encoding.ASCII.GetString(runId), Encoding.ASCII.GetString(hardwareId),
-                framed ? "frames with the key of \"" + passphrase + "\" " : "", serialPath ?? host + (framed ? ":59500" : ":2001"));
+                framed ? "frames with the key of \"" + passphrase + "\" " : "", serialPath ?? host + (framed ? ":59500" : ":2001"),
+                serialPath != null ? "from " + serialPath : framedOnNetwork ? "on UDP 59500" : "on UDP 2004");
 
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
@@ -133,7 +168,8 @@ namespace WvsmStandIn
                 }
                 if (parts.Length > 0)
                 {
-                    Console.WriteLine("use: hr N | spo2 N | bp SYS/DIA | temp DEGF | resp N | battery N | quit  (N or 'none')");
+                    Console.WriteLine("use: hr N | spo2 N | bp SYS/DIA | temp DEGF | resp N | battery N | quit  (N or 'none')" +
+                        (miniCap ? "\n     etco2 MMHG | fico2 MMHG | rr N | co2status B | co2data1 B | co2data2 B  (B: 0-255 or 0x00-0xFF)" : ""));
                 }
             }
             if (line == null)
@@ -151,7 +187,12 @@ namespace WvsmStandIn
         {
             bool none = value == "none";
             double number = 0;
-            if (!none && !double.TryParse(value.Split('/')[0], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            int hex;
+            if (value.StartsWith("0x") && int.TryParse(value.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out hex))
+            {
+                number = hex;
+            }
+            else if (!none && !double.TryParse(value.Split('/')[0], NumberStyles.Float, CultureInfo.InvariantCulture, out number))
             {
                 return false;
             }
@@ -175,6 +216,12 @@ namespace WvsmStandIn
                     case "temp": temperature = none ? NONE : (byte)Math.Round((number - 85) * 10); break;
                     case "resp": resp = none ? NONE : (byte)number; break;
                     case "battery": battery = (byte)number; break;
+                    case "etco2": etco2 = none ? NONE : (byte)number; break;
+                    case "fico2": fico2 = none ? NONE : (byte)number; break;
+                    case "rr": co2Resp = none ? NONE : (byte)number; break;
+                    case "co2status": co2Status = (byte)number; break;
+                    case "co2data1": co2Data1 = (byte)number; break;
+                    case "co2data2": co2Data2 = (byte)number; break;
                     default: return false;
                 }
             }
@@ -290,6 +337,10 @@ namespace WvsmStandIn
             p[485] = extendedMode;
             Array.Copy(SYNC, 0, p, 486, SYNC.Length);
             Array.Copy(limits, 0, p, 497, limits.Length);
+            if (miniCap)
+            {
+                AddMiniCap(p);
+            }
             byte sum = 0;
             for (int i = 0; i < 511; i++)
             {
@@ -297,6 +348,49 @@ namespace WvsmStandIn
             }
             p[511] = sum;
             return p;
+        }
+
+        // The MiniCap as WvsmDevice.UpdateData reads a Masimo module (vendor 2) and ExtractWaveforms its wave
+        private static void AddMiniCap(byte[] p)
+        {
+            p[7] = co2Status;
+            p[8] = CO2_PRESSURE >> 8;
+            p[9] = CO2_PRESSURE & 0xFF;
+            p[10] = o2Compensation;
+            p[11] = 0;
+            p[12] = co2Data1;
+            if (co2ZeroSecondsLeft > 0 && --co2ZeroSecondsLeft == 0)
+            {
+                co2Data2 &= 0xBF;    // zeroed: no more "zeroing required"
+            }
+            p[13] = (byte)(co2Data2 | (co2ZeroSecondsLeft > 0 ? 0x08 : 0));
+            p[14] = (byte)(0x04 | (pumpOff ? 0x01 : 0));    // module ready, pump on or off
+            p[23] |= 0x08;
+            p[43] = 174;
+            p[44] = 2;
+            p[469] = Co2Byte(etco2);
+            p[472] = Co2Byte(fico2);
+            p[473] = co2Resp;
+            byte low = fico2 == NONE ? (byte)0 : fico2, high = etco2 == NONE ? (byte)0 : etco2;
+            double breathsPerSample = (co2Resp == NONE ? 0 : co2Resp) / 60.0 / 10;
+            for (int i = 0; i < 10; i++)    // FiCO2 while breathing in, rising to the EtCO2 plateau while breathing out
+            {
+                co2Phase += breathsPerSample;
+                double t = co2Phase - Math.Floor(co2Phase);
+                double level = t < 0.45 ? 0 : t < 0.55 ? 9 * (t - 0.45) : t < 0.9 ? 0.9 + (t - 0.55) / 3.5 : (1 - t) * 10;
+                p[486 + i] = (byte)(low + (high - low) * level);
+            }
+            if (dsn % 2 == 1)    // every other packet carries the CO2 alarm limits in place of the others
+            {
+                p[497] = 255;
+                Array.Copy(co2Limits, 0, p, 498, co2Limits.Length);
+            }
+        }
+
+        // mmHg to the 0.1 % the packet carries (WvsmDevice.ConvertCo2TommHg shows it back as the same whole mmHg)
+        private static byte Co2Byte(byte mmHg)
+        {
+            return mmHg == NONE ? NONE : (byte)Math.Min(250, Math.Ceiling(mmHg / (CO2_PRESSURE * 0.00075)));
         }
 
         // 12-bit ECG on the amplifier's 1.25 V baseline (1551 of 4096 at 3.3 V): P wave, QRS complex and T wave in each beat
@@ -338,33 +432,58 @@ namespace WvsmStandIn
                 {
                     continue;    // e.g. the program's port 2001 was closed when a packet arrived
                 }
-                byte sum = 0;
-                for (int i = 0; i < 18 && i < c.Length; i++)
+                Frame frame = Frame.FromByteArray(c);    // framed (UDP 59500): wrapped by WvsmDevice.CreatePacketLibCommand
+                HandleCommand(frame == null ? c : UnwrapCommand(frame, from), from);
+            }
+        }
+
+        private static byte[] UnwrapCommand(Frame frame, object from)
+        {
+            try
+            {
+                return new Aes128CbcWrapper(keyFromProgram).Unwrap(frame.Content);
+            }
+            catch (WrapperException)
+            {
+                Console.WriteLine("frame (wrapper {0}, {1} bytes) from {2} does not open with the program's outbound key",
+                    frame.Header.WrapperTypeValue, frame.Content.Length, from);
+                return null;
+            }
+        }
+
+        private static void HandleCommand(byte[] c, object from)
+        {
+            if (c == null)
+            {
+                return;
+            }
+            byte sum = 0;
+            for (int i = 0; i < 18 && i < c.Length; i++)
+            {
+                sum += c[i];
+            }
+            if (c.Length != 20 || c[0] != 0xFF || c[18] != sum)
+            {
+                Console.WriteLine("{0} bytes from {1} ignored: not a WVSM command", c.Length, from);
+                return;
+            }
+            string name;
+            COMMAND_NAMES.TryGetValue(c[1], out name);
+            Console.WriteLine("command {0} ({1}) received from {2}, data {3}", c[1], name ?? "unknown", from,
+                BitConverter.ToString(c, 2, 16));
+            lock (stateLock)
+            {
+                ApplyCommand(c[1], c);
+                if (!commandsToAcknowledge.Contains(c[1]))
                 {
-                    sum += c[i];
-                }
-                if (c.Length != 20 || c[0] != 0xFF || c[18] != sum)
-                {
-                    Console.WriteLine("{0} bytes from {1} ignored: not a WVSM command", c.Length, from);
-                    continue;
-                }
-                string name;
-                COMMAND_NAMES.TryGetValue(c[1], out name);
-                Console.WriteLine("command {0} ({1}) received from {2}, data {3}", c[1], name ?? "unknown", from,
-                    BitConverter.ToString(c, 2, 16));
-                lock (stateLock)
-                {
-                    ApplyCommand(c[1], c);
-                    if (!commandsToAcknowledge.Contains(c[1]))
-                    {
-                        commandsToAcknowledge.Add(c[1]);
-                    }
+                    commandsToAcknowledge.Add(c[1]);
                 }
             }
         }
 
         // The data layouts are those of WvsmDevice.CreateConfigurationCommand/CreateAlarmsCommand/CreateLPMCommand
-        // and CreateGcsCommand/CreateRespirationCommand/CreateTemperatureCommand;
+        // and CreateGcsCommand/CreateRespirationCommand/CreateTemperatureCommand,
+        // CreateMiniCapAlarmsCommand/CreateMiniCapGasCompCommand/CreateMiniCapCo2UnitsCommand;
         // the command's 16 data bytes start at c[2].
         private static void ApplyCommand(byte command, byte[] c)
         {
@@ -408,6 +527,23 @@ namespace WvsmStandIn
                     break;
                 case 200:
                     Array.Copy(c, 2, lowPower, 0, 4);
+                    break;
+                case 21:
+                    Array.Copy(c, 2, co2Limits, 0, co2Limits.Length);
+                    break;
+                case 22:
+                    o2Compensation = c[3];
+                    break;
+                case 23:
+                    co2ZeroSecondsLeft = 5;
+                    break;
+                case 24:
+                    co2Data2 = (byte)(co2Data2 & 0xFC | c[2] & 0x03);
+                    break;
+                case 25:
+                case 26:
+                    pumpOff = command == 26;
+                    Console.WriteLine("*** CO2 pump {0} ***", pumpOff ? "off" : "on");
                     break;
             }
         }
@@ -456,6 +592,11 @@ namespace WvsmStandIn
 
         private static void HandleSerialFrame(Frame frame)
         {
+            if (frame.Header.WrapperTypeValue == (int)WrapperType.Aes128Cbc)    // a command (WvsmDevice.CreatePacketLibCommand)
+            {
+                HandleCommand(UnwrapCommand(frame, "USB"), "USB");
+                return;
+            }
             DeviceMessage message = null;
             try
             {
