@@ -801,12 +801,12 @@ namespace AlvaZo {
 
             //SEND COMMAND & UPDATE UI
             if(wvsmIn.pumpOff == 0) {    // ON
-                wvsmIn.SendCommand(25, null);
+                wvsmIn.SendCommand(26, null);
                 startStopButton.BackColor = UIHelper.Grey_150_150_150;
                 startStopButton.BackgroundImage = AlvaZo.Properties.Resources.co2_start_dark_32;
             }
             else {
-                wvsmIn.SendCommand(26, null);
+                wvsmIn.SendCommand(25, null);
                 startStopButton.BackColor = UIHelper.Grey_150_150_150;
                 startStopButton.BackgroundImage = AlvaZo.Properties.Resources.co2_stop_dark_32;
             }
