@@ -25,6 +25,9 @@ namespace AlvaZo
         // Image label request message type
         private const byte LABEL_REQUEST = 0x05;
 
+        // Image label creation message type (the label entry of an image just uploaded)
+        private const byte LABEL_CREATE = 0x06;
+
         // Image label request with uinst_id type
         private const byte LABEL_REQUEST_WITH_UINST_ID = 0x07;
 
@@ -198,7 +201,11 @@ namespace AlvaZo
             }
         }
 
-        static internal void CreateAndSendImageLabelChangeWithUniqueInstanceIdMessage(string labelText, byte[] uniqueInstanceId, string imageFileName) {
+        static internal void CreateAndSendImageLabelCreateMessage(byte[] uniqueInstanceId, string imageFileName) {
+            CreateAndSendImageLabelChangeWithUniqueInstanceIdMessage("", uniqueInstanceId, imageFileName, LABEL_CREATE);
+        }
+
+        static internal void CreateAndSendImageLabelChangeWithUniqueInstanceIdMessage(string labelText, byte[] uniqueInstanceId, string imageFileName, byte messageType = LABEL_CHANGE_WITH_UINST_ID) {
 
             try {
 
@@ -208,7 +215,7 @@ namespace AlvaZo
                 int imageRequestLength = (int)labelTextLength + uniqueInstanceIdLength + imageFileNameLength + 5;
 
                 byte[] data = new byte[imageRequestLength];
-                data[0] = LABEL_CHANGE_WITH_UINST_ID;
+                data[0] = messageType;
                 data[1] = (byte)((labelTextLength >> 8) & 0xff);
                 data[2] = (byte)((labelTextLength) & 0xff);
                 data[3] = (byte)(uniqueInstanceIdLength);

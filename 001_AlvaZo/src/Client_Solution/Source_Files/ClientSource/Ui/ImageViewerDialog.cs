@@ -106,16 +106,8 @@ namespace AlvaZo
                     else
                     {
                         // The Manager keeps an image's label apart from its file list: create the new image's (empty)
-                        // label with its label-create message (0x06: label, .nfo name, image name, as the upload names the file)
-                        byte[] uniqueInstanceId = currentDevice.uniqueInstanceId;
-                        byte[] imageId = currentDevice.tcpClientConnection.uploadImageId;
-                        byte[] data = new byte[5 + uniqueInstanceId.Length + imageId.Length];
-                        data[0] = 0x06;
-                        data[3] = (byte)uniqueInstanceId.Length;
-                        data[4] = (byte)imageId.Length;
-                        Array.Copy(uniqueInstanceId, 0, data, 5, uniqueInstanceId.Length);
-                        Array.Copy(imageId, 0, data, 5 + uniqueInstanceId.Length, imageId.Length);
-                        TCPClientProcessing.CreateAndSendMessage(1, data);
+                        // label entry, under the .nfo and image names the upload gave the file
+                        TCPClientProcessImage.CreateAndSendImageLabelCreateMessage(currentDevice.uniqueInstanceId, Encoding.UTF8.GetString(currentDevice.tcpClientConnection.uploadImageId));
                     }
                     GetImageList();
                 }
