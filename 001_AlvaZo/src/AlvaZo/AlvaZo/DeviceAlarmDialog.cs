@@ -704,7 +704,7 @@ namespace AlvaZo
 
         internal void tempHighRedUpDown_ValueChanged(object sender, EventArgs e)
         {
-            UIHelper.UpdateAlarmValueLowest(this.stopUpDownUpdates, ref this.tempHighRed, ref this.tempHighRedUpDown,
+            UIHelper.UpdateAlarmValueHighest(this.stopUpDownUpdates, ref this.tempHighRed, ref this.tempHighRedUpDown,
                 ref this.tempHighYellowUpDown);
         }
         #endregion
