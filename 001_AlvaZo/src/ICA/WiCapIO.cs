@@ -329,13 +329,16 @@ namespace AlvaZo
 
                         wicapDevice = new WiCapDevice(patientId, rcvIp, wicapUniqueId, version, dsnIn, deviceInputSourceIn);
 
-                        foreach (WiCapDiscoveredDevice wdd in discoveredWicapList)
+                        lock (DiscoveredWiCapsLock)
                         {
-                            if (wdd.uniqueDeviceId.SequenceEqual(wicapDevice.hardwareIdBytes))
+                            foreach (WiCapDiscoveredDevice wdd in discoveredWicapList)
                             {
-                                discoveredWicapList.Remove(wdd);
-                                updateDiscoveredWiCapList = true;
-                                break;
+                                if (wdd.uniqueDeviceId.SequenceEqual(wicapDevice.hardwareIdBytes))
+                                {
+                                    discoveredWicapList.Remove(wdd);
+                                    updateDiscoveredWiCapList = true;
+                                    break;
+                                }
                             }
                         }
 
@@ -603,7 +606,10 @@ namespace AlvaZo
                 if (found == false && deviceInputSourceIn.inputType != 4)
                 {
                     WiCapDiscoveredDevice wdd = new WiCapDiscoveredDevice(rcvIp, wicapUniqueId, deviceStatus, freeDiskSize, totalDiskSize, deviceInputSourceIn.ipEndPoint, (deviceInputSourceIn.inputType == 4));
-                    discoveredWicapList.Add(wdd);
+                    lock (DiscoveredWiCapsLock)
+                    {
+                        discoveredWicapList.Add(wdd);
+                    }
                     updateDiscoveredWiCapList = true;
                 }
 

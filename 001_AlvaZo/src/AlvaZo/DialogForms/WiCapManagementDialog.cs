@@ -578,7 +578,12 @@ namespace AlvaZo
         private void LoadDeviceListViewItems()
         {
             mainListView.Items.Clear();
-            foreach (WiCapDiscoveredDevice d in WiCapIO.INSTANCE.discoveredWicapList)
+            WiCapDiscoveredDevice[] discoveredSnapshot;
+            lock (WiCapIO.INSTANCE.DiscoveredWiCapsLock)
+            {
+                discoveredSnapshot = WiCapIO.INSTANCE.discoveredWicapList.ToArray();
+            }
+            foreach (WiCapDiscoveredDevice d in discoveredSnapshot)
             {
                 uint usedSpace = d.totalDiskSize - d.freeDiskSize;
 
