@@ -46,9 +46,10 @@ namespace AlvaZo
             try {
 
                 byte calculatedPacketSequenceNumber = 0;
-                ushort calculatedPayloadLength = (ushort)(deviceIn.tcpClientConnection.uploadImageLength - deviceIn.tcpClientConnection.uploadImageOffset);
+                long remainingPayloadLength = deviceIn.tcpClientConnection.uploadImageLength - deviceIn.tcpClientConnection.uploadImageOffset;
+                ushort calculatedPayloadLength = (ushort)remainingPayloadLength;
 
-                if (calculatedPayloadLength > 4096) {
+                if (remainingPayloadLength > 4096) {
                     calculatedPayloadLength = 4096;
                     calculatedPacketSequenceNumber = 0x01;
                 }
@@ -109,9 +110,12 @@ namespace AlvaZo
 
             try {
 
-                uint labelTextLength = (uint)labelText.Length;
-                int patientIdLength = patientId.Length;
-                int imageFileNameLength = imageFileName.Length;
+                byte[] labelTextBytes = Encoding.UTF8.GetBytes(labelText);
+                byte[] patientIdBytes = Encoding.UTF8.GetBytes(patientId);
+                byte[] imageFileNameBytes = Encoding.UTF8.GetBytes(imageFileName);
+                uint labelTextLength = (uint)labelTextBytes.Length;
+                int patientIdLength = patientIdBytes.Length;
+                int imageFileNameLength = imageFileNameBytes.Length;
                 int imageRequestLength = (int)labelTextLength + patientIdLength + imageFileNameLength + 5;
 
                 byte[] data = new byte[imageRequestLength];
@@ -121,9 +125,9 @@ namespace AlvaZo
                 data[3] = (byte)(patientIdLength);
                 data[4] = (byte)(imageFileNameLength);
 
-                Array.Copy(Encoding.UTF8.GetBytes(labelText), 0, data, 5, labelTextLength);
-                Array.Copy(Encoding.UTF8.GetBytes(patientId), 0, data, 5 + labelTextLength, patientIdLength);
-                Array.Copy(Encoding.UTF8.GetBytes(imageFileName), 0, data, 5 + labelTextLength + patientIdLength, imageFileNameLength);
+                Array.Copy(labelTextBytes, 0, data, 5, labelTextLength);
+                Array.Copy(patientIdBytes, 0, data, 5 + labelTextLength, patientIdLength);
+                Array.Copy(imageFileNameBytes, 0, data, 5 + labelTextLength + patientIdLength, imageFileNameLength);
 
                 TCPClientProcessing.CreateAndSendMessage(1, data);
             } catch {
@@ -209,9 +213,11 @@ namespace AlvaZo
 
             try {
 
-                uint labelTextLength = (uint)labelText.Length;
+                byte[] labelTextBytes = Encoding.UTF8.GetBytes(labelText);
+                byte[] imageFileNameBytes = Encoding.UTF8.GetBytes(imageFileName);
+                uint labelTextLength = (uint)labelTextBytes.Length;
                 int uniqueInstanceIdLength = uniqueInstanceId.Length;
-                int imageFileNameLength = imageFileName.Length;
+                int imageFileNameLength = imageFileNameBytes.Length;
                 int imageRequestLength = (int)labelTextLength + uniqueInstanceIdLength + imageFileNameLength + 5;
 
                 byte[] data = new byte[imageRequestLength];
@@ -221,9 +227,9 @@ namespace AlvaZo
                 data[3] = (byte)(uniqueInstanceIdLength);
                 data[4] = (byte)(imageFileNameLength);
 
-                Array.Copy(Encoding.UTF8.GetBytes(labelText), 0, data, 5, labelTextLength);
+                Array.Copy(labelTextBytes, 0, data, 5, labelTextLength);
                 Array.Copy(uniqueInstanceId, 0, data, 5 + labelTextLength, uniqueInstanceIdLength);
-                Array.Copy(Encoding.UTF8.GetBytes(imageFileName), 0, data, 5 + labelTextLength + uniqueInstanceIdLength, imageFileNameLength);
+                Array.Copy(imageFileNameBytes, 0, data, 5 + labelTextLength + uniqueInstanceIdLength, imageFileNameLength);
 
                 TCPClientProcessing.CreateAndSendMessage(1, data);
             } catch {
