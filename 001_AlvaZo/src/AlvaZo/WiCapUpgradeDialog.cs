@@ -692,7 +692,7 @@ namespace AlvaZo
             this.wicapFirmwareVersionLabel.Text = "---";
             this.wicapHardwareVersionLabel.Text = "---";
 
-            if (firmwareUpgradeError)
+            if (firmwareUpgradeError || e.Error != null)
             {
                 AlertManager.INSTANCE.AddAlert("Attention", "Possible error in firmware upgrade process.\nPlease check that the WiCap updated successfully.", "WiCap FW Upgrade completed possible error", AlertManager.WARNING);
             }
