@@ -74,7 +74,10 @@ namespace AlvaZo
         {
             try
             {
-                receivedData.Enqueue(dataIn);
+                lock (receivedData)
+                {
+                    receivedData.Enqueue(dataIn);
+                }
             }
             catch (Exception)
             {
@@ -98,7 +101,11 @@ namespace AlvaZo
                 {
                     try
                     {
-                        ReceivedData received = receivedData.Dequeue();
+                        ReceivedData received;
+                        lock (receivedData)
+                        {
+                            received = receivedData.Dequeue();
+                        }
                         ProcessWiSyncUdpData(received.frame, received.inputSource.ipEndPoint);
                     }
                     catch (Exception)
