@@ -173,7 +173,7 @@ namespace AlvaZo
             SetButtons(true);
             fileMoverProgress.Value = 100;
             fileMoverProgress.Visible = false;
-            if (fileMoverError)
+            if (fileMoverError || e.Error != null)
             {
                 AlertManager.INSTANCE.AddAlert("Error", "Failed to successfully move the selected file path(s).", "Failed to move files", AlertManager.ERROR);
             }
@@ -242,7 +242,7 @@ namespace AlvaZo
         /// <returns> true - Moved all the files successfully</returns>
         private bool AgentMove()
         {
-            return FileIO.INSTANCE.HandleDataPath(0, clientFilePathTextBox.Text);
+            return FileIO.INSTANCE.HandleDataPath(0, (string)Invoke(new Func<string>(() => clientFilePathTextBox.Text)));
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace AlvaZo
         /// <returns> true - Moved all the files successfully</returns>
         private bool ManagerMove()
         {
-            return FileIO.INSTANCE.HandleDataPath(1, serverFilePathTextBox.Text);
+            return FileIO.INSTANCE.HandleDataPath(1, (string)Invoke(new Func<string>(() => serverFilePathTextBox.Text)));
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace AlvaZo
         /// <returns> true - Moved all the files successfully</returns>
         private bool BackupsMove()
         {
-            return FileIO.INSTANCE.HandleDataPath(2, fileBackupTextBox.Text);
+            return FileIO.INSTANCE.HandleDataPath(2, (string)Invoke(new Func<string>(() => fileBackupTextBox.Text)));
         }
 
         /// <summary>
