@@ -50,7 +50,7 @@ namespace AlvaZo
                 httpListener.AuthenticationSchemes = AuthenticationSchemes.Anonymous;
                 httpListener.Start();
             }
-            catch { Log.WriteErrorLogEntry("Failed to create HttpListener"); }
+            catch { Log.WriteErrorLogEntry("Failed to create HttpListener"); return; }
 
             while (Program.terminateServerThreads == false)
             {
@@ -78,6 +78,7 @@ namespace AlvaZo
                     response.ContentLength64 = 0;
                     response.OutputStream.Close();
                 }
+                catch { Log.WriteErrorLogEntry("Failed to process satellite HTTP request"); }
                 finally 
                 {
                     if (response != null) { response.Close(); }
@@ -207,7 +208,7 @@ namespace AlvaZo
                 WebRequest request = WebRequest.Create(url);
                 request.Method = "POST";
                 String hexString = ByteBufferToHexString(sendBuffer);
-                String postData = String.Format("imei={0}&username={1}&password={2}&data={3}", imei, username, password, hexString);
+                String postData = String.Format("imei={0}&username={1}&password={2}&data={3}", imei, Uri.EscapeDataString(username), Uri.EscapeDataString(password), hexString);
                 byte[] data = Encoding.UTF8.GetBytes(postData);
 
                 request.ContentType = "application/x-www-form-urlencoded";
