@@ -172,12 +172,12 @@ namespace AlvaZo
 
 				if (receiveBuffer[0] == 0xAA && receiveBuffer[1] == 0x55)
 				{
-					if (CRC32.ValidateCRC32(receiveBuffer, 0, 56) == false) { endThreadLoop = true; break; }
+					if (CRC32.ValidateCRC32(receiveBuffer, 0, 56) == false) { serverConnection.shouldClose = true; endThreadLoop = true; break; }
 
 					pos = 0;
 
 					bytesLeft = receiveBuffer[2]; bytesLeft <<= 8; bytesLeft |= receiveBuffer[3];
-					if (bytesLeft < MIN_TCP_PACKET_SIZE || bytesLeft > MAX_TCP_PACKET_SIZE || bytesLeft % 16 != 0) { endThreadLoop = true; break; }
+					if (bytesLeft < MIN_TCP_PACKET_SIZE || bytesLeft > MAX_TCP_PACKET_SIZE || bytesLeft % 16 != 0) { serverConnection.shouldClose = true; endThreadLoop = true; break; }
 					Array.Copy(receiveBuffer, 4, packetHeader, 0, 16);
 					Array.Copy(receiveBuffer, 20, packetHmac, 0, 32);
 
