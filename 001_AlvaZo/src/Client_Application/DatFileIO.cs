@@ -120,6 +120,8 @@ namespace AlvaZo
 
             // Create valid filepath
             string uniqueInstanceId = System.Text.Encoding.UTF8.GetString(uploadMessage.UniqueInstanceId.ToArray());
+            if (uniqueInstanceId != Path.GetFileName(uniqueInstanceId))
+                return 0;
 
             lock (FileIO.INSTANCE.serverFileLock)
             {
@@ -168,7 +170,7 @@ namespace AlvaZo
 
                         catch
                         {
-                            break;
+                            return 0;
                         }
                         
                     }
