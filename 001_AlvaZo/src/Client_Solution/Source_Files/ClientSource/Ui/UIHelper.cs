@@ -3084,6 +3084,10 @@ namespace AlvaZo
                             UpdateCo2WavePoints(circleBuffer, drawBuffer, ref currentY, ref lastY, ref currentX, ref waveR, waveScale);
                             break;
                     }                    
+
+                    //Exit early to assure unwritten/uncircled old data doesn't leak onto screen
+                    if (waveR == waveW)
+                        break;
                 }
             }
         }
