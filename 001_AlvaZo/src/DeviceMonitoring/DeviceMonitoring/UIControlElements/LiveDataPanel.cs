@@ -115,6 +115,8 @@ namespace AlvaZo
                                     }
 
                                     subPanel.Pause();
+                                    subPanel = null;
+                                    currentDeviceGuid = "";
                                 }
                             }
                         }
@@ -183,6 +185,8 @@ namespace AlvaZo
                         }
 
                         subPanel.Pause();
+                        subPanel = null;
+                        currentDeviceGuid = "";
                     }
                 }
                 groupsComboBox.SelectedIndex = GroupSettings.INSTANCE.currentGroupIndex;
@@ -334,6 +338,7 @@ namespace AlvaZo
                 }
 
                 subPanel.Pause();
+                subPanel = null;
             }
             DeviceContainer deviceContainer = DeviceContainer.INSTANCE;
             lock (deviceContainer.deviceListLock)
@@ -405,8 +410,8 @@ namespace AlvaZo
                 if(subPanel != null)
                 {
                     subPanel.UnPause();
-                    isVisible = true;
                 }
+                isVisible = true;
                 UIHelper.DetermineSortModeButtonsHighlights(totalRedButton, totalYellowButton, totalGreenButton);
             }
         }
@@ -455,6 +460,8 @@ namespace AlvaZo
                 }
 
                 subPanel.Pause();
+                subPanel = null;
+                currentDeviceGuid = "";
             }
             GroupSettings.INSTANCE.currentGroupIndex = groupsComboBox.SelectedIndex;
             GroupSettings.INSTANCE.currentGroupString = groupsComboBox.SelectedItem.ToString();
