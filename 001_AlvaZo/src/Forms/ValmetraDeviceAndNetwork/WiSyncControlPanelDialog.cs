@@ -799,7 +799,7 @@ namespace AlvaZo
 
         private void GetWifiSettingsBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            ftdiError = false;
+            ftdiError = true;
             BackgroundWorker worker = sender as BackgroundWorker;
             byte[] sendBuffer = (byte[])e.Argument;
 
@@ -860,6 +860,7 @@ namespace AlvaZo
                                     ftdiError = true;
                                     return;
                                 }
+                                ftdiError = false;
                             }
                         }
                     }
@@ -1085,7 +1086,7 @@ namespace AlvaZo
             }
 
             // Network Type
-            if (wifiProfile.NetworkType == WifiProfile.Types.NetworkType.AdhocJoiner)
+            if (wifiProfile.NetworkType == WifiProfile.Types.NetworkType.AdhocJoiner || wifiProfile.NetworkType == WifiProfile.Types.NetworkType.AdhocCreator)
             {
                 this.networkTypeCheckBox.Checked = true;
             }
@@ -1098,7 +1099,7 @@ namespace AlvaZo
             this.ssidTextBox.Text = wifiProfile.Ssid;
 
             // Channel
-            this.channelNumericUpDown.Value = (Decimal)wifiProfile.Channel;
+            this.channelNumericUpDown.Value = Math.Max(this.channelNumericUpDown.Minimum, Math.Min(this.channelNumericUpDown.Maximum, (Decimal)wifiProfile.Channel));
 
             // Key
             this.securityKeyTextBox.Text = wifiProfile.SecurityKey;
@@ -1307,7 +1308,7 @@ namespace AlvaZo
 
         private void getFriendlyIdButton_Click(object sender, EventArgs e)
         {
-            if (this.getFriendlyIdBackgroundWorker.IsBusy != true)
+            if (this.getFriendlyIdBackgroundWorker.IsBusy != true && this.setKeyBackgroundWorker.IsBusy != true && this.setWifiSettingsBackgroundWorker.IsBusy != true && this.getWifiSettingsBackgroundWorker.IsBusy != true)
             {
                 // Make the Type, Resource, Status common header.
                 byte[] wifiHeaderBytes = null;
@@ -1495,7 +1496,7 @@ namespace AlvaZo
                 return;
             }
             
-            if (this.setFriendlyIdBackgroundWorker.IsBusy != true)
+            if (this.setFriendlyIdBackgroundWorker.IsBusy != true && this.setKeyBackgroundWorker.IsBusy != true && this.setWifiSettingsBackgroundWorker.IsBusy != true && this.getWifiSettingsBackgroundWorker.IsBusy != true)
             {
                 // Get the current fields.
                 FriendlyId friendlyId = new FriendlyId();
