@@ -1043,7 +1043,7 @@ namespace AlvaZo
                     string tmpFileName = folderName + String.Format("{0}.tmp", Helper.RandomString(16));
 
                     recordNum = 0;
-                    for (k = 0; k < currentDiscoveredWicap.selectedFileSize; k += iCalc)
+                    for (k = 0; k < currentDiscoveredWicap.selectedFileSize; )
                     {
                         if (currentDiscoveredWicap.fileContentsTimeout > 30)
                         {
@@ -1146,6 +1146,7 @@ namespace AlvaZo
                             {
                                 currentDiscoveredWicap.fileContentsTimeout = 0;
                                 recordNum += 30;
+                                k += iCalc;
 
                                 bool stopValidateLoop = false;
                                 for (int i = 0; i < 6; ++i)
@@ -1197,6 +1198,10 @@ namespace AlvaZo
                                     }
                                 }
                             }
+                            else
+                            {
+                                ++currentDiscoveredWicap.fileContentsTimeout;
+                            }
 
                             if (breakConn)
                             {
@@ -1219,6 +1224,8 @@ namespace AlvaZo
                             INSTANCE.SendSerialData(sendBuffer, sendBuffer.Length);
                             if (serialDataEventWaitHandle.WaitOne(1000))
                             {
+                                currentDiscoveredWicap.fileContentsTimeout = 0;
+                                k += iCalc;
                                 for (uint j = 0; j < 5; ++j)
                                 {
                                     Array.Copy(serialHistoricalReceiveBuffer, j * 256, tmpBuffer, 0, 256);
@@ -1245,6 +1252,10 @@ namespace AlvaZo
                                         }
                                     }
                                 }
+                            }
+                            else
+                            {
+                                ++currentDiscoveredWicap.fileContentsTimeout;
                             }
                         }
                     }
@@ -1474,6 +1485,10 @@ namespace AlvaZo
                         serialPacketLength = serialProcessBuffer[5];
                         serialPacketLength <<= 8;
                         serialPacketLength |= serialProcessBuffer[6];
+                        if (serialPacketLength < 55 || serialPacketLength > SERIAL_RECEIVE_BUFFER_SIZE)
+                        {
+                            serialOffset = 0;
+                        }
                     }
 
                     if (serialOffset > 7)
@@ -1481,6 +1496,7 @@ namespace AlvaZo
                         if (serialOffset >= serialPacketLength)
                         {
                             rcvCmd = serialProcessBuffer[4];
+                            serialOffset = 0;
 
                             Array.Copy(serialProcessBuffer, 7, iv, 0, 16);
                             Array.Copy(serialProcessBuffer, 23, hmac, 0, 32);
