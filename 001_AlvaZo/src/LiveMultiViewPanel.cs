@@ -584,8 +584,8 @@ namespace AlvaZo
                             LiveDataPanelControl ldpcRef = userControlList[i].Panel;
                             if (guid.Equals(ldpcRef.guid))
                             {
-                                userControlList[deviceIndex].Bool = false;
-                                userControlList[deviceIndex].Panel.Pause();
+                                userControlList[i].Bool = false;
+                                userControlList[i].Panel.Pause();
                                 ldpcRef.Pause();
                                 break;
                             }
