@@ -294,7 +294,7 @@ namespace AlvaZo
                                     titleLengthInLoop <<= 8;
                                     titleLengthInLoop |= decryptedFileBytes[3];
 
-                                    int unitLength = fileName.Length + titleLengthInLoop + titleLength;
+                                    int unitLength = fileName.Length + titleLengthInLoop + 9;
 
 
 
@@ -802,6 +802,8 @@ namespace AlvaZo
                                 else
                                     fileFlag = 0x04;
                             }
+
+                            break;
                         }
                     }
 
