@@ -43,10 +43,10 @@ namespace AlvaZo
         {
             try
             {
-                int firstNameLength = filter.firstName.Length;
-                int middleNameLength = filter.middleName.Length;
-                int lastNameLength = filter.lastName.Length;
-                int patientIdLength = filter.patientID.Length;
+                int firstNameLength = Encoding.UTF8.GetByteCount(filter.firstName);
+                int middleNameLength = Encoding.UTF8.GetByteCount(filter.middleName);
+                int lastNameLength = Encoding.UTF8.GetByteCount(filter.lastName);
+                int patientIdLength = Encoding.UTF8.GetByteCount(filter.patientID);
                 int messageLength = 10 + firstNameLength + middleNameLength + lastNameLength + patientIdLength;
                 byte[] messageToSend = new byte[messageLength];
 
@@ -86,7 +86,7 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLength = deviceIn.tcpClientConnection.setPatientId.patientId.Length;
+                int patientIdLength = Encoding.UTF8.GetByteCount(deviceIn.tcpClientConnection.setPatientId.patientId);
                 int instanceIdLength = deviceIn.uniqueInstanceId.Length;
                 int messageLength = patientIdLength + instanceIdLength + 3;
                 byte[] messageToSend = new byte[messageLength];
@@ -211,7 +211,7 @@ namespace AlvaZo
 
                 if (deviceIn.tcpClientConnection.setPatientInfo.firstName != null)
                 {
-                    int firstNameLen = deviceIn.tcpClientConnection.setPatientInfo.firstName.Length;
+                    int firstNameLen = Encoding.UTF8.GetByteCount(deviceIn.tcpClientConnection.setPatientInfo.firstName);
                     byte[] msg1 = new byte[0];
                     byte[] msg1Header = new byte[] { (byte)firstNameLen, FIRST_NAME };
                     msg1 = Helper.ConcatenateByteArrays(msg1, msg1Header);
@@ -222,7 +222,7 @@ namespace AlvaZo
 
                 if (deviceIn.tcpClientConnection.setPatientInfo.middleName != null)
                 {
-                    int middleNameLen = deviceIn.tcpClientConnection.setPatientInfo.middleName.Length;
+                    int middleNameLen = Encoding.UTF8.GetByteCount(deviceIn.tcpClientConnection.setPatientInfo.middleName);
                     byte[] msg2 = new byte[0];
                     byte[] msg2Header = new byte[] { (byte)middleNameLen, MIDDLE_NAME };
                     msg2 = Helper.ConcatenateByteArrays(msg2, msg2Header);
@@ -233,7 +233,7 @@ namespace AlvaZo
 
                 if (deviceIn.tcpClientConnection.setPatientInfo.lastName != null)
                 {
-                    int lastNameLen = deviceIn.tcpClientConnection.setPatientInfo.lastName.Length;
+                    int lastNameLen = Encoding.UTF8.GetByteCount(deviceIn.tcpClientConnection.setPatientInfo.lastName);
                     byte[] msg3 = new byte[0];
                     byte[] msg3Header = new byte[] { (byte)lastNameLen, LAST_NAME };
                     msg3 = Helper.ConcatenateByteArrays(msg3, msg3Header);
