@@ -18,6 +18,11 @@ namespace AlvaZo
         private const byte LABEL_REQUEST_WITH_UINST_ID = 0x07;
         private const byte LABEL_CHANGE_WITH_UINST_ID = 0x08;
 
+        private static bool IsPlainFileName(string name)
+        {
+            return name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0;
+        }
+
         internal static void ProcessImageMessage(TCPServerConnection tcpServerConnectionIn, byte[] receivedData, int receivedDataLength)
         {
             byte subMessageType = receivedData[2];
@@ -78,7 +83,7 @@ namespace AlvaZo
 
                         string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + masterId + ".nfo";
 
-                        if (File.Exists(nfoFilePath))
+                        if (IsPlainFileName(masterId) && IsPlainFileName(jpgFileName) && File.Exists(nfoFilePath))
                         {
                             string jpgFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + masterId + "_" + jpgFileName + ".jpg";
 
@@ -166,7 +171,7 @@ namespace AlvaZo
                                 foreach (string jpgFilePath in nfoFileContents.jpgFilesList)
                                 {
                                     string jpgFileName = Path.GetFileName(jpgFilePath);
-                                    int fileEntryLength = jpgFileName.Length + masterIdLength + 4;
+                                    int fileEntryLength = System.Text.Encoding.UTF8.GetByteCount(jpgFileName) + 7;
 
                                     if (numberOfFilesInPacket == 0xff || (packetDataLength + fileEntryLength >= 64512))
                                     {
@@ -341,6 +346,7 @@ namespace AlvaZo
                                 else
                                     result = 0x04;
                             }
+                            break;
                         }
                     }
 
@@ -460,7 +466,8 @@ namespace AlvaZo
 
                     string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + nfoFilePart + ".nfo";
 
-                    NfoFileIO.CreateImageLabel(jpgFilePath, nfoFilePath, imageLabel, ref responseCode);
+                    if (IsPlainFileName(nfoFilePart) && IsPlainFileName(jpgFilePart))
+                        NfoFileIO.CreateImageLabel(jpgFilePath, nfoFilePath, imageLabel, ref responseCode);
 
                     int responseLength = nfoFilenameLength + 3;
                     byte[] responseData = new byte[responseLength];
