@@ -148,6 +148,8 @@ namespace AlvaZo
         private void rotateImageButton_Click(object sender, EventArgs e)
         {
             Image img = this.mainPictureBox.Image;
+            if (img == null)
+                return;
             this.mainPictureBox.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
             this.mainPictureBox.Image = img;
         }
