@@ -39,7 +39,7 @@ namespace AlvaZo
                             }
                             else
                             {
-                                TimeSpan lastUploadSpan = DateTime.Now.Subtract(nfoFile.uploadTimeStamp);
+                                TimeSpan lastUploadSpan = DateTime.Now.Subtract(nfoFile.uploadTimeStamp > nfoFile.lockTimeStamp ? nfoFile.uploadTimeStamp : nfoFile.lockTimeStamp);
                                 if (lastUploadSpan.TotalMinutes > 2)
                                 {
                                     nfoFile.connectionID = connectionId;
@@ -63,6 +63,7 @@ namespace AlvaZo
                         nfoFile.locked = true;
                         nfoFile.connectionID = connectionId;
                         nfoFile.deviceType = deviceType;
+                        nfoFile.lockTimeStamp = System.DateTime.Now;
 
                         returnFlag = FileIO.Serialize(nfoFilePath, nfoFile);
                         if (returnFlag)
@@ -732,7 +733,8 @@ namespace AlvaZo
                 return (byte)PatientResponseFlag.PatientResetFailure;
 
             List<string> txtFilesList = new List<string>();
-            txtFilesList.AddRange(nfoFileIn.txtFilesList);
+            if (nfoFileIn.txtFilesList != null)
+                txtFilesList.AddRange(nfoFileIn.txtFilesList);
             if (txtFilesList.Count != 0)
             {
                 foreach (string txtFile in txtFilesList)
