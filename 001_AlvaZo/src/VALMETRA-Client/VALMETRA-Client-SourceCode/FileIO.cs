@@ -814,7 +814,14 @@ namespace AlvaZo
                     //if we got to here, then clean up the backup folder
                     lock (serverFileLock)
                     {
-                        Directory.Delete(source, true);
+                        foreach (string file in files)
+                        {
+                            File.Delete(file);
+                        }
+                        if (Directory.GetFileSystemEntries(source).Length == 0)
+                        {
+                            Directory.Delete(source, false);
+                        }
                     }
 
                     return true;
@@ -928,10 +935,12 @@ namespace AlvaZo
             BackgroundWorker worker = sender as BackgroundWorker;
 
             string sourceDirectory = Program.COMMON_BACKUP_FOLDER + "InProgress/";
+            bool movedAside = false;
             //move the current folder and files to Backups folder
             try
             {
                 Directory.Move(Program.COMMON_SERVER_APP_FOLDER, sourceDirectory);
+                movedAside = true;
                 lock (serverFileLock)
                 {
                     ZipFile.ExtractToDirectory(zipFileName, Program.COMMON_SERVER_APP_FOLDER);
@@ -961,6 +970,7 @@ namespace AlvaZo
                     FileIO.SafeDelete(Program.COMMON_SERVER_APP_FOLDER + "plugins.zip");
 
                     //delete the InProgress directory
+                    movedAside = false;
                     Directory.Delete(sourceDirectory, true);
 
                     Program.ReloadServerSettings();
@@ -971,6 +981,21 @@ namespace AlvaZo
             catch
             {
                 Log.WriteErrorLogEntry("Failed to recover from backup");
+                if (movedAside && Directory.Exists(sourceDirectory))
+                {
+                    try
+                    {
+                        lock (serverFileLock)
+                        {
+                            if (Directory.Exists(Program.COMMON_SERVER_APP_FOLDER)) Directory.Delete(Program.COMMON_SERVER_APP_FOLDER, true);
+                            Directory.Move(sourceDirectory, Program.COMMON_SERVER_APP_FOLDER);
+                        }
+                    }
+                    catch
+                    {
+                        Log.WriteErrorLogEntry("Failed to restore previous server folder");
+                    }
+                }
                 worker.ReportProgress(0, "Restore Completed with Error");
                 return;
             }
