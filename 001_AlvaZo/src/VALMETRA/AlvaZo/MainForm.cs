@@ -304,11 +304,18 @@ namespace AlvaZo
                 if(choice == DialogResult.Yes)
                 {
                     //start update process
-                    StartUpdateProcess();
+                    try
+                    {
+                        StartUpdateProcess();
 
-                    Updater.INSTANCE.updateProcessStarted = true;
+                        Updater.INSTANCE.updateProcessStarted = true;
 
-                    Close();
+                        Close();
+                    }
+                    catch(System.ComponentModel.Win32Exception ex)
+                    {
+                        Log.WriteErrorLogEntry("Failed to start update process: " + ex.Message);
+                    }
                 }
                 else if(choice == DialogResult.No)
                 {
