@@ -183,6 +183,10 @@ namespace AlvaZo
             {
                 rows = new List<WvsmHistoricalTrendRow>();
             }
+            foreach (WvsmHistoricalTrendRow oldRow in rows)
+            {
+                oldRow.Dispose();
+            }
             rows.Clear();
 
             for (int i = currentWvsmDevice.historicalPoints.Count - 1, j = 0; i >= 0; i--, j++)
