@@ -68,6 +68,7 @@ namespace AlvaZo
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             base.OnBeginPrint(e);
+            Refresh(currentWiCapDevice);
             page = 0;
             printedTrends = false;
             printedWaves = false;
@@ -156,7 +157,10 @@ namespace AlvaZo
                 for (int i = 0; i < breakAt; i++)
                 {
                     if (currentTrendIndex == currentWiCapDevice.historicalPoints.Count)
+                    {
+                        printedTrends = true;
                         break;
+                    }
                     WiCapHistoricalDataPoint trend = currentWiCapDevice.historicalPoints[currentTrendIndex];
                     e.Graphics.DrawString(string.Format("{0:HH:mm}", unixStart.AddSeconds(printSettings.startTime + trend.dsn).ToLocalTime()), DevicePrintHelper.normalFont, Brushes.Black, cursor.X + (width * 0) + 2, cursor.Y);
                     string stringToPrint = trend.spo2Valid == 1 ? String.Format("{0}", trend.spo2) : "---";
