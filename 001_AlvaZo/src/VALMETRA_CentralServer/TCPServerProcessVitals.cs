@@ -76,7 +76,11 @@ namespace AlvaZo
                 {
                     try
                     {
-                        ReceivedManagerData messageData = receivedData.Dequeue();
+                        ReceivedManagerData messageData;
+                        lock (receivedData)
+                        {
+                            messageData = receivedData.Dequeue();
+                        }
                         if (messageData.data != null)
                         {
                             ProcessVitalsMessage(messageData.tcpServerConnection, messageData.data, messageData.data.Length);
@@ -96,13 +100,21 @@ namespace AlvaZo
         internal Queue<ReceivedManagerData> receivedData;
         internal void AddReceivedData(ReceivedManagerData dataIn)
         {
-            receivedData.Enqueue(dataIn);
+            lock (receivedData)
+            {
+                receivedData.Enqueue(dataIn);
+            }
         }	
 		internal EventWaitHandle processWaitHandle;
 		internal void SignalProcessDataThread()
 		{
 			processWaitHandle.Set();	//process the data waiting, if any
 		}
+        private static bool IsInsideFolder(string path, string folder)
+        {
+            string root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(path).StartsWith(root, StringComparison.Ordinal);
+        }
         #region Process Received Data from TCP Server
 
         private void ProcessVitalsMessage(TCPServerConnection tcpServerConnectionIn, byte[] receivedData, int receivedDataLength)   //a vitals message from a client to the server
@@ -589,7 +601,7 @@ namespace AlvaZo
                         string hardDiskFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + trimmedFilename + fileType;
                         byte[] fileData = new byte[(int)dataContentsLength];
                         Array.Copy(receivedData, (int)TCPServerProcessing.MessageLocation.MESSAGE_DATA + dataFileNameLength + 5, fileData, 0, dataContentsLength);
-                        bSuccessfulSaveOperation = DatFileIO.SaveRawData(fileData, hardDiskFile);
+                        bSuccessfulSaveOperation = IsInsideFolder(hardDiskFile, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId) && DatFileIO.SaveRawData(fileData, hardDiskFile);
                         if(bSuccessfulSaveOperation)
                         {
                             requestOrResponse = 1;
@@ -657,7 +669,7 @@ namespace AlvaZo
 
                         if (!File.Exists(dataFile))
                         {
-                            dataFile = Program.COMMON_SERVER_ARCHIVED_PATH + filenameOnly; //check if it's in archived.
+                            dataFile = Program.COMMON_SERVER_ARCHIVED_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly; //check if it's in archived.
                             if (!File.Exists(dataFile))
                             {
                                 bFileFound = false;
@@ -716,10 +728,12 @@ namespace AlvaZo
                 int bytesRead = 0;
 
                 string dataFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly;
+                if (!IsInsideFolder(dataFile, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId))
+                    return;
 
                 if (!File.Exists(dataFile))
                 {
-                    dataFile = Program.COMMON_SERVER_ARCHIVED_PATH + filenameOnly; //check if it's in archived.
+                    dataFile = Program.COMMON_SERVER_ARCHIVED_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly; //check if it's in archived.
                     if (!File.Exists(dataFile))
                     {
                         bFileFound = false;
@@ -957,6 +971,8 @@ namespace AlvaZo
 
                 string snapshotFilePath = request.Archived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
                 string hreFile = snapshotFilePath + tcpServerConnectionIn.organizationId + "/" + request.Uiid + ".hre";
+                if (!IsInsideFolder(hreFile, snapshotFilePath + tcpServerConnectionIn.organizationId))
+                    return;
 
                 long hreSize = FileIO.GetFileSize(hreFile);
                 uint totalSlots = (uint)(hreSize / (10 * dataBlockSize));    //This is the max slots the ECG can report.
@@ -994,6 +1010,7 @@ namespace AlvaZo
                     {
                         response = new PrideTia.Protobufs.HighResEcgRequest();
                         long offset = ((request.Slot * 10) + i) * dataBlockSize;
+                        Array.Clear(data, 0, dataBlockSize);
 
                         lock (FileIO.INSTANCE.serverFileLock)
                         {
