@@ -82,7 +82,7 @@ namespace AlvaZo
             UIHelper.UpdateWaveformScrollBarValues(currentWvsmDevice.dsn, waveformScrollBar, true);
 
             ecgScaleLabel.Text = UIHelper.UpdateEcgScaleLabel(currentWvsmDevice.ecgWaveScale);
-            co2ScaleLabel.Text = UIHelper.UpdateCO2ScaleLabel(ref currentWvsmDevice.co2WaveScale, 0, false);
+            co2ScaleLabel.Text = UIHelper.UpdateCO2ScaleLabel(ref currentWvsmDevice.co2WaveScale, currentWvsmDevice.co2Units, false);
             UIHelper.UpdateEcgZoomButtons(currentWvsmDevice.ecgWaveScale, zoomOutButton, zoomInButton, true);
 
             jumperCount = 0;
