@@ -305,7 +305,12 @@ namespace AlvaZo
                     {
                         if (!patFile.patientId.Equals(patFileIn.patientId))
                         {//if the patient ID has been changed then change it on the Master ID LIST too
-                            MasterIdFileIO.INSTANCE.MasterIdListEntryPatientChangeId(organizationIdIn, patFile.patientId, patFileIn.patientId);
+                            if (MasterIdFileIO.INSTANCE.GetMasterIdListEntry(organizationIdIn, patFileIn.patientId) != null ||
+                                !MasterIdFileIO.INSTANCE.MasterIdListEntryPatientChangeId(organizationIdIn, patFile.patientId, patFileIn.patientId))
+                            {
+                                Log.WriteErrorLogEntry("Failed to set patient info for: " + patFilePath);
+                                return false;
+                            }
                         }
                         patFile.patientId = patFileIn.patientId;
                     }
@@ -481,10 +486,10 @@ namespace AlvaZo
                             string patFile = Path.GetFileName(mle.patFilePath);
                             string patFilePath = destBaseString + patFile;
 
-                            ArchiveUnarchiveNfoFiles(patFilePath, destBaseString);
+                            success = ArchiveUnarchiveNfoFiles(patFilePath, destBaseString);
 
                             //change master ID list entry paths
-                            success = MasterIdFileIO.INSTANCE.EditMasterIdListEntry(organizationIdIn, patientId, patFilePath, archiving, true);
+                            success = success && MasterIdFileIO.INSTANCE.EditMasterIdListEntry(organizationIdIn, patientId, patFilePath, archiving, true);
                             if (success)
                             {
                                 //remove old files
@@ -869,7 +874,7 @@ namespace AlvaZo
             lock (FileIO.INSTANCE.serverFileLock)
             {
                 List<string> nfoFileList = GetNfoFileList(patFilePath);
-                if (nfoFileList != null)
+                if (nfoFileList != null && GetPatFile(patFilePath) != null)
                 {
                     bool success;
                     bool failed = false;
@@ -884,6 +889,11 @@ namespace AlvaZo
                                 failed = true;
                                 break;
                             }
+                        }
+                        else if (File.Exists(nfoFilePath))
+                        {
+                            failed = true;
+                            break;
                         }
                     }
                     if (failed)
