@@ -183,7 +183,10 @@ namespace AlvaZo
         {
             try
             {
-                this.receivedData.Enqueue(dataIn);
+                lock (this.receivedData)
+                {
+                    this.receivedData.Enqueue(dataIn);
+                }
             }
             catch
             {
@@ -206,7 +209,11 @@ namespace AlvaZo
                 {
                     try
                     {
-                        ReceivedData rd = receivedData.Dequeue();
+                        ReceivedData rd;
+                        lock (receivedData)
+                        {
+                            rd = receivedData.Dequeue();
+                        }
                         ProcessWvsmUdpData(rd.frame, rd.inputSource);
                     }
                     catch
@@ -694,6 +701,7 @@ namespace AlvaZo
                                                 errorOccurred = true;
                                                 break;
                                             }
+                                            continue;
                                         }
 
                                         if (readResult == 0)
@@ -710,6 +718,8 @@ namespace AlvaZo
                                         bytesRead += RoundBytesReadToNearestWvsmPacketCount(readResult);
                                         totalRead += readResult;
                                         totalMemberLength -= readResult;
+                                        if (totalMemberLength > 0)
+                                        { continue; }
                                         Frame frame = null;
                                         try
                                         {
