@@ -95,7 +95,7 @@ namespace AlvaZo
             {
                 if (trendList.Count < insertionIndex)
                 {
-                    for (int insertionIndexIterator = 0; insertionIndexIterator < insertionIndex; insertionIndexIterator++)
+                    for (int insertionIndexIterator = trendList.Count; insertionIndexIterator < insertionIndex; insertionIndexIterator++)
                     {
                         trendList.Add(new TrendPoint());
                     }
@@ -344,7 +344,7 @@ namespace AlvaZo
 
                 // find the first valid: left to right
                 int lastIndex = 0;
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < TrendData.TREND_POINTS; i++)
                 {
                     if (displayBuffer[i].isValid == TrendData.SAMPLE_VALID)
                     {
