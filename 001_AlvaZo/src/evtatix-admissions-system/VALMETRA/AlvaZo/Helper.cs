@@ -330,7 +330,7 @@ namespace AlvaZo {
 		//Return nonce
 		internal static ulong GetNonce() {
 			byte[] iv = Encryption.GenerateIV(8);
-			ulong nonce = (ulong)(iv[0] | iv[1] << 8 | iv[2] << 16 | iv[3] << 24 | iv[4] | iv[5] << 8 | iv[6] << 16 | iv[7] << 24);
+			ulong nonce = (ulong)iv[0] | (ulong)iv[1] << 8 | (ulong)iv[2] << 16 | (ulong)iv[3] << 24 | (ulong)iv[4] << 32 | (ulong)iv[5] << 40 | (ulong)iv[6] << 48 | (ulong)iv[7] << 56;
 
 			return nonce;
 		}
