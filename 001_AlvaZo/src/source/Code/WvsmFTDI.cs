@@ -376,7 +376,9 @@ namespace AlvaZo
                             }
                             foreach (WvsmFtdiEntry entry in removeWvsmFtdiEntryList)
                             {
-                                WvsmFtdiList.Remove(entry);
+                                entry.shouldClose = true;
+                                entry.writeEventWaitHandle.Set();
+                                entry.readEventWaitHandle.Set();
                             }
                         }
 
@@ -488,7 +490,7 @@ namespace AlvaZo
                         thisEntry.shouldClose = true;
                         break;
                     }
-                    for (int i = thisEntry.sendList.Count - 1; i >= 0; --i)
+                    for (int i = 0; i < thisEntry.sendList.Count; )
                     {
                         byte[] buffer = thisEntry.sendList.ElementAt(i);
                         try
