@@ -1418,7 +1418,7 @@ namespace AlvaZo
 
                         ValidateTrendData(spo2Trend, SPO2_TREND, readBuffer[0x1D], readBuffer[0x17]);
                         ValidateTrendData(hrTrend, HRPR_TREND, readBuffer[0x1D], readBuffer[0x17]);
-                        ValidateBpTrendData(bpTrend, bpStatus);
+                        ValidateBpTrendData(bpTrend, readBuffer[0x20]);
                         ValidateMinicapTrendData(etco2Trend, ETCO2_TREND, readBuffer[0x7], readBuffer[0x2C]);
                         ValidateMinicapTrendData(fico2Trend, FICO2_TREND, readBuffer[0x7], readBuffer[0x2C]);
                         ValidateMinicapTrendData(respTrend, RESP_TREND, readBuffer[0x7], readBuffer[0x2C]);
