@@ -107,7 +107,11 @@ namespace AlvaZo
                 {
                     try
                     {
-                        ReceivedManagerData receivedData = this.receivedData.Dequeue();
+                        ReceivedManagerData receivedData;
+                        lock (this.receivedData)
+                        {
+                            receivedData = this.receivedData.Dequeue();
+                        }
                         if (receivedData.data != null)
                         {
                             ProcessPatientMessage(receivedData.tcpServerConnection, receivedData.data, receivedData.data.Length);
@@ -130,7 +134,10 @@ namespace AlvaZo
 
         internal void AddReceivedData(ReceivedManagerData dataIn)
         {
-           receivedData.Enqueue(dataIn);
+           lock (receivedData)
+           {
+               receivedData.Enqueue(dataIn);
+           }
         }
 
         internal void SignalProcessDataThread()
@@ -274,7 +281,7 @@ namespace AlvaZo
                                 }
                             }
                             
-                            int patientEntryTotalLength = (firstName.Length + middleName.Length + lastName.Length + masterIdEntry.patientId.Length + 4);
+                            int patientEntryTotalLength = (Encoding.UTF8.GetByteCount(firstName) + Encoding.UTF8.GetByteCount(middleName) + Encoding.UTF8.GetByteCount(lastName) + Encoding.UTF8.GetByteCount(masterIdEntry.patientId) + 4);
 
                             if (patientsInList == 0xff || ((totalLength + patientEntryTotalLength) >= 64512))
                             {
@@ -293,16 +300,16 @@ namespace AlvaZo
                                 for (int count2 = 0; count2 < patientsInList; count2++)
                                 {
                                     PatientEntry nextEntry = patientEntries.ElementAt(count2);
-                                    patientListBuffer2[lengthCount] = (byte)nextEntry.firstName.Length;
+                                    patientListBuffer2[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.firstName);
                                     lengthCount++;
 
-                                    patientListBuffer2[lengthCount] = (byte)nextEntry.middleName.Length;
+                                    patientListBuffer2[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.middleName);
                                     lengthCount++;
 
-                                    patientListBuffer2[lengthCount] = (byte)nextEntry.lastName.Length;
+                                    patientListBuffer2[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.lastName);
                                     lengthCount++;
 
-                                    patientListBuffer2[lengthCount] = (byte)nextEntry.patientID.Length;
+                                    patientListBuffer2[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.patientID);
                                     lengthCount++;
 
                                     byte[] firstNameBytes = Encoding.UTF8.GetBytes(nextEntry.firstName);
@@ -364,16 +371,16 @@ namespace AlvaZo
                             for (int count = 0; count < patientsInList; count++)
                             {
                                 PatientEntry nextEntry = patientEntries.ElementAt(count);
-                                patientListEntries[lengthCount] = (byte)nextEntry.firstName.Length;
+                                patientListEntries[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.firstName);
                                 lengthCount++;
 
-                                patientListEntries[lengthCount] = (byte)nextEntry.middleName.Length;
+                                patientListEntries[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.middleName);
                                 lengthCount++;
 
-                                patientListEntries[lengthCount] = (byte)nextEntry.lastName.Length;
+                                patientListEntries[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.lastName);
                                 lengthCount++;
 
-                                patientListEntries[lengthCount] = (byte)nextEntry.patientID.Length;
+                                patientListEntries[lengthCount] = (byte)Encoding.UTF8.GetByteCount(nextEntry.patientID);
                                 lengthCount++;
 
                                 byte[] firstNameBytes = Encoding.UTF8.GetBytes(nextEntry.firstName);
@@ -427,6 +434,10 @@ namespace AlvaZo
                         string fileName = Encoding.UTF8.GetString(receivedData, 5 + patientIdLength, fileNameLength);
 
                         string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName + ".nfo";
+                        if (!IsInsideDirectory(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId, path))
+                        {
+                            return;
+                        }
 
                         byte setIdResult = PatFileIO.SetPatientID(tcpServerConnectionIn.organizationId, path, patientID);
 
@@ -793,7 +804,7 @@ namespace AlvaZo
                     {
                         string fileName = Encoding.UTF8.GetString(receivedData, 4, fileNameLength);
                         string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName + ".nfo";
-                        if (File.Exists(path))
+                        if (IsInsideDirectory(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId, path) && File.Exists(path))
                         {
                             fileExists = true;
                             string fileNamePath = NfoFileIO.GetNfoFilePatFilePath(path);
@@ -987,10 +998,10 @@ namespace AlvaZo
                     {
                         string fileName = Encoding.UTF8.GetString(receivedData, 4, fileNameLength);
                         string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName;
-                        if (!File.Exists(path))
+                        if (!IsInsideDirectory(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId, path) || !File.Exists(path))
                         {
-                            path = Program.COMMON_SERVER_ARCHIVED_PATH + fileName;
-                            if (!File.Exists(path))
+                            path = Program.COMMON_SERVER_ARCHIVED_PATH + tcpServerConnectionIn.organizationId + "/" + fileName;
+                            if (!IsInsideDirectory(Program.COMMON_SERVER_ARCHIVED_PATH + tcpServerConnectionIn.organizationId, path) || !File.Exists(path))
                             {
                                 gotAFile = false;
                             }
@@ -1540,7 +1551,7 @@ namespace AlvaZo
                 string directory = command.IsArchived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
                 string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "/" + dataFileName;
 
-                if (string.IsNullOrWhiteSpace(nfoFilePath) || !File.Exists(nfoFilePath))
+                if (string.IsNullOrWhiteSpace(nfoFilePath) || !IsInsideDirectory(directory + tcpServerConnectionIn.organizationId, nfoFilePath) || !File.Exists(nfoFilePath))
                 {
                     return;
                 }
@@ -1558,6 +1569,15 @@ namespace AlvaZo
             {
                 Log.WriteErrorLogEntry("ProcessSetNfoFileTimeMessage fail");
             }
+        }
+        private static bool IsInsideDirectory(string directory, string path)
+        {
+            string root = Path.GetFullPath(directory);
+            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                root += Path.DirectorySeparatorChar;
+            }
+            return Path.GetFullPath(path).StartsWith(root, StringComparison.Ordinal);
         }
         #endregion Private_Methods
 
