@@ -138,7 +138,16 @@ namespace AlvaZo
                     bytesReadCount = 0;
                     count = 0x38;
 
-                    tcpStream.ReadTimeout = RESPONSE_TIMEOUT * 1000;
+                    try
+                    {
+                        tcpStream.ReadTimeout = RESPONSE_TIMEOUT * 1000;
+                    }
+                    catch
+                    {
+                        shouldClose = true;
+                        wasDisconnected = true;
+                        break;
+                    }
 
                     // Read the framing packet
                     while (count > 0)
@@ -318,7 +327,10 @@ namespace AlvaZo
         {
             if (bufferIn != null)
             {
-                sendList.Add(bufferIn);
+                lock (sendListLock)
+                {
+                    sendList.Add(bufferIn);
+                }
                 writeEventWaitHandle.Set();
             }
         }
@@ -462,12 +474,12 @@ namespace AlvaZo
 
                             tcpStream = tcpClient.GetStream();
 
-                            readyToReadEventWaitHandle.Set();
-                            readyToWriteEventWaitHandle.Set();
-
-                            connectedToServer = true;
                             readFinished = false;
                             writeFinished = false;
+                            connectedToServer = true;
+
+                            readyToReadEventWaitHandle.Set();
+                            readyToWriteEventWaitHandle.Set();
 
                             lastReceivedTimeStamp = DateTime.Now;
                         }
