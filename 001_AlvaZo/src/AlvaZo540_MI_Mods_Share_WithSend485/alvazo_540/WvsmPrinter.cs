@@ -62,6 +62,7 @@ namespace AlvaZo
         protected override void OnBeginPrint(PrintEventArgs e)
         {
             base.OnBeginPrint(e);
+            Refresh(currentWvsmDevice);
             page = 0;
 
             printedTrends = false;
@@ -236,6 +237,10 @@ namespace AlvaZo
                         printedTrends = true;
                         break;
                     }
+                }
+                if (currentTrendIndex == currentWvsmDevice.historicalPoints.Count)
+                {
+                    printedTrends = true;
                 }
 
                 cursor.Y -= 5;
