@@ -395,7 +395,6 @@ namespace AlvaZo
                             entry.writeEventWaitHandle.Set();
                             entry.readEventWaitHandle.Set();
                         }
-                        this.WvsmFtdiList.Clear();
                     }
                 }
 
