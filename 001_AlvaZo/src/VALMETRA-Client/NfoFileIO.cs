@@ -127,7 +127,7 @@ namespace AlvaZo
                     {
                         if (nfoFile.locked)
                         {
-                            TimeSpan lastUploadSpan = DateTime.Now.Subtract(nfoFile.uploadTimeStamp);
+                            TimeSpan lastUploadSpan = DateTime.Now.Subtract(nfoFile.uploadTimeStamp > nfoFile.lockTimeStamp ? nfoFile.uploadTimeStamp : nfoFile.lockTimeStamp);
                             if (lastUploadSpan.TotalMinutes > minutesIn)
                             {
                                 nfoFile.locked = false;
