@@ -148,6 +148,10 @@ namespace AlvaZo
             {
                 rows = new List<WiCapHistoricalTrendRow>();
             }
+            foreach (WiCapHistoricalTrendRow oldRow in rows)
+            {
+                oldRow.Dispose();
+            }
 
             rows.Clear();                                                       // clear all rows
 
