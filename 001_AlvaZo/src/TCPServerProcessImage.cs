@@ -159,7 +159,7 @@ namespace AlvaZo
                         string masterId = System.Text.Encoding.UTF8.GetString(receivedData, 4, masterIdLength);
                         string nfoFilePath = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + masterId + ".nfo";
 
-                        if (File.Exists(nfoFilePath))
+                        if (IsPlainFileName(masterId) && File.Exists(nfoFilePath))
                         {
                             NfoFile nfoFileContents = NfoFileIO.GetNfoFile(nfoFilePath);
                             if (nfoFileContents != null)
@@ -420,7 +420,7 @@ namespace AlvaZo
                     string jpgFilePathForDelete = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + jpgFilePath;
                     if (archiveOnly)
                     {
-                        jpgFilePathForDelete = Program.COMMON_SERVER_ARCHIVED_PATH + jpgFilePath;
+                        jpgFilePathForDelete = Program.COMMON_SERVER_ARCHIVED_PATH + "/" + tcpServerConnectionIn.organizationId + "/" + jpgFilePath;
                     }
                     byte uniqueInstanceIdLength = receivedData[6];
                     string uniqueInstanceId = System.Text.Encoding.UTF8.GetString(receivedData, labelLength + 7, uniqueInstanceIdLength);
