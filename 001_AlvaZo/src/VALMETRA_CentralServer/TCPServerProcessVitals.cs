@@ -234,7 +234,7 @@ namespace AlvaZo
                         string deviceNumberOnly = System.Text.Encoding.UTF8.GetString(filename, 0, filenameLength);
                         string fileToLock = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + deviceNumberOnly + ".nfo";
                         bool loggedOn = false;
-                        int result = NfoFileIO.GetNfoFileLock(fileToLock, deviceNumber, tcpServerConnectionIn.connectionID, true, ref loggedOn );
+                        int result = IsInsideFolder(fileToLock, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId) ? NfoFileIO.GetNfoFileLock(fileToLock, deviceNumber, tcpServerConnectionIn.connectionID, true, ref loggedOn ) : 0;
                         if (result == 1)
                         {
                             requestOrResponse = 1; // yes, got the lock
@@ -361,7 +361,7 @@ namespace AlvaZo
                         uint vitalsRunId = (uint)receivedData[7]; vitalsRunId <<= 8;
                         vitalsRunId |= (uint)receivedData[8];
 
-                        if (vitalsRunId != 0)
+                        if (vitalsRunId != 0 && IsInsideFolder(hardDiskFile, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId))
                         {
                             bool loggedOn = false;
                             if (NfoFileIO.GetNfoFileLock(hardDiskFile + ".nfo", 255, tcpServerConnectionIn.connectionID, false, ref loggedOn ) == 0)
@@ -666,6 +666,8 @@ namespace AlvaZo
                         string filenameOnly = System.Text.Encoding.UTF8.GetString(filenameArray, 0, filenameLength);
 
                         string dataFile = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + filenameOnly;
+                        if (!IsInsideFolder(dataFile, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId))
+                            return;
 
                         if (!File.Exists(dataFile))
                         {
@@ -909,6 +911,8 @@ namespace AlvaZo
 
                 string snapshotFilePath = request.Archived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
                 string filename = snapshotFilePath + tcpServerConnectionIn.organizationId + "/" + request.Uiid + ".snp";
+                if (!IsInsideFolder(filename, snapshotFilePath + tcpServerConnectionIn.organizationId))
+                    return;
                 if (!File.Exists(filename))
                 {
                     status = 1;
