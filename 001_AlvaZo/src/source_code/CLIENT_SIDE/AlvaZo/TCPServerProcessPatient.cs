@@ -519,7 +519,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.givenNames.Count > 0 && !string.IsNullOrWhiteSpace(lastName.givenNames[0]))
                                 {
                                     string firstName = lastName.givenNames[0];
-                                    int firstNameLength = firstName.Length;
+                                    int firstNameLength = Encoding.UTF8.GetByteCount(firstName);
 
                                     byte[] firstNameResults = new byte[2 + firstNameLength];
                                     firstNameResults[0] = (byte)firstNameLength;
@@ -533,7 +533,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.givenNames.Count > 1)
                                 {
                                     string middleName = lastName.CreateMiddleNameString();
-                                    int middleNameLength = middleName.Length;
+                                    int middleNameLength = Encoding.UTF8.GetByteCount(middleName);
 
                                     byte[] middleNameResults = new byte[2 + middleNameLength];
                                     middleNameResults[0] = (byte)middleNameLength;
@@ -547,7 +547,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.familyNames.Count > 0 && !string.IsNullOrWhiteSpace(lastName.familyNames[0]))
                                 {
                                     string lastsName = lastName.familyNames[0];
-                                    int lastNameLength = lastsName.Length;
+                                    int lastNameLength = Encoding.UTF8.GetByteCount(lastsName);
 
                                     byte[] lastNameResults = new byte[2 + lastNameLength];
                                     lastNameResults[0] = (byte)lastNameLength;
@@ -639,7 +639,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.givenNames.Count > 0 && !string.IsNullOrWhiteSpace(lastName.givenNames[0]))
                                 {
                                     string firstName = lastName.givenNames[0];
-                                    int firstNameLength = firstName.Length;
+                                    int firstNameLength = Encoding.UTF8.GetByteCount(firstName);
 
                                     byte[] firstNameResults = new byte[2 + firstNameLength];
                                     firstNameResults[0] = (byte)firstNameLength;
@@ -653,7 +653,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.givenNames.Count > 1)
                                 {
                                     string middleName = lastName.CreateMiddleNameString();
-                                    int middleNameLength = middleName.Length;
+                                    int middleNameLength = Encoding.UTF8.GetByteCount(middleName);
 
                                     byte[] middleNameResults = new byte[2 + middleNameLength];
                                     middleNameResults[0] = (byte)middleNameLength;
@@ -667,7 +667,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.familyNames.Count > 0 && !string.IsNullOrWhiteSpace(lastName.familyNames[0]))
                                 {
                                     string lastsName = lastName.familyNames[0];
-                                    int lastNameLength = lastsName.Length;
+                                    int lastNameLength = Encoding.UTF8.GetByteCount(lastsName);
 
                                     byte[] lastNameResults = new byte[2 + lastNameLength];
                                     lastNameResults[0] = (byte)lastNameLength;
@@ -813,7 +813,7 @@ namespace AlvaZo
                                 patientID = PatFileIO.GetPatientId(fileNamePath);
                                 if (patientID != null)
                                 {
-                                    patientIDLength = patientID.Length;
+                                    patientIDLength = Encoding.UTF8.GetByteCount(patientID);
                                     validPatienId = true;
                                 }
                             }
@@ -1150,7 +1150,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.givenNames.Count > 0 && !string.IsNullOrWhiteSpace(lastName.givenNames[0]))
                                 {
                                     string firstName = lastName.givenNames[0];
-                                    int firstNameLength = firstName.Length;
+                                    int firstNameLength = Encoding.UTF8.GetByteCount(firstName);
 
                                     byte[] firstNameResults = new byte[2 + firstNameLength];
                                     firstNameResults[0] = (byte)firstNameLength;
@@ -1164,7 +1164,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.givenNames.Count > 1)
                                 {
                                     string middleName = lastName.CreateMiddleNameString();
-                                    int middleNameLength = middleName.Length;
+                                    int middleNameLength = Encoding.UTF8.GetByteCount(middleName);
 
                                     byte[] middleNameResults = new byte[2 + middleNameLength];
                                     middleNameResults[0] = (byte)middleNameLength;
@@ -1178,7 +1178,7 @@ namespace AlvaZo
                                 if (lastName != null && lastName.familyNames.Count > 0 && !string.IsNullOrWhiteSpace(lastName.familyNames[0]))
                                 {
                                     string lastsName = lastName.familyNames[0];
-                                    int lastNameLength = lastsName.Length;
+                                    int lastNameLength = Encoding.UTF8.GetByteCount(lastsName);
 
                                     byte[] lastNameResults = new byte[2 + lastNameLength];
                                     lastNameResults[0] = (byte)lastNameLength;
@@ -1511,7 +1511,7 @@ namespace AlvaZo
                 string directory = command.IsArchived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
                 string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "/" + dataFileName;
 
-                if (string.IsNullOrWhiteSpace(nfoFilePath) || !File.Exists(nfoFilePath))
+                if (string.IsNullOrWhiteSpace(nfoFilePath) || !IsInsideDirectory(directory + tcpServerConnectionIn.organizationId, nfoFilePath) || !File.Exists(nfoFilePath))
                 {
                     return;
                 }
