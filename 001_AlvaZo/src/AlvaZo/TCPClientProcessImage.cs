@@ -139,8 +139,8 @@ namespace AlvaZo
 
             try {
 
-                int fileNameLength = fileName.Length;
-                int contactIdLength = currentPatient.patientID.Length;
+                int fileNameLength = Encoding.UTF8.GetByteCount(fileName);
+                int contactIdLength = Encoding.UTF8.GetByteCount(currentPatient.patientID);
                 int imageDeleteLength = fileNameLength + contactIdLength + 3;
 
                 byte[] data = new byte[imageDeleteLength];
@@ -162,8 +162,8 @@ namespace AlvaZo
 
             try {
 
-                uint fileNameLength = (uint)fileName.Length;
-                int contactIdLength = currentPatient.patientID.Length;
+                uint fileNameLength = (uint)Encoding.UTF8.GetByteCount(fileName);
+                int contactIdLength = Encoding.UTF8.GetByteCount(currentPatient.patientID);
                 int imageDeleteLength = (int)fileNameLength + contactIdLength + 5;
 
                 byte[] data = new byte[imageDeleteLength];
@@ -186,7 +186,7 @@ namespace AlvaZo
         static internal void CreateAndSendImageLabelRequestWithUniqueInstanceIdMessage(string fileName, Device deviceIn) {
             try {
 
-                uint fileNameLength = (uint)fileName.Length;
+                uint fileNameLength = (uint)Encoding.UTF8.GetByteCount(fileName);
                 int uniqueInstanceIdLength = deviceIn.uniqueInstanceId.Length;
                 int imageDeleteLength = (int)fileNameLength + uniqueInstanceIdLength + 4;
 
