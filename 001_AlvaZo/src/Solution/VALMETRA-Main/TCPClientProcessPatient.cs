@@ -147,14 +147,14 @@ namespace AlvaZo
                     return;
                 }
 
-                int patientIdLength = patientID.Length;
+                int patientIdLength = Encoding.UTF8.GetByteCount(patientID);
                 int messageLength = patientIdLength + 4;
                 byte[] messageToSend = new byte[messageLength];
                 messageToSend[0] = GET_PATIENT_INFO_NO_DEVICE;
                 messageToSend[1] = Convert.ToByte(archivedIn);
                 messageToSend[2] = (byte)patientIdLength;
 
-                Array.Copy(Encoding.UTF8.GetBytes(patientID), 0, messageToSend, 4, patientID.Length);
+                Array.Copy(Encoding.UTF8.GetBytes(patientID), 0, messageToSend, 4, patientIdLength);
 
                 TCPClientProcessing.CreateAndSendMessage(2, messageToSend);
             }
@@ -168,7 +168,7 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLength = patientId.Length;
+                int patientIdLength = Encoding.UTF8.GetByteCount(patientId);
                 int messageLength = patientIdLength + 3;
                 byte[] messageToSend = new byte[messageLength];
                 messageToSend[0] = GET_HISTORICAL_PATIENT_INFO;
@@ -263,7 +263,7 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLength = patientIdIn.Length;
+                int patientIdLength = Encoding.UTF8.GetByteCount(patientIdIn);
 
                 byte[] patientIdBytes = Encoding.UTF8.GetBytes(patientIdIn);
 
@@ -276,7 +276,7 @@ namespace AlvaZo
 
                 if (setPatientInfo.firstName != null)
                 {
-                    int firstNameLen = setPatientInfo.firstName.Length;
+                    int firstNameLen = Encoding.UTF8.GetByteCount(setPatientInfo.firstName);
                     if (firstNameLen > 0)
                     {
                         byte[] msg1 = new byte[0];
@@ -290,7 +290,7 @@ namespace AlvaZo
 
                 if (setPatientInfo.middleName != null)
                 {
-                    int middleNameLen = setPatientInfo.middleName.Length;
+                    int middleNameLen = Encoding.UTF8.GetByteCount(setPatientInfo.middleName);
                     if (middleNameLen > 0)
                     {
                         byte[] msg2 = new byte[0];
@@ -304,7 +304,7 @@ namespace AlvaZo
 
                 if (setPatientInfo.lastName != null)
                 {
-                    int lastNameLen = setPatientInfo.lastName.Length;
+                    int lastNameLen = Encoding.UTF8.GetByteCount(setPatientInfo.lastName);
 
                     if (lastNameLen > 0)
                     {
@@ -361,7 +361,7 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLength = patientId.Length;
+                int patientIdLength = Encoding.UTF8.GetByteCount(patientId);
                 byte[] patientIdBytes = Encoding.UTF8.GetBytes(patientId);
                 int messageLength = patientIdLength + 2;
                 byte[] messageToSend = new byte[messageLength];
@@ -380,7 +380,7 @@ namespace AlvaZo
         {
             try
             {
-                int fileNameLength = fileName.Length;
+                int fileNameLength = Encoding.UTF8.GetByteCount(fileName);
                 byte[] fileNameBytes = Encoding.UTF8.GetBytes(fileName);
                 int messageLength = fileNameLength + 2;
                 byte[] messageToSend = new byte[messageLength];
@@ -399,7 +399,7 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLength = patientId.Length;
+                int patientIdLength = Encoding.UTF8.GetByteCount(patientId);
                 int messageLength = patientIdLength + 3;
                 byte[] messageToSend = new byte[messageLength];
                 messageToSend[0] = ARCHIVE_PATIENT;
@@ -419,8 +419,8 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLen = patientId.Length;
-                int newPatientIdLen = newPatientId.Length;
+                int patientIdLen = Encoding.UTF8.GetByteCount(patientId);
+                int newPatientIdLen = Encoding.UTF8.GetByteCount(newPatientId);
                 int messageLength = patientIdLen + newPatientIdLen + 3;
                 byte[] messageToSend = new byte[messageLength];
                 messageToSend[0] = CHANGE_PATIENT_ID;
@@ -442,8 +442,8 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLen = patientId.Length;
-                int newPatientIdLen = newPatientId.Length;
+                int patientIdLen = Encoding.UTF8.GetByteCount(patientId);
+                int newPatientIdLen = Encoding.UTF8.GetByteCount(newPatientId);
                 int instanceIdLen = deviceIn.uniqueInstanceId.Length;
                 int messageLength = instanceIdLen + patientIdLen + newPatientIdLen + 4;
                 byte[] messageToSend = new byte[messageLength];
@@ -468,8 +468,8 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLen = patientId.Length;
-                int newPatientIdLen = newPatientId.Length;
+                int patientIdLen = Encoding.UTF8.GetByteCount(patientId);
+                int newPatientIdLen = Encoding.UTF8.GetByteCount(newPatientId);
                 int messageLength = patientIdLen + newPatientIdLen + 3;
                 byte[] messageToSend = new byte[messageLength];
                 messageToSend[0] = MERGE_PATIENTS;
@@ -491,7 +491,7 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLen = patientId.Length;
+                int patientIdLen = Encoding.UTF8.GetByteCount(patientId);
                 int messageLength = patientIdLen + 3;
                 byte[] messageToSend = new byte[messageLength];
                 messageToSend[0] = DELETE_PATIENT;
@@ -510,8 +510,8 @@ namespace AlvaZo
         {
             try
             {
-                int patientIdLen = patientId.Length;
-                int uniqueIdLen = uniqueInstanceId.Length;
+                int patientIdLen = Encoding.UTF8.GetByteCount(patientId);
+                int uniqueIdLen = Encoding.UTF8.GetByteCount(uniqueInstanceId);
                 int messageLength = patientIdLen + uniqueIdLen + 3;
                 byte[] messageToSend = new byte[messageLength];
                 messageToSend[0] = ADD_PATIENT;
@@ -545,8 +545,8 @@ namespace AlvaZo
                     return;
                 }
 
-                int patientIdLength = patientId.Length;
-                int instanceIdLength = uniqueInstanceId.Length;
+                int patientIdLength = Encoding.UTF8.GetByteCount(patientId);
+                int instanceIdLength = Encoding.UTF8.GetByteCount(uniqueInstanceId);
 
                 byte[] messageToSend = new byte[0];
 
@@ -558,7 +558,7 @@ namespace AlvaZo
 
                 if (first != null)
                 {
-                    int firstNameLen = first.Length;
+                    int firstNameLen = Encoding.UTF8.GetByteCount(first);
                     if (firstNameLen > 0)
                     {
                         byte[] msg1 = new byte[0];
@@ -572,7 +572,7 @@ namespace AlvaZo
 
                 if (middle != null)
                 {
-                    int middleNameLen = middle.Length;
+                    int middleNameLen = Encoding.UTF8.GetByteCount(middle);
                     if (middleNameLen > 0)
                     {
                         byte[] msg2 = new byte[0];
@@ -586,7 +586,7 @@ namespace AlvaZo
 
                 if (last != null)
                 {
-                    int lastNameLen = last.Length;
+                    int lastNameLen = Encoding.UTF8.GetByteCount(last);
 
                     if (lastNameLen > 0)
                     {
