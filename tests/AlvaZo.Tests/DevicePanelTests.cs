@@ -104,5 +104,15 @@ namespace AlvaZo.Tests
                 Assert.Equal(new[] { "97", "60", "125/85", "---", "---", "---" }, values.Skip(1));
             }
         }
+
+        [Fact]
+        public void WvsmTrendsAfterALostTrendPacketEndWithTheLatestPoint()
+        {
+            WvsmDevice device = ReceivedDevice("R103", WvsmPacket("R103", 0, 70, 97, 125, 85), WvsmPacket("R103", 60, 75, 96, 125, 85));
+
+            Assert.Equal(3, device.spo2Trends.trendList.Count);    // 0 s, a placeholder for the lost 30 s, 60 s
+            Assert.Equal(96, device.spo2Trends.trendList[2].value);
+            Assert.Equal(75, device.hrPrTrends.trendList.Last().value);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -36,6 +37,33 @@ namespace AlvaZo.Tests
                 Assert.Equal("vitals", File.ReadAllText(dataFile));
                 Assert.Equal("archived patient", File.ReadAllText(archivedFile));
                 Assert.Equal(new[] { "archived", "bin", "data", "plugins" }, Directory.GetDirectories(Program.COMMON_SERVER_APP_FOLDER).Select(Path.GetFileName).OrderBy(n => n));
+            }
+            finally
+            {
+                Program.COMMON_SERVER_APP_FOLDER = managerFolder;
+                Program.COMMON_BACKUP_FOLDER = backupFolder;
+            }
+        }
+
+        [Fact]
+        public void RestoringFromAFileThatIsNotABackupLeavesTheManagersFilesInPlace()
+        {
+            string managerFolder = Program.COMMON_SERVER_APP_FOLDER, backupFolder = Program.COMMON_BACKUP_FOLDER;
+            try
+            {
+                Program.COMMON_SERVER_APP_FOLDER = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+                Program.COMMON_BACKUP_FOLDER = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+                Program.CreateServerDirectories();
+                Program.CreateBackupDirectory();
+                string dataFile = Program.COMMON_SERVER_DATA_PATH + "1946_00AB.dat", notABackup = Program.COMMON_BACKUP_FOLDER + "photos.zip";
+                File.WriteAllText(dataFile, "vitals");
+                File.WriteAllText(notABackup, "not a backup");
+
+                FileIO.INSTANCE.zipFileName = notABackup;
+                FileIO.INSTANCE.HandleRecoveryFromBackups(new BackgroundWorker { WorkerReportsProgress = true }, null);
+                Assert.True(File.Exists(dataFile), "the Manager's data file is gone");
+                Assert.Equal("vitals", File.ReadAllText(dataFile));
+                Assert.False(Directory.Exists(Program.COMMON_BACKUP_FOLDER + "InProgress"));
             }
             finally
             {

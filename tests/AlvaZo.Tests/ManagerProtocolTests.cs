@@ -56,6 +56,75 @@ namespace AlvaZo.Tests
         }
 
         [Fact]
+        public void ANonAsciiPatientIdSetByTheAgentIsReadBackWholeAndListed()
+        {
+            TestDevice device = LockedDeviceOfAnAuthenticatedAgent("TESTRUN2");
+
+            device.tcpClientConnection.setPatientId.patientId = "PATÉ-7";
+            device.tcpClientConnection.patientSetIdStatus = TCPClientConnection.S_ID_STATUS_SET_PATIENT_ID;
+            Assert.True(WaitFor(() => device.tcpClientConnection.patientSetIdStatus == TCPClientConnection.S_ID_STATUS_SET_PATIENT_ID_SUCCESS));
+
+            device.patientId = null;
+            device.tcpClientConnection.patientGetIdStatus = TCPClientConnection.G_ID_STATUS_GET_PATIENT_ID;
+            Assert.True(WaitFor(() => device.tcpClientConnection.patientGetIdStatus == TCPClientConnection.G_ID_STATUS_GET_PATIENT_ID_SUCCESS));
+            Assert.Equal("PATÉ-7", Encoding.UTF8.GetString(device.patientId));
+
+            TCPClientGlobals.INSTANCE.patientListReceived = false;
+            TCPClientProcessPatient.CreateAndSendGetPatientListMessage(new PatientListFilter());
+            Assert.True(WaitFor(() => TCPClientGlobals.INSTANCE.patientListReceived));
+            Assert.Contains("PATÉ-7", TCPClientGlobals.INSTANCE.patientListResponseQueue.Select(patient => patient.patientID));
+        }
+
+        [Fact]
+        public void AnImageOfMoreThan64KiBUploadedByTheAgentIsStoredWholeAtTheManager()
+        {
+            TestDevice device = LockedDeviceOfAnAuthenticatedAgent("TESTRUN3");
+            TCPClientConnection connection = device.tcpClientConnection;
+            byte[] image = new byte[70000];
+            new Random(1).NextBytes(image);
+
+            connection.uploadImageData = image;
+            connection.uploadImageLength = image.Length;
+            connection.uploadImageOffset = 0;
+            connection.uploadImageId = Encoding.UTF8.GetBytes("ABCDEFGH");
+            connection.uploadImageStatus = TCPClientConnection.S_IMAGE_STATUS_SEND_IMAGE_DATA;
+            TCPClient.INSTANCE.SignalTcpClientThread();
+            Assert.True(WaitFor(() => connection.uploadImageStatus == TCPClientConnection.S_IMAGE_STATUS_SEND_IMAGE_DATA_SUCCESS));
+
+            string stored = Directory.GetFiles(Program.COMMON_SERVER_DATA_PATH, "TESTRUN3_ABCDEFGH.jpg", SearchOption.AllDirectories).Single();
+            Assert.Equal(image.Length, new FileInfo(stored).Length);
+            Assert.Equal(image, File.ReadAllBytes(stored));
+        }
+
+        // An exception that none of the Manager's threads catches ends its process; under the test runner it only
+        // reaches this AppDomain's UnhandledException
+        [Fact]
+        public void ManagerWhoseSatellitePortIsInUseKeepsRunning()
+        {
+            StartManager();
+            SatelliteSettings satelliteSettings = SatelliteSettings.INSTANCE;
+            int satellitePort = SatelliteSettings.settings.serverPort;
+            TcpListener busy = new TcpListener(IPAddress.Any, 0);
+            busy.Start();
+            object unhandled = null;
+            UnhandledExceptionEventHandler onUnhandled = (sender, e) => unhandled = e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += onUnhandled;
+            try
+            {
+                SatelliteSettings.settings.serverPort = ((IPEndPoint)busy.LocalEndpoint).Port;
+                SatelliteHttpServer.INSTANCE.StartThreads();
+                Thread.Sleep(1000);
+                Assert.Null(unhandled);
+            }
+            finally
+            {
+                busy.Stop();
+                AppDomain.CurrentDomain.UnhandledException -= onUnhandled;
+                SatelliteSettings.settings.serverPort = satellitePort;
+            }
+        }
+
+        [Fact]
         public void ManagerRefusesAWrongPasswordAnswersKeepAliveAndDropsFramesWithABadHmacOrCrc()
         {
             StartManager();
@@ -121,6 +190,24 @@ namespace AlvaZo.Tests
                 agent.tcpAuthenticationKey = Encryption.PassphraseToByteArray("password", 8);
                 CombinedServerSettingsDialog.passwordChanged = false;
             }
+        }
+
+        // A device added to the Agent, once the Agent is authenticated, whose upload lock has made its .nfo file at the Manager
+        private static TestDevice LockedDeviceOfAnAuthenticatedAgent(string uniqueInstanceId)
+        {
+            StartManager();
+            TestDevice device = new TestDevice(uniqueInstanceId);
+            lock (DeviceContainer.INSTANCE.deviceListLock)
+            {
+                DeviceContainer.INSTANCE.deviceList.Add(device);
+            }
+
+            TCPClientSettings.settings.useTcpServer = true;
+            Assert.True(WaitFor(() => TCPClient.INSTANCE.isAuthenticated));
+
+            TCPClientProcessVitals.CreateAndSendVitalsGetLockMessage(device);
+            Assert.True(WaitFor(() => device.tcpClientConnection.lockAcquired));
+            return device;
         }
 
         private static void Send(NetworkStream stream, int messageType, byte[] data)
