@@ -1098,9 +1098,9 @@ namespace AlvaZo {
             dataPoint = temp;
 
             //HANDLE BASELINE
-            if(baseline == (byte)WvsmDevice.VoltingaBaseline.Baseline1)
+            if(baseline == (byte)WvsmDevice.EcgBaseline.Baseline1)
                 dataPoint += (panelHeight * 0.27f);
-            else if(baseline == (byte)WvsmDevice.VoltingaBaseline.Baseline2)
+            else if(baseline == (byte)WvsmDevice.EcgBaseline.Baseline2)
                 dataPoint += (panelHeight * 0.52f);
             else
                 dataPoint += (panelHeight * 0.77f);

@@ -90,7 +90,7 @@ namespace AlvaZo
         internal enum BloodPressureState : uint { NotTaking = 0 }
         internal enum WaveScale : byte { Scale1 = 1, Scale2, Scale3, Scale4, Scale5, Scale6, Scale7 }
         internal enum GainControl : byte { LowGain = 0 }
-        internal enum VoltingaBaseline : byte { Baseline1 = 0, Baseline2 = 1 }
+        internal enum EcgBaseline : byte { Baseline1 = 0, Baseline2 = 1 }
 
 		internal float[] ecgCircleBuffer;
         internal float[] ecgDrawBuffer;
