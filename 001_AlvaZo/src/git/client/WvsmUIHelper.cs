@@ -1048,10 +1048,10 @@ namespace AlvaZo {
                                                  int baseline, int ecgGainControl) {
 
             float mmPerMv;
-            float idealVoltignaGain = 216.0f;
+            float idealEcgGain = 216.0f;
 
             if (ecgGainControl == (byte)WvsmDevice.GainControl.LowGain) {
-                idealVoltignaGain = 998.0f;
+                idealEcgGain = 998.0f;
             }
 
             switch(ecgWaveScale) {
@@ -1093,7 +1093,7 @@ namespace AlvaZo {
             temp *= 3.3f;
             temp /= 4096.0f;
             temp -= 1.2498f;
-            temp /= idealVoltignaGain;
+            temp /= idealEcgGain;
             temp *= (panelHeight / mmPerMv);
             dataPoint = temp;
 
