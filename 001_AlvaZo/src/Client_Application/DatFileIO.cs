@@ -454,16 +454,16 @@ namespace AlvaZo
 
         internal static void FillWicapQuickTrendBuffer(byte[] quickTrendBuffer, byte[] readBuffer, int index, uint dsn)
         {
-            byte propRelaySonsrNC, vitalsActive, expectedTemp;
+            byte co2Warning, vitalsActive, expectedTemp;
             int quickTrendIndex = index * 4;
 
             if(ValidateWicapDsnAndCrc(readBuffer, dsn) == 1)
             {
-                propRelaySonsrNC = (byte)(readBuffer[251] & 0b00000001);
+                co2Warning = (byte)(readBuffer[251] & 0b00000001);
                 vitalsActive = (byte)((readBuffer[251] & 0b10000000) >> 7);
                 expectedTemp = (readBuffer[15]);
 
-                if (readBuffer[11] == 0 && propRelaySonsrNC == 0)
+                if (readBuffer[11] == 0 && co2Warning == 0)
                 {
                     quickTrendBuffer[quickTrendIndex] = readBuffer[8];
                     quickTrendBuffer[quickTrendIndex + 1] = readBuffer[9];
