@@ -454,14 +454,14 @@ namespace AlvaZo
 
         internal static void FillWicapQuickTrendBuffer(byte[] quickTrendBuffer, byte[] readBuffer, int index, uint dsn)
         {
-            byte co2Warning, xpodWarning, expectedTemp;
+            byte co2Warning, xpodWarning, xpodDataValid;
             int quickTrendIndex = index * 4;
 
             if(ValidateWicapDsnAndCrc(readBuffer, dsn) == 1)
             {
                 co2Warning = (byte)(readBuffer[251] & 0b00000001);
                 xpodWarning = (byte)((readBuffer[251] & 0b10000000) >> 7);
-                expectedTemp = (readBuffer[15]);
+                xpodDataValid = (readBuffer[15]);
 
                 if (readBuffer[11] == 0 && co2Warning == 0)
                 {
@@ -474,7 +474,7 @@ namespace AlvaZo
                     quickTrendBuffer[quickTrendIndex + 1] = 255;
                 }
 
-                if (readBuffer[15] == 1 && xpodWarning == 0 && expectedTemp == 1)
+                if (readBuffer[15] == 1 && xpodWarning == 0 && xpodDataValid == 1)
                 {
                     quickTrendBuffer[quickTrendIndex + 2] = readBuffer[12];
                     quickTrendBuffer[quickTrendIndex + 3] = readBuffer[13];
