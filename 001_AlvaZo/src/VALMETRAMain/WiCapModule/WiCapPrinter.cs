@@ -280,18 +280,18 @@ namespace AlvaZo
                         break;
                     case 2: // CO2
 
-                        float sometemp2 = bufferIn[(int)index];
+                        float co2Point = bufferIn[(int)index];
 
-                        sometemp2 = UIHelper.ScaleSingleCO2DataPoint(currentWiCapDevice.co2WaveScale, 190, sometemp2);
+                        co2Point = UIHelper.ScaleSingleCO2DataPoint(currentWiCapDevice.co2WaveScale, 190, co2Point);
 
-                        if (sometemp2 > 189)
-                            sometemp2 = 189;
-                        sometemp2 = 189f - sometemp2;
+                        if (co2Point > 189)
+                            co2Point = 189;
+                        co2Point = 189f - co2Point;
 
-                        if (sometemp2 < 0)
-                            sometemp2 = 0;
+                        if (co2Point < 0)
+                            co2Point = 0;
 
-                        bufferOut[i] = sometemp2;
+                        bufferOut[i] = co2Point;
                         index += floatingSkipValue;
                         break;
                 }
