@@ -50,9 +50,9 @@ namespace AlvaZo
             receivedData = new Queue<ReceivedData>();
 
             processWaitHandle = new EventWaitHandle(false, EventResetMode.AutoReset);
-            Thread ProcessThreadWvsm = new Thread(ProcessThread);
-            ProcessThreadWvsm.IsBackground = true;
-            ProcessThreadWvsm.Start();
+            Thread processThread = new Thread(ProcessThread);
+            processThread.IsBackground = true;
+            processThread.Start();
         }
 
         internal static WiSyncIO INSTANCE
