@@ -1410,11 +1410,11 @@ namespace AlvaZo
                 myGroup.AddDeviceToGroup(hardwareIdBytes);
             }
 
-            // Put the device in the xAll group.
-            GroupObject XallGroup = GroupObject.GetGroupByName(GroupObject.ALL_DEVICES_GROUP);
-            if (XallGroup != null)
+            // Put the device in the All Devices group.
+            GroupObject allDevicesGroup = GroupObject.GetGroupByName(GroupObject.ALL_DEVICES_GROUP);
+            if (allDevicesGroup != null)
             {
-                XallGroup.AddDeviceToGroup(hardwareIdBytes);
+                allDevicesGroup.AddDeviceToGroup(hardwareIdBytes);
             }
         }
 
