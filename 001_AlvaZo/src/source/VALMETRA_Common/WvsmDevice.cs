@@ -1467,7 +1467,7 @@ namespace AlvaZo
 
             #region Processing ECG Waveform
             float rawData;
-            float R2R2 = 2.8048780f;
+            float sampleStep = 2.8048780f;
             float R = 0;
             j = 0;
             i = 0;
@@ -1486,7 +1486,7 @@ namespace AlvaZo
                     rawData = ecgSamples[i + 2];
                 }
 
-                R += R2R2;
+                R += sampleStep;
                 i = (uint)R;
 
                 ecgOut[j++] = rawData;
