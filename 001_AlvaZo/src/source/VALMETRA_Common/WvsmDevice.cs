@@ -1468,7 +1468,7 @@ namespace AlvaZo
             #region Processing ECG Waveform
             float rawData;
             float sampleStep = 2.8048780f;
-            float R = 0;
+            float samplePosition = 0;
             j = 0;
             i = 0;
             while (i < 228)
@@ -1486,8 +1486,8 @@ namespace AlvaZo
                     rawData = ecgSamples[i + 2];
                 }
 
-                R += sampleStep;
-                i = (uint)R;
+                samplePosition += sampleStep;
+                i = (uint)samplePosition;
 
                 ecgOut[j++] = rawData;
             }
