@@ -27,15 +27,15 @@ namespace PrideTia.Framing
         /// </summary>
         public static byte[] EncryptAes128Cbc(byte[] plaintext, byte[] iv, byte[] key)
         {
-            var Rijndael = new AesCryptoServiceProvider();
-            Rijndael.BlockSize = 128;
-            Rijndael.KeySize = 128;
-            Rijndael.IV = iv;
-            Rijndael.Key = key;
-            Rijndael.Mode = CipherMode.CBC;
-            Rijndael.Padding = PaddingMode.PKCS7;
+            var aes = new AesCryptoServiceProvider();
+            aes.BlockSize = 128;
+            aes.KeySize = 128;
+            aes.IV = iv;
+            aes.Key = key;
+            aes.Mode = CipherMode.CBC;
+            aes.Padding = PaddingMode.PKCS7;
 
-            using (var encryptor = Rijndael.CreateEncryptor())
+            using (var encryptor = aes.CreateEncryptor())
             {
                 return encryptor.TransformFinalBlock(plaintext, 0, plaintext.Length);
             }
@@ -46,15 +46,15 @@ namespace PrideTia.Framing
         /// </summary>
         public static byte[] DecryptAes128Cbc(byte[] ciphertext, byte[] iv, byte[] key)
         {
-            var Rijndael = new AesCryptoServiceProvider();
-            Rijndael.BlockSize = 128;
-            Rijndael.KeySize = 128;
-            Rijndael.IV = iv;
-            Rijndael.Key = key;
-            Rijndael.Mode = CipherMode.CBC;
-            Rijndael.Padding = PaddingMode.PKCS7;
+            var aes = new AesCryptoServiceProvider();
+            aes.BlockSize = 128;
+            aes.KeySize = 128;
+            aes.IV = iv;
+            aes.Key = key;
+            aes.Mode = CipherMode.CBC;
+            aes.Padding = PaddingMode.PKCS7;
 
-            using (var decryptor = Rijndael.CreateDecryptor())
+            using (var decryptor = aes.CreateDecryptor())
             {
                 return decryptor.TransformFinalBlock(ciphertext, 0, ciphertext.Length);
             }
