@@ -2238,7 +2238,7 @@ namespace AlvaZo
             Name = "DeviceAlarmDialog";
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "VALMETRA - WVSM2 Device Alarm Settings";
-            Load += DeviceAlarmsDialog_Load;
+            Load += DeviceAlarmDialog_Load;
             warningPanel.ResumeLayout(false);
             warningPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)pictureBox1).EndInit();

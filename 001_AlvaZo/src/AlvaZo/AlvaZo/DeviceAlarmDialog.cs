@@ -248,7 +248,7 @@ namespace AlvaZo
             }
         }
 
-        internal void DeviceAlarmsDialog_Load(object sender, EventArgs e)
+        internal void DeviceAlarmDialog_Load(object sender, EventArgs e)
         {
             //Load the sections of the UI
             assignLimitSections();
