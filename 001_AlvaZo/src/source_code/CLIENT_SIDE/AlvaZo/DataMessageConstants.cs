@@ -4,7 +4,7 @@ namespace AlvaZo
     // TCPClientProcessPatient, and protobuf DeviceMessages.
     static class DataMessageConstants
     {
-        internal const byte DEVICE_MESSAGE = 2;
+        internal const byte PATIENT_MESSAGE = 2;
         internal const byte PROTOBUF_MESSAGE = 11;
     }
 }

@@ -328,7 +328,7 @@ namespace AlvaZo
                                     Array.Copy(idBytes, 0, patientListBuffer2, lengthCount, idBytes.Length);
                                     lengthCount += idBytes.Length;
                                 }
-                                TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, patientListBuffer2);
+                                TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, patientListBuffer2);
 
                                 patientEntries.Clear();
                                 patientsInList = 0;
@@ -400,7 +400,7 @@ namespace AlvaZo
                                 lengthCount += idBytes.Length;
                             }
 
-                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, patientListEntries);
+                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, patientListEntries);
                         }
                         else
                         {
@@ -409,7 +409,7 @@ namespace AlvaZo
                             patientListEntries[0] = GET_PATIENT_LIST;
                             patientListEntries[1] = patientsInList;
                             patientListEntries[2] = 0x01;
-                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, patientListEntries);
+                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, patientListEntries);
                         }
                     }
                 }
@@ -448,7 +448,7 @@ namespace AlvaZo
                         setIdResults[3] = fileNameLength;
                         Array.Copy(receivedData, 5, setIdResults, 4, patientIdLength);
                         Array.Copy(receivedData, 5 + patientIdLength, setIdResults, 4 + patientIdLength, fileNameLength);
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, setIdResults);
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, setIdResults);
                     }
                 }
             }
@@ -573,7 +573,7 @@ namespace AlvaZo
                         endOfMessage[1] = 0x00;
                         getInfoResults = Helper.ConcatenateByteArrays(getInfoResults, endOfMessage);
                         
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, getInfoResults);
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, getInfoResults);
                     }
                 }
             }
@@ -693,7 +693,7 @@ namespace AlvaZo
                         endOfMessage[1] = 0x00;
                         getInfoResults = Helper.ConcatenateByteArrays(getInfoResults, endOfMessage);
 
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, getInfoResults);
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, getInfoResults);
                     }
                 }
             }
@@ -776,7 +776,7 @@ namespace AlvaZo
                             setInfoResults[3] = fileNameLength;
                             Array.Copy(receivedData, 6, setInfoResults, 4, patientIdLength);
                             Array.Copy(receivedData, 6 + patientIdLength, setInfoResults, 4 + patientIdLength, fileNameLength);
-                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, setInfoResults);
+                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, setInfoResults);
                         }
                     }
                 }
@@ -833,7 +833,7 @@ namespace AlvaZo
                     }
 
                     Array.Copy(receivedData, 4, getIdResults, 5 + patientIDLength, fileNameLength);
-                    TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, getIdResults);
+                    TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, getIdResults);
                 }
             }
             catch
@@ -919,7 +919,7 @@ namespace AlvaZo
                                 {
                                     // this many restuls, send it
                                     fileListBuffer1[1] = fileCounter;
-                                    TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, fileListBuffer1);
+                                    TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, fileListBuffer1);
                                     fileCounter = 0;
                                     currentLength = 0;
 
@@ -969,7 +969,7 @@ namespace AlvaZo
 
                             fileListBuffer1[1] = fileCounter;
                             fileListBuffer1[2] = 0x01;
-                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, fileListBuffer1);
+                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, fileListBuffer1);
                         }
                     }
                 }
@@ -1049,7 +1049,7 @@ namespace AlvaZo
                                             Array.Copy(receivedData, 4, fileContentsBuffer1, 9, fileNameLength);
                                             Array.Copy(returnedData, 0, fileContentsBuffer1, 9 + fileNameLength, returnedDataLength);
 
-                                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, fileContentsBuffer1);
+                                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, fileContentsBuffer1);
 
                                             // and for the next message
                                             pos = pos + returnedDataLength;
@@ -1085,7 +1085,7 @@ namespace AlvaZo
                     Array.Copy(receivedData, 4, fileContentsBuffer, 9, fileNameLength);
                     Array.Copy(returnedData, 0, fileContentsBuffer, 9 + fileNameLength, returnedDataLength);
 
-                    TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, fileContentsBuffer);
+                    TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, fileContentsBuffer);
                 }
             }
             catch
@@ -1204,7 +1204,7 @@ namespace AlvaZo
                         endOfMessage[1] = 0x00;
                         getInfoResults = Helper.ConcatenateByteArrays(getInfoResults, endOfMessage);
 
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, getInfoResults);
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, getInfoResults);
                     }
                 }
             }
@@ -1284,7 +1284,7 @@ namespace AlvaZo
                             setInfoResults[1] = Convert.ToByte(setInfoResult);
                             setInfoResults[2] = patientIdLength;
                             Array.Copy(receivedData, 5, setInfoResults, 3, patientIdLength);
-                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, setInfoResults);
+                            TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, setInfoResults);
                         }
                     }
                 }
@@ -1317,7 +1317,7 @@ namespace AlvaZo
                         archivePatientResults[1] = Convert.ToByte(archivePatientResult);
                         archivePatientResults[2] = patientIdLength;                        
                         Array.Copy(receivedData, 5, archivePatientResults, 3, patientIdLength);
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, archivePatientResults);
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, archivePatientResults);
                     }
                 }
             }
@@ -1350,7 +1350,7 @@ namespace AlvaZo
                         changePatientResults[3] = patientIdLength2;
                         Array.Copy(receivedData, 5, changePatientResults, 4, patientIdLength1);
                         Array.Copy(receivedData, 5 + patientIdLength1, changePatientResults, 4 + patientIdLength1, patientIdLength2);
-                        TCPServerProcessing.CreateAndSendBroadcastMessage(tcpServerConnectionIn, DataMessageConstants.DEVICE_MESSAGE, changePatientResults, true);
+                        TCPServerProcessing.CreateAndSendBroadcastMessage(tcpServerConnectionIn, DataMessageConstants.PATIENT_MESSAGE, changePatientResults, true);
                     }
                 }
             }
@@ -1388,7 +1388,7 @@ namespace AlvaZo
                         Array.Copy(receivedData, 6 + patientIdLength1, changePatientResults, 5 + patientIdLength1, patientIdLength2);
                         Array.Copy(receivedData, 6 + patientIdLength1 + patientIdLength2, changePatientResults, 5 + patientIdLength1 + patientIdLength2, patientIdLength3);
 
-                        TCPServerProcessing.CreateAndSendBroadcastMessage(tcpServerConnectionIn, DataMessageConstants.DEVICE_MESSAGE, changePatientResults, true);
+                        TCPServerProcessing.CreateAndSendBroadcastMessage(tcpServerConnectionIn, DataMessageConstants.PATIENT_MESSAGE, changePatientResults, true);
                     }
                 }
             }
@@ -1422,7 +1422,7 @@ namespace AlvaZo
                         mergerResult[3] = patientIDLength2;
                         Array.Copy(receivedData, 5, mergerResult, 4, patientIDLength1);
                         Array.Copy(receivedData, 5 + patientIDLength1, mergerResult, 4 + patientIDLength1, patientIDLength2);
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, mergerResult);                        
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, mergerResult);                        
                     }
                 }
             }
@@ -1451,7 +1451,7 @@ namespace AlvaZo
                         deletePatientResults[1] = deletePatientResult;
                         deletePatientResults[2] = patientIdLength;
                         Array.Copy(receivedData, 4, deletePatientResults, 3, patientIdLength);
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, deletePatientResults);
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, deletePatientResults);
                     }
                 }
             }
@@ -1481,7 +1481,7 @@ namespace AlvaZo
                         addPatientResults[1] = addPatientResult;
                         addPatientResults[2] = patientIDLength;
                         Array.Copy(receivedData, 5, addPatientResults, 3, patientIDLength);
-                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.DEVICE_MESSAGE, tcpServerConnectionIn, addPatientResults);
+                        TCPServerProcessing.CreateAndSendResponseMessage(DataMessageConstants.PATIENT_MESSAGE, tcpServerConnectionIn, addPatientResults);
                     }
                 }
             }
