@@ -118,7 +118,7 @@ namespace AlvaZo.Tests
             WiSyncAdvertise advertise = new WiSyncAdvertise { MasterStatus = new WiSyncStatus { FriendlyId = "WS", DeviceCount = 3 } };
             byte[] payload = DeviceIO.AssemblePayload(header.ToByteArray(), advertise.ToByteArray());
 
-            IWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmacInbound), WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
+            IWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.Aes128Inbound), WiSyncSettings.GetKeyBytes((int)Key.Types.Type.HmacSha256));
             byte[] frame = new FrameBuilder(payload, wrapper)
                 .WithDeviceTypeValue((int)PrideTia.Framing.DeviceType.WiSync)
                 .WithFrameDirection(FrameDirection.FromDevice)

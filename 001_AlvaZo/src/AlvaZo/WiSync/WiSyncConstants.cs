@@ -3,18 +3,6 @@ using PrideTia.Protobufs;
 namespace AlvaZo
 {
     /// <summary>
-    ///     WiSyncSettings.GetKeyBytes choices named as the program uses them, as Key.Types.Type does (WvsmFTDI): the
-    ///     inbound key of what the WiSync sends, which WiSyncIO decrypts with (0), the outbound key of what is sent
-    ///     to it (1); both sign with the HMAC key (2).
-    /// </summary>
-    internal enum AES128Cert
-    {
-        Aes128hmacInbound = 0,
-        Aes128Outbound = 1,
-        Aes128hmac = 2
-    }
-
-    /// <summary>
     ///     Header.Resource of the WiSync control panel's requests: the common resources by the panel's names.
     /// </summary>
     internal enum ResourceEnum

@@ -246,7 +246,7 @@ namespace AlvaZo
                 byte[] encryptedBytes;
                 try
                 {
-                    Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128Outbound), WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
+                    Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.Aes128Outbound), WiSyncSettings.GetKeyBytes((int)Key.Types.Type.HmacSha256));
                     encryptedBytes = wrapper.Wrap(wifiHeaderBytes);
                     HardwareId id = new HardwareId(0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF);
 
@@ -322,7 +322,7 @@ namespace AlvaZo
             byte[] encryptedBytes;
             try
             {
-                Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128Outbound), WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
+                Aes128CbcHmacWrapper wrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.Aes128Outbound), WiSyncSettings.GetKeyBytes((int)Key.Types.Type.HmacSha256));
                 encryptedBytes = wrapper.Wrap(wifiHeaderBytes);
                 HardwareId id = new HardwareId(0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF, 0xFFFFFFFF);
 
@@ -369,17 +369,17 @@ namespace AlvaZo
 
                     Key inKey = new Key();
                     inKey.Type = Key.Types.Type.Aes128Inbound;
-                    inKey.Data = ByteString.CopyFrom(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmacInbound));
+                    inKey.Data = ByteString.CopyFrom(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.Aes128Inbound));
                     keyList.Keys.Add(inKey);
 
                     Key outKey = new Key();
                     outKey.Type = Key.Types.Type.Aes128Outbound;
-                    outKey.Data = ByteString.CopyFrom(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128Outbound));
+                    outKey.Data = ByteString.CopyFrom(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.Aes128Outbound));
                     keyList.Keys.Add(outKey);
 
                     Key hmacKey = new Key();
                     hmacKey.Type = Key.Types.Type.HmacSha256;
-                    hmacKey.Data = ByteString.CopyFrom(WiSyncSettings.GetKeyBytes((int)AES128Cert.Aes128hmac));
+                    hmacKey.Data = ByteString.CopyFrom(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.HmacSha256));
                     keyList.Keys.Add(hmacKey);
 
                     byte[] byteArrayKey;
