@@ -142,7 +142,7 @@ namespace AlvaZo
         internal void ProcessWiSyncUdpData(Frame frame, IPEndPoint remoteIpEndPoint)
         {
             // Validate frame with personal key (1)
-            IWrapper iWrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes(0), WiSyncSettings.GetKeyBytes(2));
+            IWrapper iWrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.Aes128Inbound), WiSyncSettings.GetKeyBytes((int)Key.Types.Type.HmacSha256));
             byte[] decryptedPayload;
             try
             {
@@ -418,7 +418,7 @@ namespace AlvaZo
             try
             {
                 // 1. Create (AES128/HMAC) Wrapper.
-                Aes128CbcHmacWrapper iWrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes(1), WiSyncSettings.GetKeyBytes(2));
+                Aes128CbcHmacWrapper iWrapper = new Aes128CbcHmacWrapper(WiSyncSettings.GetKeyBytes((int)Key.Types.Type.Aes128Outbound), WiSyncSettings.GetKeyBytes((int)Key.Types.Type.HmacSha256));
 
                 // 2. Encrypt the WiSync Bandwidth Command.
                 byte[] encryptedCmdPayload = iWrapper.Wrap(cmdPayload);
