@@ -1,19 +1,5 @@
-using PrideTia.Protobufs;
-
 namespace AlvaZo
 {
-    /// <summary>
-    ///     Header.Resource of the WiSync control panel's requests: the common resources by the panel's names.
-    /// </summary>
-    internal enum ResourceEnum
-    {
-        Commit = (int)CommonResources.Bandwidth,
-        Lookup = (int)CommonResources.Find,
-        KeyList = (int)CommonResources.Key,
-        FriendlyID = (int)CommonResources.FriendlyId,
-        WifiProfileList = (int)CommonResources.WifiProfile
-    }
-
     /// <summary>
     ///     Header.Status of a device's response: 1 is success (Device.cs), anything else a failure.
     /// </summary>

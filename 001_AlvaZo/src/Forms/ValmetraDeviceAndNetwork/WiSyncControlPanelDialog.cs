@@ -219,7 +219,7 @@ namespace AlvaZo
                     Header header = new Header();
                     header.Common = true;
                     header.Type = Header.Types.Type.WriteRequest;
-                    header.Resource = (int)ResourceEnum.Commit;
+                    header.Resource = (int)CommonResources.Bandwidth;
 
                     byte[] byteArrayHeader;
                     using (MemoryStream stream = new MemoryStream())
@@ -295,7 +295,7 @@ namespace AlvaZo
                 Header header = new Header();
                 header.Common = true;
                 header.Type = Header.Types.Type.WriteRequest;
-                header.Resource = (int)ResourceEnum.Lookup;
+                header.Resource = (int)CommonResources.Find;
 
                 byte[] byteArrayHeader;
                 using (MemoryStream stream = new MemoryStream())
@@ -356,7 +356,7 @@ namespace AlvaZo
                     Header header = new Header();
                     header.Common = true;
                     header.Type = Header.Types.Type.WriteRequest;
-                    header.Resource = (int)ResourceEnum.KeyList;
+                    header.Resource = (int)CommonResources.Key;
 
                     byte[] byteArrayHeader;
                     using (MemoryStream stream = new MemoryStream())
@@ -448,7 +448,7 @@ namespace AlvaZo
                     Header header = new Header();
                     header.Common = true;
                     header.Type = Header.Types.Type.WriteRequest;
-                    header.Resource = (Int32)ResourceEnum.WifiProfileList;
+                    header.Resource = (Int32)CommonResources.WifiProfile;
 
                     byte[] byteArrayHeader;
                     using (MemoryStream stream = new MemoryStream())
@@ -551,7 +551,7 @@ namespace AlvaZo
                         Header commonHeader = Header.Parser.ParseFrom(list[0]);
                         if (commonHeader.Common == true)
                         {
-                            if (commonHeader.Resource == (Int32)ResourceEnum.KeyList)
+                            if (commonHeader.Resource == (Int32)CommonResources.Key)
                             {
                                 if (commonHeader.Status == (Int32)ResponseStatus.Failure)
                                 {
@@ -666,7 +666,7 @@ namespace AlvaZo
                         Header commonHeader = Header.Parser.ParseFrom(list[0]);
                         if (commonHeader.Common == true) 
                         {
-                            if (commonHeader.Resource == (Int32)ResourceEnum.WifiProfileList)
+                            if (commonHeader.Resource == (Int32)CommonResources.WifiProfile)
                             {
                                 if (commonHeader.Status == (Int32)ResponseStatus.Failure)
                                 {
@@ -746,7 +746,7 @@ namespace AlvaZo
                     Header header = new Header();
                     header.Common = true;
                     header.Type = Header.Types.Type.ReadRequest;
-                    header.Resource = (int)ResourceEnum.WifiProfileList;
+                    header.Resource = (int)CommonResources.WifiProfile;
 
                     byte[] byteArrayHeader;
                     using (MemoryStream stream = new MemoryStream())
@@ -844,7 +844,7 @@ namespace AlvaZo
                         Header commonHeader = Header.Parser.ParseFrom(list[0]);
                         if (commonHeader.Common == true)
                         {
-                            if (commonHeader.Resource == (Int32)ResourceEnum.WifiProfileList)
+                            if (commonHeader.Resource == (Int32)CommonResources.WifiProfile)
                             {
                                 WifiProfileList profileList = WifiProfileList.Parser.ParseFrom(list[1]);
                                 if (profileList == null || profileList.Profiles.Count < 1)
@@ -1318,7 +1318,7 @@ namespace AlvaZo
                     Header header = new Header();
                     header.Common = true;
                     header.Type = Header.Types.Type.ReadRequest;
-                    header.Resource = (int)ResourceEnum.FriendlyID;
+                    header.Resource = (int)CommonResources.FriendlyId;
 
                     byte[] byteArrayHeader;
                     using (MemoryStream stream = new MemoryStream())
@@ -1415,7 +1415,7 @@ namespace AlvaZo
                         Header commonHeader = Header.Parser.ParseFrom(list[0]);
                         if (commonHeader.Common == true)
                         {
-                            if (commonHeader.Resource == (Int32)ResourceEnum.FriendlyID)
+                            if (commonHeader.Resource == (Int32)CommonResources.FriendlyId)
                             {
                                 FriendlyId receivedId = FriendlyId.Parser.ParseFrom(list[1]);
                                 if (receivedId == null)
@@ -1510,7 +1510,7 @@ namespace AlvaZo
                     Header header = new Header();
                     header.Common = true;
                     header.Type = Header.Types.Type.WriteRequest;
-                    header.Resource = (Int32)ResourceEnum.FriendlyID;
+                    header.Resource = (Int32)CommonResources.FriendlyId;
 
                     byte[] byteArrayHeader;
                     using (MemoryStream stream = new MemoryStream())
@@ -1615,7 +1615,7 @@ namespace AlvaZo
                         Header commonHeader = Header.Parser.ParseFrom(list[0]);
                         if (commonHeader.Common == true)
                         {
-                            if (commonHeader.Resource == (Int32)ResourceEnum.FriendlyID)
+                            if (commonHeader.Resource == (Int32)CommonResources.FriendlyId)
                             {
                                 if (commonHeader.Status == (Int32)ResponseStatus.Failure)
                                 {
