@@ -23,12 +23,6 @@ namespace AlvaZo
             KEY_TYPE_WVSM_OUTBOUND = 1
         }
 
-        // Device type of the frames that this program sends to a WVSM (as WvsmDevice's Generic commands).
-        internal enum DeviceType
-        {
-            PRIDETIA_CONTROL = 0
-        }
-
         [Serializable]
         internal class Settings
         {

@@ -145,7 +145,7 @@ namespace AlvaZo.dialogs.deviceconfig
                 Crc32Wrapper wrapper = new Crc32Wrapper();
                 byte[] wrappedBytes = wrapper.Wrap(payloadBytes);
                 FrameHeader frameHeader = new FrameHeaderBuilder().WithContentLength(wrappedBytes.Length).WithWrapperTypeValue((int)wrapper.WrapperType)
-                    .WithDeviceTypeValue((int)WvsmSettings.DeviceType.PRIDETIA_CONTROL).WithHardwareId(new HardwareId(hardwareId))
+                    .WithDeviceTypeValue((int)PrideTia.Framing.DeviceType.Generic).WithHardwareId(new HardwareId(hardwareId))
                     .WithFrameDirection(FrameDirection.ToDevice).Build();
                 frameBytes = new Frame(frameHeader, wrappedBytes).ToByteArray();
             }

@@ -785,7 +785,7 @@ namespace AlvaZo
                         {
                             wrappedBytes = wrapper.Wrap(payloadBytes);
                             HardwareId hardwareId = new HardwareId(entry.hardwareId);
-                            FrameHeader frameHeader = new FrameHeaderBuilder().WithContentLength(wrappedBytes.Length).WithWrapperTypeValue((int)wrapper.WrapperType).WithDeviceTypeValue((int)WvsmSettings.DeviceType.PRIDETIA_CONTROL).WithHardwareId(hardwareId).WithFrameDirection(FrameDirection.ToDevice).Build();
+                            FrameHeader frameHeader = new FrameHeaderBuilder().WithContentLength(wrappedBytes.Length).WithWrapperTypeValue((int)wrapper.WrapperType).WithDeviceTypeValue((int)PrideTia.Framing.DeviceType.Generic).WithHardwareId(hardwareId).WithFrameDirection(FrameDirection.ToDevice).Build();
                             Frame frame = new Frame(frameHeader, wrappedBytes);
 
                             byte[] frameBytes = frame.ToByteArray();
