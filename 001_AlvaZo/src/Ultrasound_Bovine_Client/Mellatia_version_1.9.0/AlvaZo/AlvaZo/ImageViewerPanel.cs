@@ -93,7 +93,7 @@ namespace AlvaZo
 
         private void deleteImageButton_Click(object sender, EventArgs e)
         {
-            int userLoggedIn = Users.INSTANCE.LogIn(VALMETRA_Operator.PERMISSION.LEVEL_TWO_0001);
+            int userLoggedIn = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
             if (userLoggedIn == 0)
             {
