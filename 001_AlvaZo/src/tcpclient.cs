@@ -755,7 +755,7 @@ namespace AlvaZo
                     }
                     else
                     {
-                        TCPClientProcessVitals.CreateAndSendProtoVitalsRequestMessage(device, (int)NewDataDownloader.HistoricalTypes.Vitals, device.GetDataLength((int)NewDataDownloader.HistoricalTypes.Vitals));
+                        TCPClientProcessVitals.CreateAndSendProtoVitalsRequestMessage(device, (int)HistoricalDataType.Vitals, device.GetDataLength((int)HistoricalDataType.Vitals));
                     }
                     device.tcpClientConnection.trendDataFromServerStatus = 3;
                     device.tcpClientConnection.trendDataTimeStamp = DateTime.Now;
@@ -878,7 +878,7 @@ namespace AlvaZo
                         }
                         else if(device.tcpClientConnection.historicalStatusObjects.Count > 0)
                         {
-                            TCPClientProcessVitals.CreateAndSendHistoricalVitalsCombinedMessage(device, (int)NewDataDownloader.HistoricalTypes.Vitals);
+                            TCPClientProcessVitals.CreateAndSendHistoricalVitalsCombinedMessage(device, (int)HistoricalDataType.Vitals);
                         }
                         else
                         {
@@ -894,7 +894,7 @@ namespace AlvaZo
                         if(device.tcpClientConnection.historicalWaveformObjects.Count > 0)
                         {
                             device.tcpClientConnection.historicalDataStatus = 15;
-                            TCPClientProcessVitals.CreateAndSendHistoricalVitalsCombinedMessage(device, (int)NewDataDownloader.HistoricalTypes.Waveforms);
+                            TCPClientProcessVitals.CreateAndSendHistoricalVitalsCombinedMessage(device, (int)HistoricalDataType.Waveforms);
                             device.tcpClientConnection.historicalDataTimeStamp = DateTime.Now;
                             device.tcpClientConnection.lastUploadTimeStamp = DateTime.Now;
                         }
@@ -917,7 +917,7 @@ namespace AlvaZo
                         if(device.tcpClientConnection.historicalOtherObjects.Count > 0)
                         {
                             device.tcpClientConnection.historicalDataStatus = 17;
-                            TCPClientProcessVitals.CreateAndSendHistoricalVitalsCombinedMessage(device, (int)NewDataDownloader.HistoricalTypes.Annotations);
+                            TCPClientProcessVitals.CreateAndSendHistoricalVitalsCombinedMessage(device, (int)HistoricalDataType.Annotations);
                             device.tcpClientConnection.historicalDataTimeStamp = DateTime.Now;
                             device.tcpClientConnection.lastUploadTimeStamp = DateTime.Now;
                         }

@@ -402,7 +402,7 @@ namespace AlvaZo
             {
                 switch (historicalDataObject.dataType)
                 {
-                    case (int)NewDataDownloader.HistoricalTypes.Vitals:
+                    case (int)HistoricalDataType.Vitals:
                         newFileOffset = (uint)(historicalDataObject.dsn * dataLength);
                         break;
                     default:
@@ -1099,7 +1099,7 @@ namespace AlvaZo
 
                             DeviceMessage deviceMessage = DeviceMessage.FromByteArray(message, 0);
 
-                            HistoricalDataObject historicalDataObject = new HistoricalDataObject(buffer, (uint)deviceMessage.Header.Dsn, (int)NewDataDownloader.HistoricalTypes.Vitals);
+                            HistoricalDataObject historicalDataObject = new HistoricalDataObject(buffer, (uint)deviceMessage.Header.Dsn, (int)HistoricalDataType.Vitals);
 
                             // Add the historical object to the list.
                             tcpClientConnection.historicalStatusObjects.Add(historicalDataObject);
@@ -1325,7 +1325,7 @@ namespace AlvaZo
 
         internal int GetDataLength()
         {
-            return GetDataLength((int)NewDataDownloader.HistoricalTypes.Vitals);
+            return GetDataLength((int)HistoricalDataType.Vitals);
         }
 
         internal int GetDataLength(int dataType)

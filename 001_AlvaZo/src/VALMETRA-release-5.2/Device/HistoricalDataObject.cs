@@ -3,7 +3,7 @@ using System;
 namespace AlvaZo
 {
     /// <summary>
-    ///     One record of a device's data (of type NewDataDownloader.HistoricalTypes) waiting to be uploaded to, or saved from, the Manager.
+    ///     One record of a device's data (of type HistoricalDataType) waiting to be uploaded to, or saved from, the Manager.
     /// </summary>
     internal class HistoricalDataObject
     {
