@@ -19,7 +19,7 @@ namespace AlvaZo
     /// </summary>
     internal class DeviceFaultViewItem : UserControl
     {
-        // File steps of the historical panels (DeviceController.DEVICE_FAULTS names those of ImageViewerPanel)
+        // File steps of the historical panels (FileFetchStep names those of ImageViewerPanel)
         private const int DATA_ERROR = 0;
         private const int FILE_REQUESTED = 1;
         private const int SNAPSHOTS_REQUESTED = 2;
@@ -40,14 +40,14 @@ namespace AlvaZo
             faultLabel.ForeColor = Color.Red;
         }
 
-        internal DeviceFaultViewItem(DeviceController.DEVICE_FAULTS fault, bool isError, bool blink)
+        internal DeviceFaultViewItem(FileFetchStep fault, bool isError, bool blink)
         {
             InitializeComponent();
             UpdateFaultItemLabeling((int)fault, isError);
             blinkTimer.Enabled = blink;
         }
 
-        internal DeviceFaultViewItem(int fault, bool isError, bool blink, Color backColor) : this((DeviceController.DEVICE_FAULTS)fault, isError, blink)
+        internal DeviceFaultViewItem(int fault, bool isError, bool blink, Color backColor) : this((FileFetchStep)fault, isError, blink)
         {
             BackColor = backColor;
         }

@@ -38,7 +38,7 @@ namespace AlvaZo
 
         private void NoteViewerPanel_Load(object sender, EventArgs e)
         {
-            this.dfvi = new DeviceFaultViewItem(DeviceController.DEVICE_FAULTS.NORMAL, false, false);
+            this.dfvi = new DeviceFaultViewItem(FileFetchStep.NORMAL, false, false);
             this.faultTableLayout.Controls.Add(dfvi);
 
             GetFileData();
@@ -66,7 +66,7 @@ namespace AlvaZo
                 TCPClientGlobals.INSTANCE.fileContentsReceived = false;
                 TCPClientGlobals.INSTANCE.fileContentsReceivedTimeout = 0;
 
-                this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.FILE_REQUESTED, false);
+                this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.FILE_REQUESTED, false);
                 this.dfvi.StopBlinking();
 
                 TCPClientProcessPatient.CreateAndSendPatientGetFileContentsMessage(this.noteFileName);
@@ -75,7 +75,7 @@ namespace AlvaZo
 
         private void UpdatePanel()
         {
-            this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.FILE_RECEIVED, false);
+            this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.FILE_RECEIVED, false);
             this.dfvi.StopBlinking();
 
             this.loadLabel.Visible = false;
@@ -102,7 +102,7 @@ namespace AlvaZo
             }
             else
             {
-                this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.FILE_MISSING, true);
+                this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.FILE_MISSING, true);
                 this.dfvi.StartBlinking();
             }
 
@@ -157,7 +157,7 @@ namespace AlvaZo
             }
             else
             {
-                this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.PROGRAM_ERROR, true);
+                this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.PROGRAM_ERROR, true);
                 this.dfvi.StartBlinking();
             }
         }

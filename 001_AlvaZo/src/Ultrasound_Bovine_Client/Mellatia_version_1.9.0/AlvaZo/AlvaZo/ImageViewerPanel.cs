@@ -38,7 +38,7 @@ namespace AlvaZo
 
         private void ImageViewerPanel_Load(object sender, EventArgs e)
         {
-            this.dfvi = new DeviceFaultViewItem(DeviceController.DEVICE_FAULTS.NORMAL, false, false);
+            this.dfvi = new DeviceFaultViewItem(FileFetchStep.NORMAL, false, false);
             this.faultTableLayout.Controls.Add(dfvi);
 
             GetFileData();
@@ -84,7 +84,7 @@ namespace AlvaZo
                 TCPClientGlobals.INSTANCE.fileContentsReceived = false;
                 TCPClientGlobals.INSTANCE.fileContentsReceivedTimeout = 0;
 
-                this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.FILE_REQUESTED, false);
+                this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.FILE_REQUESTED, false);
                 this.dfvi.StopBlinking();
 
                 TCPClientProcessPatient.CreateAndSendPatientGetFileContentsMessage(this.imageFileName);
@@ -175,7 +175,7 @@ namespace AlvaZo
             }
             else
             {
-                this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.PROGRAM_ERROR, true);
+                this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.PROGRAM_ERROR, true);
                 this.dfvi.StartBlinking();
             }
         }
@@ -186,7 +186,7 @@ namespace AlvaZo
 
         private void UpdatePanel()
         {
-            this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.FILE_RECEIVED, false);
+            this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.FILE_RECEIVED, false);
             this.dfvi.StopBlinking();
 
             this.loadLabel.Visible = false;
@@ -209,13 +209,13 @@ namespace AlvaZo
                 }
                 catch
                 {
-                    this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.FILE_MISSING, true);
+                    this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.FILE_MISSING, true);
                     this.dfvi.StartBlinking();
                 }
             }
             else
             {
-                this.dfvi.UpdateFaultItemLabeling((int)DeviceController.DEVICE_FAULTS.FILE_MISSING, true);
+                this.dfvi.UpdateFaultItemLabeling((int)FileFetchStep.FILE_MISSING, true);
                 this.dfvi.StartBlinking();
             }
 
