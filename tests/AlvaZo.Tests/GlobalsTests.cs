@@ -21,7 +21,7 @@ namespace AlvaZo.Tests
             Assert.False(users.loggedIn);
 
             Assert.True(users.LogInUser("test-operator", "operator-pass"));
-            Assert.Equal(1, users.LogIn(2));
+            Assert.Equal(Users.LOGIN_NO_PERMISSION, users.LogIn(Users.ADMIN_LEVEL));
 
             users.LogOut();
             Assert.True(users.LogInUser("test-admin", "admin-pass"));

@@ -151,16 +151,16 @@ namespace AlvaZo
             ValmetraServerPluginInterface plugin = (ValmetraServerPluginInterface)senderItem.Tag;
             try
             {
-                int logInResult = Users.INSTANCE.LogIn(2);
+                int logInResult = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
                 if ((("HL7 Settings".Equals(senderItem.Text)) || 
                     ("FHIR Settings".Equals(senderItem.Text))) 
-                    && (logInResult == 0))
+                    && (logInResult == Users.LOGIN_SUCCESS))
                 {
                     GlobalSettings.autoLogoutCounter = DateTime.Now;
                     plugin.ShowSettingsMenu();
                 }
-                else if (logInResult == 1)
+                else if (logInResult == Users.LOGIN_NO_PERMISSION)
                 {
                     UIHelper.CreateInvalidPremissionsAlert();
                 }

@@ -293,7 +293,7 @@ namespace AlvaZo
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 WiCapUIHelper.ScreenCalibrateButtonClicked(currentWiCapDevice, screenCalibrateButton);
             }
-            else if (Users.INSTANCE.LogIn(2) == 0)
+            else if (Users.INSTANCE.LogIn(Users.ADMIN_LEVEL) == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 WiCapUIHelper.ScreenCalibrateButtonClicked(currentWiCapDevice, screenCalibrateButton);
@@ -307,7 +307,7 @@ namespace AlvaZo
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 WiCapUIHelper.PasswordResetButtonClicked(currentWiCapDevice, resetPasswordsButton);
             }
-            else if (Users.INSTANCE.LogIn(2) == 0)
+            else if (Users.INSTANCE.LogIn(Users.ADMIN_LEVEL) == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 WiCapUIHelper.PasswordResetButtonClicked(currentWiCapDevice, resetPasswordsButton);

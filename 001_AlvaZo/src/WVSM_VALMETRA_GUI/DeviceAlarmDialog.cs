@@ -235,8 +235,8 @@ namespace AlvaZo {
         // reads the up down values and sends them in the alarm command
         internal void saveButton_Click(Object sender, EventArgs e) {
             if(this.saveDefaultsCheckBox.Checked) {
-                int loginResult = Users.INSTANCE.LogIn(2);
-                if(loginResult == 0) {
+                int loginResult = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+                if(loginResult == Users.LOGIN_SUCCESS) {
                     GlobalSettings.autoLogoutCounter = DateTime.Now;
                 }
                 else {

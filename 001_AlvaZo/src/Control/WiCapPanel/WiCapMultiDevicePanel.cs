@@ -506,7 +506,7 @@ namespace AlvaZo
             }
             else
             {
-                if (Users.INSTANCE.LogIn(2) == 0)
+                if (Users.INSTANCE.LogIn(Users.ADMIN_LEVEL) == Users.LOGIN_SUCCESS)
                 {
                     GlobalSettings.autoLogoutCounter = System.DateTime.Now;
                     WiCapUIHelper.ScreenCalibrateButtonClicked(currentWiCapDevice, screenCalibrateButton);
@@ -529,7 +529,7 @@ namespace AlvaZo
             }
             else
             {
-                if (Users.INSTANCE.LogIn(2) == 0)
+                if (Users.INSTANCE.LogIn(Users.ADMIN_LEVEL) == Users.LOGIN_SUCCESS)
                 {
                     GlobalSettings.autoLogoutCounter = System.DateTime.Now;
                     WiCapUIHelper.PasswordResetButtonClicked(currentWiCapDevice, resetPasswordsButton);

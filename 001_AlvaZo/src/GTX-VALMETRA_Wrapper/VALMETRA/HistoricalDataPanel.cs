@@ -600,8 +600,8 @@ namespace AlvaZo
 
         private void viewAndEditPatientInfoButton_Click(object sender, EventArgs e)
         {
-            int code = Users.INSTANCE.LogIn(2);
-            if (code == 0)
+            int code = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+            if (code == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 PatientViewAndEditInfoDialog dialog = new PatientViewAndEditInfoDialog(currentPatientListResponse.patientID, archived);
@@ -658,7 +658,7 @@ namespace AlvaZo
                 }
                 dialog.Dispose();
             }
-            else if (code == 1)
+            else if (code == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -666,8 +666,8 @@ namespace AlvaZo
 
         private void changePatientIdButton_Click(object sender, EventArgs e)
         {
-            int code = Users.INSTANCE.LogIn(2);
-            if (code == 0)
+            int code = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+            if (code == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 PatientChangeIdDialog dialog = new PatientChangeIdDialog(currentPatientListResponse.patientID);
@@ -727,7 +727,7 @@ namespace AlvaZo
                 }
                 dialog.Dispose();
             }
-            else if (code == 1)
+            else if (code == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -735,8 +735,8 @@ namespace AlvaZo
 
         private void mergePatientsButton_Click(object sender, EventArgs e)
         {
-            int code = Users.INSTANCE.LogIn(2);
-            if (code == 0)
+            int code = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+            if (code == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 PatientMergeDialog dialog = new PatientMergeDialog(currentPatientListResponse.patientID, archived);
@@ -765,7 +765,7 @@ namespace AlvaZo
                 }
                 dialog.Dispose();
             }
-            else if (code == 1)
+            else if (code == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -773,8 +773,8 @@ namespace AlvaZo
 
         private void archivePatientButton_Click(object sender, EventArgs e)
         {
-            int code = Users.INSTANCE.LogIn(2);
-            if (code == 0)
+            int code = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+            if (code == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 PatientArchiveDialog dialog = new PatientArchiveDialog(currentPatientListResponse.patientID, archived);
@@ -797,7 +797,7 @@ namespace AlvaZo
                 }
                 dialog.Dispose();
             }
-            else if (code == 1)
+            else if (code == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -825,8 +825,8 @@ namespace AlvaZo
 
         private void deletePatientButton_Click(object sender, EventArgs e)
         {
-            int code = Users.INSTANCE.LogIn(2);
-            if (code == 0)
+            int code = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+            if (code == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 GetPatientInfo info = new GetPatientInfo();
@@ -869,7 +869,7 @@ namespace AlvaZo
                 }
                 
             }
-            else if (code == 1)
+            else if (code == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }

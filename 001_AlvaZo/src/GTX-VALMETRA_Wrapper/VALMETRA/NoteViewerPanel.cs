@@ -114,9 +114,9 @@ namespace AlvaZo
 
         private void deleteNoteButton_Click(object sender, EventArgs e)
         {
-            int userLoggedIn = Users.INSTANCE.LogIn(2);
+            int userLoggedIn = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if (userLoggedIn == 0)
+            if (userLoggedIn == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
 
@@ -141,7 +141,7 @@ namespace AlvaZo
                 }
                 dlg.Dispose();
             }
-            else if (userLoggedIn == 1)
+            else if (userLoggedIn == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }

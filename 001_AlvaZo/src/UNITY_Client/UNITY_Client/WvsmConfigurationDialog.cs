@@ -495,9 +495,9 @@ namespace AlvaZo
             bool successful = false;
             if (saveDefaultsCheckBox.Checked == true)
             {
-                int result = Users.INSTANCE.LogIn(2);
+                int result = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-                if (result == 0)
+                if (result == Users.LOGIN_SUCCESS)
                 {
                     GlobalSettings.autoLogoutCounter = DateTime.Now;
                     successful = true;

@@ -448,16 +448,16 @@ namespace AlvaZo
         #region Menu Options
         private void usersToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new UserDialog(userToolStripButton);
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -465,15 +465,15 @@ namespace AlvaZo
 
         private void globalSettingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new GlobalSettingsDialog();
                 dialog.Show(); //this one is non-modal so you can set up the bluetooth settings while a client is connecting and validating the settings.
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -481,16 +481,16 @@ namespace AlvaZo
 
         private void fileSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new CombinedFilePathSettingsDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -498,16 +498,16 @@ namespace AlvaZo
 
         private void serverToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new CombinedServerSettingsDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -515,16 +515,16 @@ namespace AlvaZo
 
         private void organizationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new TCPServerOrganizationDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -532,16 +532,16 @@ namespace AlvaZo
 
         private void agentConsoleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new AgentConsoleDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -556,16 +556,16 @@ namespace AlvaZo
 
         private void groupSettings_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new GroupSettingsDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -580,16 +580,16 @@ namespace AlvaZo
 
         private void addPatientToolStripButton_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new PatientManagementDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -604,16 +604,16 @@ namespace AlvaZo
 
         private void wvsmWiFiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new WvsmWiFiToolDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -626,16 +626,16 @@ namespace AlvaZo
 
         private void wvsmDeviceSecuritySettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new WvsmDeviceSecuritySettingsDialog(this);
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -643,16 +643,16 @@ namespace AlvaZo
 
         private void localWiCapSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new WiCapLocalSettingsDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -660,15 +660,15 @@ namespace AlvaZo
 
         private void wiCapFirmwareUpgradeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 var dialog = new WiCapUpgradeDialog();
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -802,16 +802,16 @@ namespace AlvaZo
 
         private void GoToSecurityKeysDialog(byte deviceType)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 var dialog = new DeviceSecurityKeysDialog(deviceType);
                 dialog.ShowDialog();
                 dialog.Dispose();
             }
-            else if(loginInt == 1)
+            else if(loginInt == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
@@ -832,9 +832,9 @@ namespace AlvaZo
 
         private void historicalDataViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int loginInt = Users.INSTANCE.LogIn(2);
+            int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if(loginInt == 0)
+            if(loginInt == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
                 ChangeSubPanel(HISTORICAL_VIEW);
@@ -932,8 +932,8 @@ namespace AlvaZo
             }
             else
             {
-                int loginInt = Users.INSTANCE.LogIn(2);
-                if(loginInt == 0)
+                int loginInt = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+                if(loginInt == Users.LOGIN_SUCCESS)
                 {
                     GlobalSettings.autoLogoutCounter = DateTime.Now;
                     autoLogoutTimer.Enabled = true;

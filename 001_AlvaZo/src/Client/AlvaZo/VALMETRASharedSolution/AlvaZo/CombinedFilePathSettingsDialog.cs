@@ -413,8 +413,8 @@ namespace AlvaZo
         /// </summary>
         private void restoreButton_Click(object sender, EventArgs e)
         {
-            int loggedIn = Users.INSTANCE.LogIn(2);
-            if (loggedIn == 0)
+            int loggedIn = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
+            if (loggedIn == Users.LOGIN_SUCCESS)
             {
                 SetButtons(false);
                 DialogResult result = fileOpener.ShowDialog();

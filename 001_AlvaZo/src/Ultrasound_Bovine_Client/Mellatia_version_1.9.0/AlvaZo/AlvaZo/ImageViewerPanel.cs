@@ -95,7 +95,7 @@ namespace AlvaZo
         {
             int userLoggedIn = Users.INSTANCE.LogIn(Users.ADMIN_LEVEL);
 
-            if (userLoggedIn == 0)
+            if (userLoggedIn == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
 
@@ -113,7 +113,7 @@ namespace AlvaZo
                     wDlg.Dispose();
                 }
             }
-            else if (userLoggedIn == 1)
+            else if (userLoggedIn == Users.LOGIN_NO_PERMISSION)
             {
                 UIHelper.CreateInvalidPremissionsAlert();
             }
