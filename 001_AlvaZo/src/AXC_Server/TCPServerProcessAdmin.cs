@@ -61,7 +61,7 @@ namespace AlvaZo
 
                 PrideTia.Protobufs.Header header = ProtobufHelper.CreateHeader(PrideTia.Protobufs.Header.Types.Type.WriteResponse, false, 8, 0);
                 DeviceMessage deviceMessage = new DeviceMessage(header, user_message);
-                TCPServerProcessing.CreateAndSendResponseMessage(11, tcpServerConnectionIn, deviceMessage.ToByteArray());
+                TCPServerProcessing.CreateAndSendResponseMessage((int)TCPServerProcessing.NetworkMessageType.DEVICE_MESSAGE, tcpServerConnectionIn, deviceMessage.ToByteArray());
             }
             catch
             {
@@ -98,7 +98,7 @@ namespace AlvaZo
                 PrideTia.Protobufs.Header header = ProtobufHelper.CreateHeader(PrideTia.Protobufs.Header.Types.Type.ReadResponse, false, 8, 1);
                 DeviceMessage deviceMessage = new DeviceMessage(header, user_message);
 
-                TCPServerProcessing.CreateAndSendResponseMessage(11, tcpServerConnectionIn, deviceMessage.ToByteArray());
+                TCPServerProcessing.CreateAndSendResponseMessage((int)TCPServerProcessing.NetworkMessageType.DEVICE_MESSAGE, tcpServerConnectionIn, deviceMessage.ToByteArray());
             }
             catch
             {
@@ -135,7 +135,7 @@ namespace AlvaZo
                 PrideTia.Protobufs.Header header = ProtobufHelper.CreateHeader(PrideTia.Protobufs.Header.Types.Type.ReadResponse, false, 8, 2);
                 header.Status = found ? 1 : 0;
                 DeviceMessage deviceMessage = new DeviceMessage(header, adminItem);
-                TCPServerProcessing.CreateAndSendResponseMessage(11, tcpServerConnectionIn, deviceMessage.ToByteArray());
+                TCPServerProcessing.CreateAndSendResponseMessage((int)TCPServerProcessing.NetworkMessageType.DEVICE_MESSAGE, tcpServerConnectionIn, deviceMessage.ToByteArray());
             }
             catch
             {
