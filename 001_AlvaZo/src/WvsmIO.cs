@@ -297,7 +297,7 @@ namespace AlvaZo
                     }
                     else
                     {
-                        Array.Copy(WvsmSettings.GetKeyBytes(0), 0, key, 0, 16);
+                        Array.Copy(WvsmSettings.GetKeyBytes((int)WvsmSettings.WvsmKeyType.KEY_TYPE_WVSM_INBOUND), 0, key, 0, 16);
                     }
 
                     Aes128CbcWrapper wrapper = new Aes128CbcWrapper(key);
@@ -738,7 +738,7 @@ namespace AlvaZo
                                         }
                                         else
                                         {
-                                            wrapper = new Aes128CbcWrapper(WvsmSettings.GetKeyBytes(0));
+                                            wrapper = new Aes128CbcWrapper(WvsmSettings.GetKeyBytes((int)WvsmSettings.WvsmKeyType.KEY_TYPE_WVSM_INBOUND));
                                         }
                                         byte[] rawBuff;
                                         try
@@ -980,7 +980,7 @@ namespace AlvaZo
                 }
                 else
                 {
-                    wrapper = new Aes128CbcWrapper(WvsmSettings.GetKeyBytes(1));
+                    wrapper = new Aes128CbcWrapper(WvsmSettings.GetKeyBytes((int)WvsmSettings.WvsmKeyType.KEY_TYPE_WVSM_OUTBOUND));
                 }
                 try
                 {

@@ -2035,7 +2035,7 @@ namespace AlvaZo
             }
             else
             {
-                encryptor = new PrideTia.Framing.Aes128CbcWrapper(WvsmSettings.GetKeyBytes(1));
+                encryptor = new PrideTia.Framing.Aes128CbcWrapper(WvsmSettings.GetKeyBytes((int)WvsmSettings.WvsmKeyType.KEY_TYPE_WVSM_OUTBOUND));
             }
 				
             byte[] encryptedPayload;
