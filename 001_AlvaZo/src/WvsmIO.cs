@@ -1073,7 +1073,7 @@ namespace AlvaZo
                                     IPEndPoint sendIpEndPoint = new IPEndPoint(tempWvsmDevice.deviceInputSource.ipEndPoint.Address, 2004);
                                     if (tempWvsmDevice.packetVersion >= 173)
                                     {
-                                        sendIpEndPoint.Port = 59500;
+                                        sendIpEndPoint.Port = DeviceIO.UDP_PORT;
                                     }
                                     DeviceIO.SendUdpData(sendIpEndPoint, data);
                                 }

@@ -1175,8 +1175,8 @@ namespace AlvaZo
             wifiProfile.Gateway = IpStringToUint(gatewayTextBox.Text);
 
             // These values never change.
-            wifiProfile.DstPort = 59500;
-            wifiProfile.SrcPort = 59500;
+            wifiProfile.DstPort = DeviceIO.UDP_PORT;
+            wifiProfile.SrcPort = DeviceIO.UDP_PORT;
 
             return (wifiProfile);
         }

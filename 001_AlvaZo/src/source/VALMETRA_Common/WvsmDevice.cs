@@ -1855,7 +1855,7 @@ namespace AlvaZo
                 IPEndPoint ipEndPoint = new IPEndPoint(deviceInputSource.ipEndPoint.Address, 2004);
                 if (packetVersion >= 173)
                 {
-                    ipEndPoint.Port = 59500;
+                    ipEndPoint.Port = DeviceIO.UDP_PORT;
                 }
                 DeviceIO.SendUdpData(ipEndPoint, wvsmCmd.commandData);
             }
@@ -2000,7 +2000,7 @@ namespace AlvaZo
                         IPEndPoint ipEndPoint = new IPEndPoint(deviceInputSource.ipEndPoint.Address, 2004);
                         if (packetVersion >= 173)
                         {
-                            ipEndPoint.Port = 59500;
+                            ipEndPoint.Port = DeviceIO.UDP_PORT;
                         }
                         DeviceIO.SendUdpData(ipEndPoint, sendData);
                     }
