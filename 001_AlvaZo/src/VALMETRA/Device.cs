@@ -2170,7 +2170,7 @@ namespace AlvaZo
                 FrameHeader frameHeader = new FrameHeaderBuilder()
                     .WithContentLength(wrappedBuffer.Length)
                     .WithWrapperTypeValue((int)wrapper.WrapperType)
-                    .WithDeviceTypeValue(0)
+                    .WithDeviceTypeValue((int)DeviceType.Generic)
                     .WithHardwareId(id)
                     .WithFrameDirection(FrameDirection.ToDevice)
                     .Build();
