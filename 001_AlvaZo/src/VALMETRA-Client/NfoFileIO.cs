@@ -204,13 +204,13 @@ namespace AlvaZo
 
                     switch (nfoFile.deviceType)
                     {
-                        case (byte)Device.DEVICE_TYPE_WVSM:
+                        case Device.DEVICE_TYPE_WVSM:
                             bytes = new byte[512];
                             length = 512;
                             dsnOut = GetFirstInvalidDsn(nfoFile, bytes, length, datFilePath);
                             break;
 
-                        case (byte)Device.DEVICE_TYPE_WICAP:
+                        case Device.DEVICE_TYPE_WICAP:
                             bytes = new byte[256];
                             length = 256;
                             dsnOut = GetFirstInvalidDsn(nfoFile, bytes, length, datFilePath);
@@ -806,7 +806,7 @@ namespace AlvaZo
 
                         switch (nfoFile.deviceType)
                         {
-                            case (byte)Device.DEVICE_TYPE_WVSM:
+                            case Device.DEVICE_TYPE_WVSM:
                                 actualDsn = bufferIn[15];
                                 actualDsn <<= 8;
                                 actualDsn |= (uint)bufferIn[16];
@@ -814,7 +814,7 @@ namespace AlvaZo
                                 actualDsn |= (uint)bufferIn[17];
                                 dsnCheck = true;
                                 break;
-                            case (byte)Device.DEVICE_TYPE_WICAP:
+                            case Device.DEVICE_TYPE_WICAP:
                                 actualDsn = bufferIn[16];
                                 actualDsn <<= 8;
                                 actualDsn |= (uint)bufferIn[17];
@@ -832,10 +832,10 @@ namespace AlvaZo
                         {
                             switch (nfoFile.deviceType)
                             {
-                                case (byte)Device.DEVICE_TYPE_WVSM:
+                                case Device.DEVICE_TYPE_WVSM:
                                     validationSuccess = WvsmIO.INSTANCE.ValidateData(bufferIn);
                                     break;
-                                case (byte)Device.DEVICE_TYPE_WICAP:
+                                case Device.DEVICE_TYPE_WICAP:
                                     validationSuccess = WiCapIO.INSTANCE.ValidateData(bufferIn);
                                     break;
                             }

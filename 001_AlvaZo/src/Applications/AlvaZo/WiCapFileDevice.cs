@@ -31,7 +31,7 @@ namespace AlvaZo
         {
             dataFilePath = dataFilePathIn;
 
-            deviceType = (byte)Device.DEVICE_TYPE_WICAP;
+            deviceType = Device.DEVICE_TYPE_WICAP;
             friendlyId = new byte[2];
             runId = new byte[8];
             hardwareIdBytes = new byte[16];
@@ -40,7 +40,7 @@ namespace AlvaZo
             additionalFileUploadListLock = new object();
             additionalFileUploadList = new List<AdditionalFileUpload>();
 
-            tcpClientConnection.deviceType = (byte)Device.DEVICE_TYPE_WICAP;
+            tcpClientConnection.deviceType = Device.DEVICE_TYPE_WICAP;
             tcpClientConnection.packetlength = 256;
             tcpClientConnection.uploadDataEnabled = true;
 
