@@ -11,7 +11,7 @@ namespace AlvaZo.dialogs.deviceconfig
     /// </summary>
     internal class WvsmLocalSettingsDialog : Form
     {
-        private const decimal WVSM_TEMP_MAX = 254;      // 255 is "no temperature"
+        private const int WVSM_TEMP_MAX = 254;      // 255 is "no temperature"
 
         private bool stopUpDownUpdates;
         private float tempLowRed, tempLowYellow, tempHighYellow, tempHighRed;
@@ -34,7 +34,7 @@ namespace AlvaZo.dialogs.deviceconfig
             tempLabel.Text = "Temperature (" + tempLabel.Text + ")";
 
             decimal tempMinimum = (decimal)Helper.ConvertWvsmTempToActualTemp(0);
-            decimal tempMaximum = (decimal)Helper.ConvertWvsmTempToActualTemp((int)WVSM_TEMP_MAX);
+            decimal tempMaximum = (decimal)Helper.ConvertWvsmTempToActualTemp(WVSM_TEMP_MAX);
             foreach (NumericUpDown upDown in new[] { tempLowRedUpDown, tempLowYellowUpDown, tempHighYellowUpDown, tempHighRedUpDown })
             {
                 upDown.DecimalPlaces = 1;
@@ -134,7 +134,7 @@ namespace AlvaZo.dialogs.deviceconfig
             {
                 value = Helper.ConvertTemperature(value, true);
             }
-            return (byte)Math.Max(0, Math.Min((int)WVSM_TEMP_MAX, WvsmUIHelper.ConvertActualTempToWvsmTemp(value)));
+            return (byte)Math.Max(0, Math.Min(WVSM_TEMP_MAX, WvsmUIHelper.ConvertActualTempToWvsmTemp(value)));
         }
 
         private void saveButton_Click(object sender, EventArgs e)
