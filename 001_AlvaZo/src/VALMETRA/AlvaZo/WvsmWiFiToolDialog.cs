@@ -17,7 +17,6 @@ namespace AlvaZo.dialogs.deviceconfig
     /// </summary>
     internal class WvsmWiFiToolDialog : Form
     {
-        private const int RESOURCE_WIFI_PROFILE = DeviceCommand.COMMAND_WIFI_PROFILE;
         private const int ANSWER_TIMEOUT = 3000;
 
         private WifiProfile wifiProfile = null;
@@ -139,7 +138,7 @@ namespace AlvaZo.dialogs.deviceconfig
                 Header header = new Header();
                 header.Common = true;
                 header.Type = write ? Header.Types.Type.WriteRequest : Header.Types.Type.ReadRequest;
-                header.Resource = RESOURCE_WIFI_PROFILE;
+                header.Resource = DeviceCommand.COMMAND_WIFI_PROFILE;
 
                 byte[] payloadBytes = DeviceIO.AssemblePayload(header.ToByteArray(), profile.ToByteArray());
                 Crc32Wrapper wrapper = new Crc32Wrapper();
