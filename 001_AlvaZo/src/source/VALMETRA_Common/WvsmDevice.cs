@@ -2061,8 +2061,7 @@ namespace AlvaZo
                 .Build();
 
             var frame = new PrideTia.Framing.Frame(header, encryptedPayload);
-            byte[] fullFramePacket = frame.ToByteArray();
-            return fullFramePacket;
+            return frame.ToByteArray();
         }
 
         internal void CreateRespirationCommand(out byte[] sendBuffer, byte respiration)
@@ -2376,14 +2375,12 @@ namespace AlvaZo
 
         internal override object CreatePanel()
         {
-            var liveDataPanel = new WvsmLiveDataPanel(this, 0, 0);
-            return liveDataPanel;
+            return new WvsmLiveDataPanel(this, 0, 0);
         }
 
         internal override object CreateMultiViewPanel(int width, int heigth)
         {
-            var liveDataPanel = new WvsmMultiDevicePanel(this, width, heigth);
-            return liveDataPanel;
+            return new WvsmMultiDevicePanel(this, width, heigth);
         }
 
         internal override void CreateDeviceListViewItem()

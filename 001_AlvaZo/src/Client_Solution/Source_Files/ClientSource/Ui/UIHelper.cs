@@ -668,20 +668,17 @@ namespace AlvaZo
 
         internal static string UpdateEcgModeLabel(int deviceType, int modeIn)
         {
-            string str = "";
-            return str;
+            return "";
         }
 
         internal static string UpdateEcgFilterLabel(int deviceType, int filterIn)
         {
-            string str = "";
-            return str;
+            return "";
         }
 
         internal static string UpdateEcgCableLabel(int deviceType, int filterIn)
         {
-            string str = "";
-            return str;
+            return "";
         }
 
         internal static void UpdateEcgWarningLabels(Label off1, Label off2, Label off3, int deviceCableType, int cableOffType,
