@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Linq;
 using System.Text;
-using System.Linq;
 
 namespace PrideTia.Framing
 {

@@ -1,4 +1,3 @@
-using FTD2XX_NET;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
