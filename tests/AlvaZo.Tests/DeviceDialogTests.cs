@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Jobs 6 and 3, the dialogs of the device panels: what an entry sends to the device, in the device's units, and
+    // The dialogs of the device panels: what an entry sends to the device, in the device's units, and
     // the groups a device is put in (the Data View's group filter).
     public class DeviceDialogTests
     {

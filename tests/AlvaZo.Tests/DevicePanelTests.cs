@@ -9,12 +9,12 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Issue 8: the device panels show what the program read from a device, live and from a recorded file.
+    // The device panels show what the program read from a device, live and from a recorded file.
     public class DevicePanelTests
     {
         private static readonly DeviceInputSource Network = new DeviceInputSource(new IPEndPoint(IPAddress.Loopback, 2001));
 
-        // A 512-byte WVSM packet (notes/devices-and-files.md): SpO2 in range, no sensor fault, NIBP sys/dia.
+        // A 512-byte WVSM packet: SpO2 in range, no sensor fault, NIBP sys/dia.
         private static byte[] WvsmPacket(string runId, uint dsn, byte hr, byte spo2, byte sys, byte dia)
         {
             byte[] packet = new byte[512];

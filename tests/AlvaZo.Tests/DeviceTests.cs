@@ -10,12 +10,12 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Jobs 5, 7 and 8, data side: WVSM packets and commands, WiCap records, and device frames handed on by DeviceIO.
+    // Device data: WVSM packets and commands, WiCap records, and device frames handed on by DeviceIO.
     public class DeviceTests
     {
         private static readonly DeviceInputSource Network = new DeviceInputSource(new IPEndPoint(IPAddress.Loopback, 2001));
 
-        // A 512-byte WVSM packet as notes/devices-and-files.md lays it out.
+        // A 512-byte WVSM packet.
         private static byte[] WvsmPacket(uint dsn, byte hr, byte spo2, byte sys, byte dia, byte acknowledged)
         {
             byte[] packet = new byte[512];

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Job 12: File Settings' Create Backup zips the Manager's folders into the backup folder, and Restore puts their
+    // File Settings' Create Backup zips the Manager's folders into the backup folder, and Restore puts their
     // files back in place.
     public class FileBackupTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Job 16: the PrideTia.Framing library builds and reads device frames and wraps their content.
+    // The PrideTia.Framing library builds and reads device frames and wraps their content.
     public class FramingTests
     {
         private static readonly byte[] KeyA = Enumerable.Range(1, 16).Select(i => (byte)i).ToArray();

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Jobs 1, 2 and the settings files: the log-in gate, the alert queue, settings saved and read back, and the
+    // The log-in gate, the alert queue, the settings files saved and read back, and the
     // AES/HMAC helpers of the device and Manager links.
     public class GlobalsTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Job 11, the Historical Data View's patient dialogs: what each hands back to HistoricalDataPanel, through the Agent's
+    // The Historical Data View's patient dialogs: what each hands back to HistoricalDataPanel, through the Agent's
     // patient requests to the Manager of ManagerProtocolTests (in this process on loopback).
     [Collection("Manager")]
     public class HistoricalDialogTests

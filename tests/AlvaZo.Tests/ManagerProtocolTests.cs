@@ -11,7 +11,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Jobs 9 and 10: an Agent (TCPClient) and a Manager (TCPServer) in this process on loopback, with the Manager's
+    // An Agent (TCPClient) and a Manager (TCPServer) in this process on loopback, with the Manager's
     // default organization (passwords "password") and folders in a temporary folder. The tests that use it run as one
     // collection, which MenuDialogTests (changing the Agent's settings and connection) cannot come between.
     [Collection("Manager")]

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Job 14, the main-menu dialogs: what a settings dialog saves is what its settings class loads, a user added in
+    // The main-menu dialogs: what a settings dialog saves is what its settings class loads, a user added in
     // User Settings can log in at its level, and the rules the dialogs keep (an address, the last admin, group names).
     public class MenuDialogTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Job 10: the Manager keeps one .nfo file per uploaded device file and locks it for the Agent connection
+    // The Manager keeps one .nfo file per uploaded device file and locks it for the Agent connection
     // that uploads (NfoFileIO over FileIO's serialisation).
     public class NfoFileLockTests
     {

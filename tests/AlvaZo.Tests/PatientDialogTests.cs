@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Jobs 12 and 13, the dialogs of the live panels and of WiCap Management: what is entered is handed to the
+    // The dialogs of the live panels and of WiCap Management: what is entered is handed to the
     // device's Manager state machines (TCPClient sends it), and an empty patient ID or note is refused.
     public class PatientDialogTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Job 11: the Historical Data View sorts the Manager's patient list as its sort box says.
+    // The Historical Data View sorts the Manager's patient list as its sort box says.
     public class PatientListTests
     {
         [Fact]

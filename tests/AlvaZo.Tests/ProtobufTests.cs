@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Jobs 5, 8, 9, 10: devices, WiSync, Agent and Manager exchange protobuf messages, each a Header and a body
+    // Devices, WiSync, Agent and Manager exchange protobuf messages, each a Header and a body
     // carried in a DeviceMessage.
     public class ProtobufTests
     {

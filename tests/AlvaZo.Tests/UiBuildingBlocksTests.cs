@@ -5,7 +5,7 @@ using Xunit;
 
 namespace AlvaZo.Tests
 {
-    // Issue 8: the waveform pacing of the live panels (WaveformHelper, through UIHelper.HandleWaveformHelperUpdates as
+    // The waveform pacing of the live panels (WaveformHelper, through UIHelper.HandleWaveformHelperUpdates as
     // their waves timers call it) and the placing of wave points (WaveformCoordinatesHelper, UIHelper.ResetWavePoints).
     public class UiBuildingBlocksTests
     {
