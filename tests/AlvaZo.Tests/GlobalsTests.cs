@@ -25,7 +25,7 @@ namespace AlvaZo.Tests
 
             users.LogOut();
             Assert.True(users.LogInUser("test-admin", "admin-pass"));
-            Assert.Equal(0, users.LogIn(Users.ADMIN_LEVEL));
+            Assert.Equal(Users.LOGIN_SUCCESS, users.LogIn(Users.ADMIN_LEVEL));
             Assert.Equal("test-admin", users.currentUser.username);
             users.LogOut();
         }
