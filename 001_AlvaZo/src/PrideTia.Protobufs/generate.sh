@@ -2,8 +2,8 @@
 # Regenerates ValmetraMessages.cs and Common.cs in this folder with protoc 3.21 (the code is for Google.Protobuf 3.21.9).
 # adms.proto is the descriptor embedded in ValmetraReflection; its ADMS* names become the VALMETRA* names the code uses
 # and its C# namespace PrideTia.Protobufs. What the project already holds is left out of the output: ValmetraReflection
-# (Alpha_VALMETRAProtobufs/VALMETRA_ProtobufReflection.cs), the enums (Valmetra.cs) and KeyList, WifiProfile and
-# WifiProfileList (protobufs/protobufs/CommonProtos.cs).
+# (ValmetraReflection.cs), the enums (Valmetra.cs) and KeyList, WifiProfile and
+# WifiProfileList (CommonProtos.cs).
 set -e
 cd "$(dirname "$0")"
 tmp=$(mktemp -d)
