@@ -434,7 +434,7 @@ namespace AlvaZo
                         string fileName = Encoding.UTF8.GetString(receivedData, 5 + patientIdLength, fileNameLength);
 
                         string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName + ".nfo";
-                        if (!IsInsideDirectory(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId, path))
+                        if (!TCPServerProcessVitals.IsInsideFolder(path, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId))
                         {
                             return;
                         }
@@ -804,7 +804,7 @@ namespace AlvaZo
                     {
                         string fileName = Encoding.UTF8.GetString(receivedData, 4, fileNameLength);
                         string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName + ".nfo";
-                        if (IsInsideDirectory(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId, path) && File.Exists(path))
+                        if (TCPServerProcessVitals.IsInsideFolder(path, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId) && File.Exists(path))
                         {
                             fileExists = true;
                             string fileNamePath = NfoFileIO.GetNfoFilePatFilePath(path);
@@ -998,10 +998,10 @@ namespace AlvaZo
                     {
                         string fileName = Encoding.UTF8.GetString(receivedData, 4, fileNameLength);
                         string path = Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId + "/" + fileName;
-                        if (!IsInsideDirectory(Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId, path) || !File.Exists(path))
+                        if (!TCPServerProcessVitals.IsInsideFolder(path, Program.COMMON_SERVER_DATA_PATH + tcpServerConnectionIn.organizationId) || !File.Exists(path))
                         {
                             path = Program.COMMON_SERVER_ARCHIVED_PATH + tcpServerConnectionIn.organizationId + "/" + fileName;
-                            if (!IsInsideDirectory(Program.COMMON_SERVER_ARCHIVED_PATH + tcpServerConnectionIn.organizationId, path) || !File.Exists(path))
+                            if (!TCPServerProcessVitals.IsInsideFolder(path, Program.COMMON_SERVER_ARCHIVED_PATH + tcpServerConnectionIn.organizationId) || !File.Exists(path))
                             {
                                 gotAFile = false;
                             }
@@ -1511,7 +1511,7 @@ namespace AlvaZo
                 string directory = command.IsArchived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
                 string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "/" + dataFileName;
 
-                if (string.IsNullOrWhiteSpace(nfoFilePath) || !IsInsideDirectory(directory + tcpServerConnectionIn.organizationId, nfoFilePath) || !File.Exists(nfoFilePath))
+                if (string.IsNullOrWhiteSpace(nfoFilePath) || !TCPServerProcessVitals.IsInsideFolder(nfoFilePath, directory + tcpServerConnectionIn.organizationId) || !File.Exists(nfoFilePath))
                 {
                     return;
                 }
@@ -1551,7 +1551,7 @@ namespace AlvaZo
                 string directory = command.IsArchived ? Program.COMMON_SERVER_ARCHIVED_PATH : Program.COMMON_SERVER_DATA_PATH;
                 string nfoFilePath = directory + tcpServerConnectionIn.organizationId + "/" + dataFileName;
 
-                if (string.IsNullOrWhiteSpace(nfoFilePath) || !IsInsideDirectory(directory + tcpServerConnectionIn.organizationId, nfoFilePath) || !File.Exists(nfoFilePath))
+                if (string.IsNullOrWhiteSpace(nfoFilePath) || !TCPServerProcessVitals.IsInsideFolder(nfoFilePath, directory + tcpServerConnectionIn.organizationId) || !File.Exists(nfoFilePath))
                 {
                     return;
                 }
@@ -1569,15 +1569,6 @@ namespace AlvaZo
             {
                 Log.WriteErrorLogEntry("ProcessSetNfoFileTimeMessage fail");
             }
-        }
-        private static bool IsInsideDirectory(string directory, string path)
-        {
-            string root = Path.GetFullPath(directory);
-            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
-            {
-                root += Path.DirectorySeparatorChar;
-            }
-            return Path.GetFullPath(path).StartsWith(root, StringComparison.Ordinal);
         }
         #endregion Private_Methods
 

@@ -110,7 +110,7 @@ namespace AlvaZo
 		{
 			processWaitHandle.Set();	//process the data waiting, if any
 		}
-        private static bool IsInsideFolder(string path, string folder)
+        internal static bool IsInsideFolder(string path, string folder)
         {
             string root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return Path.GetFullPath(path).StartsWith(root, StringComparison.Ordinal);
