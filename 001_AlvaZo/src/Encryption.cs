@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.Text;
@@ -96,7 +95,14 @@ namespace AlvaZo
 
         internal static bool ValidateHmac(byte[] iv, byte[] cipherText, int length, byte[] hmac, byte[] key)
         {
-            return CalculateHmac(iv, cipherText, length, key).SequenceEqual(hmac);
+            // Every byte is compared, so that the time taken does not tell how much of a guessed HMAC was right
+            byte[] expected = CalculateHmac(iv, cipherText, length, key);
+            int difference = expected.Length ^ hmac.Length;
+            for (int i = 0; i < expected.Length && i < hmac.Length; i++)
+            {
+                difference |= expected[i] ^ hmac[i];
+            }
+            return difference == 0;
         }
 
         private static byte[] CalculateHmac(byte[] iv, byte[] cipherText, int length, byte[] key)

@@ -77,7 +77,13 @@ namespace PrideTia.Framing
             // Calculate SHA256-HMAC from provided input
             var expectedHmac = CalculateSha256Hmac(ciphertext, iv, key);
 
-            return hmac.SequenceEqual(expectedHmac);
+            // Compare every byte, so that the time taken does not tell how much of a guessed tag was right
+            int difference = hmac.Length ^ expectedHmac.Length;
+            for (int i = 0; i < hmac.Length && i < expectedHmac.Length; i++)
+            {
+                difference |= hmac[i] ^ expectedHmac[i];
+            }
+            return difference == 0;
         }
     }
 }
