@@ -211,7 +211,7 @@ namespace AlvaZo
 
                 using (MemoryStream stream = new MemoryStream(plainText))
                 {
-                    return new BinaryFormatter().Deserialize(stream);
+                    return new BinaryFormatter { Binder = new SavedTypesBinder() }.Deserialize(stream);
                 }
             }
             catch

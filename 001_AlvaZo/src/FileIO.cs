@@ -328,7 +328,7 @@ namespace AlvaZo
                 Stream stream = null;
                 try
                 {
-                    IFormatter formatter = new BinaryFormatter();
+                    IFormatter formatter = new BinaryFormatter { Binder = new SavedTypesBinder() };
                     stream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
                     obj = formatter.Deserialize(stream);
                     stream.Close();
@@ -364,7 +364,7 @@ namespace AlvaZo
                     byte[] plainText = Encryption.Decrypt(ciphertext);
                     if (plainText != null)
                     {
-                        IFormatter formatter = new BinaryFormatter();
+                        IFormatter formatter = new BinaryFormatter { Binder = new SavedTypesBinder() };
                         using (MemoryStream memStream = new MemoryStream(plainText))
                         {
                             obj = formatter.Deserialize(memStream);
