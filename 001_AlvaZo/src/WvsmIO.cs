@@ -349,7 +349,7 @@ namespace AlvaZo
                     DevicePinContainer.INSTANCE.ResetHardwareIdPinPairErrorCount(frame.Header.HardwareId);
                 }
             }
-            else //Secure Common Handling
+            else if (frame.Header.WrapperTypeValue == 2) //Secure Common Handling, only of AES-wrapped frames: a PIN sets keys
             {
                 DeviceMessage message = null;
                 message = DeviceMessage.FromByteArray(buff, 0);
