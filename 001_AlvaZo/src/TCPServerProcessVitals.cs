@@ -979,7 +979,7 @@ namespace AlvaZo
                     return;
 
                 long hreSize = FileIO.GetFileSize(hreFile);
-                uint totalSlots = (uint)(hreSize / (10 * dataBlockSize));    //This is the max slots the ECG can report.
+                uint totalSlots = (uint)(hreSize / (12 * dataBlockSize));    //This is the max slots the ECG can report.
                 
                 if(message.Header.Type == Header.Types.Type.ReadRequest)
                 {
@@ -1013,7 +1013,7 @@ namespace AlvaZo
                     for(int i = 0; i < 12; i++)
                     {
                         response = new PrideTia.Protobufs.HighResEcgRequest();
-                        long offset = ((request.Slot * 10) + i) * dataBlockSize;
+                        long offset = ((request.Slot * 12) + i) * dataBlockSize;
                         Array.Clear(data, 0, dataBlockSize);
 
                         lock (FileIO.INSTANCE.serverFileLock)
@@ -1073,7 +1073,7 @@ namespace AlvaZo
                     byte[] length = BitConverter.GetBytes((ushort)encryptedData.Length);   //unsigned short
                     Array.Copy(length, 0, data, data.Length - 2, length.Length);
 
-                    long offset = ((request.Slot * 10) + request.Lead) * dataBlockSize;
+                    long offset = ((request.Slot * 12) + request.Lead) * dataBlockSize;
 
                     lock (FileIO.INSTANCE.serverFileLock)
                     {

@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using PrideTia.Framing;
+using PrideTia.Protobufs;
 using Xunit;
 
 namespace AlvaZo.Tests
@@ -159,6 +160,42 @@ namespace AlvaZo.Tests
                 int localPort = ((IPEndPoint)socket.Client.LocalEndPoint).Port;
                 TCPServerConnection connection = TCPServer.INSTANCE.tcpConnectionList.First(c => ((IPEndPoint)c.tcpClient.Client.RemoteEndPoint).Port == localPort);
                 Assert.Equal(2, connection.errorsOnConnection);
+            }
+        }
+
+        [Fact]
+        public void HighResEcgLeadsUploadedForTwoSlotsAreReadBackAsWrittenForTheFirst()
+        {
+            StartManager();
+            using (TcpClient socket = new TcpClient("127.0.0.1", port))
+            {
+                NetworkStream stream = socket.GetStream();
+                stream.ReadTimeout = 10000;
+                Send(stream, 4, Encryption.PassphraseToByteArray("password", 8));
+                Assert.Equal(new byte[] { 0, 4, 1 }, Receive(stream));
+
+                // Each of the 12 leads of slots 0 and 1 carries its own number
+                for (uint slot = 0; slot < 2; slot++)
+                {
+                    for (uint lead = 0; lead < 12; lead++)
+                    {
+                        HighResEcgRequest write = new HighResEcgRequest
+                        {
+                            Uiid = "ECGRUN1", Slot = slot, Lead = lead,
+                            WaveformData = Google.Protobuf.ByteString.CopyFrom(new byte[] { (byte)(slot * 12 + lead) })
+                        };
+                        Send(stream, 11, new DeviceMessage(Helper.CreateCommandHeader(true, 1, 16, "", Helper.GetUnixTime()), write).ToByteArray());
+                        Receive(stream);
+                    }
+                }
+
+                HighResEcgRequest read = new HighResEcgRequest { Uiid = "ECGRUN1", Slot = 0 };
+                Send(stream, 11, new DeviceMessage(Helper.CreateCommandHeader(false, 1, 16, "", Helper.GetUnixTime()), read).ToByteArray());
+                for (int lead = 0; lead < 12; lead++)
+                {
+                    DeviceMessage reply = DeviceMessage.FromByteArray(Receive(stream), 2);
+                    Assert.Equal(new byte[] { (byte)lead }, HighResEcgRequest.Parser.ParseFrom(reply.Body).WaveformData.ToByteArray());
+                }
             }
         }
 
