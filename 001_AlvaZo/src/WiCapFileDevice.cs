@@ -205,10 +205,9 @@ namespace AlvaZo
                 {
                     if (!hasSnapshotsBeenFound)
                     {
-                        hasSnapshotsBeenFound = true;
-
                         AdditionalFileUpload additionalFileUpload = new AdditionalFileUpload();
                         additionalFileUpload.data = File.ReadAllBytes(snapshotFilePath);
+                        hasSnapshotsBeenFound = true;
                         additionalFileUpload.fileType = AdditionalFileUpload.SNAPSHOT_FILE_TYPE;
 
                         lock (additionalFileUploadListLock)
@@ -222,10 +221,9 @@ namespace AlvaZo
                 {
                     if (!hasContinueBeenFound)
                     {
-                        hasContinueBeenFound = true;
-
                         AdditionalFileUpload additionalFileUpload = new AdditionalFileUpload();
                         additionalFileUpload.data = File.ReadAllBytes(continueFilePath);
+                        hasContinueBeenFound = true;
                         additionalFileUpload.fileType = AdditionalFileUpload.CONTINUE_FILE_TYPE;
 
                         lock (additionalFileUploadListLock)

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -109,6 +110,27 @@ namespace AlvaZo.Tests
 
             record[12] = 98;
             Assert.False(WiCapIO.INSTANCE.ValidateData(record));
+        }
+
+        // A WiCap recording opened from a file is synced with the Manager with its snapshot file, even when that file
+        // was still being written when the device first looked for it
+        [Fact]
+        public void WiCapFileDeviceHandsOnASnapshotFileThatWasStillBeingWrittenAtTheFirstLook()
+        {
+            string dataFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".wcp");
+            string snapshotFile = Path.ChangeExtension(dataFile, ".snp");
+            WiCapFileDevice device;
+            using (FileStream writing = new FileStream(snapshotFile, FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                writing.Write(new byte[] { 1, 2, 3 }, 0, 3);
+                device = new WiCapFileDevice(dataFile);
+            }
+
+            device.syncWithServer = true;
+            device.DeviceUpdate();
+            Assert.Equal(AdditionalFileUpload.SNAPSHOT_FILE_TYPE, device.tcpClientConnection.additionalFileUpload.fileType);
+            Assert.Equal(new byte[] { 1, 2, 3 }, device.tcpClientConnection.additionalFileUpload.data);
+            File.Delete(snapshotFile);
         }
 
         [Fact]
