@@ -829,11 +829,16 @@ namespace AlvaZo
             if (code == Users.LOGIN_SUCCESS)
             {
                 GlobalSettings.autoLogoutCounter = DateTime.Now;
-                GetPatientInfo info = new GetPatientInfo();
+                // Until this patient's info arrives, the info is of now, which allows no deletion
+                GetPatientInfo info = new GetPatientInfo { timeStamp = DateTime.Now };
+                TCPClientGlobals.INSTANCE.getPatientInfo = info;
                 GetPatientInfo(currentPatientListResponse.patientID);
                 try
                 {
-                    System.Threading.Thread.Sleep(250);
+                    for (int wait = 0; wait < 20 && TCPClientGlobals.INSTANCE.getPatientInfo == info; wait++)
+                    {
+                        System.Threading.Thread.Sleep(250);
+                    }
                 }
                 catch { return; }
 
