@@ -784,6 +784,12 @@ namespace AlvaZo
 
             try
             {
+                // As in ChangeDataPath: saved unchanged, the backups stay where they are (a copy onto itself empties a file)
+                if (source.Equals(destination))
+                {
+                    return true;
+                }
+
                 if (Directory.Exists(source))
                 {
                     bool temp = false;

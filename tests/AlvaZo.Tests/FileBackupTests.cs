@@ -6,7 +6,7 @@ using Xunit;
 namespace AlvaZo.Tests
 {
     // File Settings' Create Backup zips the Manager's folders into the backup folder, and Restore puts their
-    // files back in place.
+    // files back in place; saving the backup folder keeps the backups in it.
     public class FileBackupTests
     {
         [Fact]
@@ -69,6 +69,32 @@ namespace AlvaZo.Tests
             {
                 Program.COMMON_SERVER_APP_FOLDER = managerFolder;
                 Program.COMMON_BACKUP_FOLDER = backupFolder;
+            }
+        }
+
+        [Fact]
+        public void SavingTheBackupFolderUnchangedKeepsTheBackupsInIt()
+        {
+            string backupFolder = Program.COMMON_BACKUP_FOLDER, savedPath = Properties.Settings.Default.BackupsFilePath;
+            ServerFileIOSettings serverFileIOSettings = ServerFileIOSettings.INSTANCE;
+            string savedSetting = ServerFileIOSettings.settings.backupFilePath;
+            try
+            {
+                Program.COMMON_BACKUP_FOLDER = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+                Program.CreateBackupDirectory();
+                string backup = Program.COMMON_BACKUP_FOLDER + "VALMETRA_Manager_Backup_2026_12_17.zip";
+                File.WriteAllText(backup, "backup");
+
+                Assert.True(FileIO.INSTANCE.HandleDataPath(2, Program.COMMON_BACKUP_FOLDER));
+                Assert.Equal("backup", File.ReadAllText(backup));
+            }
+            finally
+            {
+                Program.COMMON_BACKUP_FOLDER = backupFolder;
+                ServerFileIOSettings.settings.backupFilePath = savedSetting;
+                serverFileIOSettings.WriteSettings();
+                Properties.Settings.Default.BackupsFilePath = savedPath;
+                Properties.Settings.Default.Save();
             }
         }
     }
