@@ -511,11 +511,17 @@ namespace AlvaZo
 
         /// <summary>
         /// EventHandler for Completed event from RestoreFromBackupInBackground, sets up CombinedFilePathSettingsDialog for when user 
-        /// returns to it, and raises an alert that the restoration has been completed
+        /// returns to it, and raises an alert that the restoration has been completed, or that it failed
         /// </summary>
         public static void RestoreBackgroundWorkerDone(object sender, RunWorkerCompletedEventArgs e)
         {
             updateButtons = true;
+            if (e.Error != null || !(e.Result is bool))
+            {
+                AlertManager.INSTANCE.AddAlert("Error", "Failed to restore from the backup", "File Path Settings restoration failed",
+                        AlertManager.ERROR);
+                return;
+            }
             AlertManager.INSTANCE.AddAlert("Restoration completed", "Some settings may require VALMETRA to restart", "File Path Settings restoration completed",
                     AlertManager.NORMAL);
         }

@@ -982,6 +982,7 @@ namespace AlvaZo
                     Program.ReloadServerSettings();
 
                     worker.ReportProgress(4, "Restore Completed");
+                    e.Result = true;
                 }
             }
             catch

@@ -1,4 +1,4 @@
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -59,8 +59,12 @@ namespace AlvaZo.Tests
                 File.WriteAllText(dataFile, "vitals");
                 File.WriteAllText(notABackup, "not a backup");
 
-                FileIO.INSTANCE.zipFileName = notABackup;
-                FileIO.INSTANCE.HandleRecoveryFromBackups(new BackgroundWorker { WorkerReportsProgress = true }, null);
+                List<AlertManager.Alert> earlier = AlertManager.INSTANCE.alertList.ToList();
+                FileIO.INSTANCE.RestoreFromBackupInBackground(notABackup);
+                AlertManager.Alert restoration = null;
+                Assert.True(ManagerProtocolTests.WaitFor(() => (restoration = AlertManager.INSTANCE.alertList.ToList()
+                    .FirstOrDefault(a => !earlier.Contains(a) && a.tag.StartsWith("File Path Settings restoration"))) != null));
+                Assert.Equal("File Path Settings restoration failed", restoration.tag);
                 Assert.True(File.Exists(dataFile), "the Manager's data file is gone");
                 Assert.Equal("vitals", File.ReadAllText(dataFile));
                 Assert.False(Directory.Exists(Program.COMMON_BACKUP_FOLDER + "InProgress"));
