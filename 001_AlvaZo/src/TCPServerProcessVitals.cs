@@ -964,6 +964,7 @@ namespace AlvaZo
             try
             {
                 int dataBlockSize = 20512;
+                const int leadsPerSlot = 12;    //A slot is one block for each lead
                 PrideTia.Protobufs.HighResEcgRequest response = new PrideTia.Protobufs.HighResEcgRequest();
                 Header protobufsHeader;
                 DeviceMessage dm;
@@ -979,7 +980,7 @@ namespace AlvaZo
                     return;
 
                 long hreSize = FileIO.GetFileSize(hreFile);
-                uint totalSlots = (uint)(hreSize / (12 * dataBlockSize));    //This is the max slots the ECG can report.
+                uint totalSlots = (uint)(hreSize / (leadsPerSlot * dataBlockSize));    //This is the max slots the ECG can report.
                 
                 if(message.Header.Type == Header.Types.Type.ReadRequest)
                 {
@@ -1010,10 +1011,10 @@ namespace AlvaZo
                     byte[] data = new byte[dataBlockSize];
                     byte[] encryptedData;
                     //Read the leads for the Slot and send them individually.
-                    for(int i = 0; i < 12; i++)
+                    for(int i = 0; i < leadsPerSlot; i++)
                     {
                         response = new PrideTia.Protobufs.HighResEcgRequest();
-                        long offset = ((request.Slot * 12) + i) * dataBlockSize;
+                        long offset = ((request.Slot * leadsPerSlot) + i) * dataBlockSize;
                         Array.Clear(data, 0, dataBlockSize);
 
                         lock (FileIO.INSTANCE.serverFileLock)
@@ -1073,7 +1074,7 @@ namespace AlvaZo
                     byte[] length = BitConverter.GetBytes((ushort)encryptedData.Length);   //unsigned short
                     Array.Copy(length, 0, data, data.Length - 2, length.Length);
 
-                    long offset = ((request.Slot * 12) + request.Lead) * dataBlockSize;
+                    long offset = ((request.Slot * leadsPerSlot) + request.Lead) * dataBlockSize;
 
                     lock (FileIO.INSTANCE.serverFileLock)
                     {
